@@ -1,0 +1,9 @@
+namespace ValdaLor.Classes
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class Language
+    {
+    }
+}
