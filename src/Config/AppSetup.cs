@@ -2,7 +2,7 @@ namespace Config
 {
     using LorreRix.Properties;
     using ValdaLor.Classes;
-    using ValdaLor.Classes.Constants;
+    using static ValdaLor.Classes.Constants;
     using ValdaLor.Code;
     using ValdaLor.SettingsUC;
     using System.Drawing;
@@ -14,7 +14,7 @@ namespace Config
     /// it. The arrays declared at the bottom are built by their own field initializers when the
     /// type is first touched, so they exist even if LoadConfiguration never runs.
     /// </summary>
-    internal static class AppSetup
+    internal static partial class AppSetup
     {
         /// <summary>
         /// Both directory fields are set from the same executable path in LoadConfiguration. Code

@@ -14,6 +14,10 @@ namespace Entries
 		public string Line3 = "";
 		public string Line4 = "";
 		public string Line5 = "";
+		public string SubCode = "";
+		public string DisplayName = "";
+		public string Details = "";
+		public string Status = "";
 
 		public SubItem()
 		{

@@ -148,7 +148,7 @@ namespace App.Diagnostics
             // the granted rows, starting at 1.
             foreach (var item in entries)
             {
-                int index = FindAccessFormIndex(item.FormName);
+                int index = GetCodeForName(item.FormName);
 
                 if (index >= 0)
                 {
@@ -157,6 +157,16 @@ namespace App.Diagnostics
                     ExecuteCommand(string.Format(StringTable.Get(152602), counter, item.Rank, form.Id, form.Tag, 1));
                 }
             }
+        }
+
+        /// <summary>
+        /// One stored access row as NotifyAccessForms reads it.
+        /// </summary>
+        private class FormEntry
+        {
+            public int Ordinal;
+            public int Rank;
+            public string FormName;
         }
     }
 }

@@ -6,7 +6,7 @@ namespace App.Diagnostics
 	/// <summary>
 	/// Each batch repeats the same sequence: backup, open, scripts, close.
 	/// </summary>
-	internal class DatabaseUpdater : DatabaseHelper
+	internal partial class DatabaseUpdater : DatabaseHelper
 	{
 		public static void RunFirstBatch()
 		{

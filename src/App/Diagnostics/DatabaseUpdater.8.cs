@@ -94,5 +94,15 @@ namespace App.Diagnostics
             // The last two flags are true on every entry written here.
             Common.DatabaseHelper.Execute(string.Format(template, num++, Strings.StringTable.GetString(222328), Strings.StringTable.GetString(15248), true, Strings.StringTable.GetString(14390), true, true));
         }
+
+        /// <summary>
+        /// Runs after WriteReport with the connection open. Its numbered rows went through the
+        /// row template that InsertMenuRows also uses (key 222374, the first after WriteReport's),
+        /// but the rows themselves were hidden strings that this source does not hold, so it
+        /// writes none.
+        /// </summary>
+        private static void WriteNumberedLines()
+        {
+        }
     }
 }

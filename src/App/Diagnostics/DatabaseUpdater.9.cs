@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using ValdaLor.Entities;
 using Common;
-using Models;
-using Validation;
+using Entries;
 
 namespace App.Diagnostics
 {

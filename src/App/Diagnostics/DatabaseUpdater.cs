@@ -88,6 +88,14 @@ namespace App.Diagnostics {
                 + Strings.StringTable.aoCfdEPgSSX(-455690993 ^ -455803061));
         }
         /// <summary>
+        /// One part of BuildTableScript: the row count of table a under the title b. Every a there
+        /// is a table name the forms use too, and one stored 11-character fragment (the length of
+        /// " UNION ALL ") stands between the parts.
+        /// </summary>
+        private static string KX2682NMUU(string a, string b) {
+            return "SELECT '" + b + "' AS Title, COUNT(*) AS Total FROM [" + a + "]";
+        }
+        /// <summary>
         /// Reads the stored version once and tests it against each step's threshold in turn. Steps
         /// run in listed order, and a database several steps behind runs every matching step in one
         /// pass.
@@ -100,49 +108,49 @@ namespace App.Diagnostics {
             // blocks is the order the steps apply. A new step belongs at the end so that older
             // steps keep running before it.
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(735312517 ^ 735162597) )  )
-            { yMLBl8MNlx (); }
+            { ApplySchemaPatch1 (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(310633201 ^ 310487171) )  )
-            { dEeBa19g7r (); }
+            { ApplySchemaPatch2 (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(1543867839 ^ 1544013627) )  )
-            { u8iByR6TVG (); }
+            { ApplySchemaPatch3 (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(-1523400581 ^ -1523545363) )  )
-            { zgLBOc7eBR (); }
+            { ApplySchemaPatch4 (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(~-977369140 ^ 977482395) )  )
-            { SDMBpcQ4xf (); }
+            { ApplySchemaPatch5 (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(unchecked(2052491022 - -537596832) ^ -1704734700) )  )
-            { vfMBw0I6dn (); }
+            { ApplySchemaPatch6 (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(-1523400581 ^ -1523545417) )  )
-            { n52BKwFFvf (); }
+            { ApplySchemaPatch7 (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(1570277292 ^ 1570426226)) )
-            { MvFBnaeBua(); }
+            { ApplySchemaPatch8(); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(-170350901 ^ -170202053)) )
-            { nP6BrkImgX(); }
+            { ApplySchemaPatch9(); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(-1260522911 ^ -1260406429) )  )
-            { MbmBPEljoF (); }
+            { ApplySchemaPatch10 (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(unchecked(237508305 - -1858200092) ^ 2095821817) )  )
-            { CJkBjURA3B (); }
+            { RunFirstBatch (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(unchecked(-(-860395824)) ^ 860541462)) )
-            { EBiBARUOU1(); }
+            { RunSecondBatch(); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -892214378)) )
-            { ssRBimEuED (); }
+            { RunThirdBatch (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(unchecked(-(-332884060)) ^ 332735254)) )
-            { udQB3MgoD9 (); }
+            { RunFourthBatch (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(-1369901769 ^ -1369784725)) )
-            { uyJBq563pF (); }
+            { RunFifthBatch (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621248127)) )
-            { F5CB2KvrvS (); }
+            { UpdateFactorFinanceDebtor (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(84233201 ^ 84344945)) )
-            { a9YBDXdXAf (); }
+            { ProcessFactorRecords (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118527754) )  )
-            { QuhBzHJGGE (); }
+            { UpdatePreDebtor (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(-5283729 ^ -5428277) )  )
-            { mhN6ZlDubB (); }
+            { SeedFirstBatch (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(352596642 ^ 352745748)) )
-            { HGO61Iql1r (); }
+            { SeedSecondBatch (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929849674) )  )
-            { pRD6I7fX9H (); }
+            { SeedThirdBatch (); }
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(900815776 ^ 1655684855 ^ 1461497485)) )
-            { Ggk6fSJu5L(); }
+            { RunSetup(); }
             // The SeedBatch steps follow the same version rule as the steps above and run after
             // all of them.
             if (  Common.DatabaseHelper.djFVz3MHpr(currentVersion, Strings.StringTable.aoCfdEPgSSX(unchecked(2060864798 + -2002766996) ^ 57985894) ))
@@ -155,15 +163,15 @@ namespace App.Diagnostics {
             { SeedBatchFour (); }
         }
         /// <summary>
-        /// Opens the connection and then runs the steps in a fixed order: MXPHvpDLU1, ExportReport,
-        /// the compatibility check and EnsureSchema. The shared connection is closed last. A throw
-        /// in any step skips the Close.
+        /// Opens the connection and then runs the steps in a fixed order: EnsureSchemaCreated,
+        /// ExportReport, the compatibility check and EnsureSchema. The shared connection is closed
+        /// last. A throw in any step skips the Close.
         /// </summary>
         public static void RunMigrations() {
             ValdaLor.Code.Utils.OpenConnection () ; 
             // EnsureDatabaseCompatibility runs before EnsureSchema, so its fixes are already in
             // place when EnsureSchema runs.
-            MXPHvpDLU1 () ; ExportReport () ; EnsureDatabaseCompatibility () ; EnsureSchema () ; u3oH6MNghZ.Close () ; 
+            EnsureSchemaCreated () ; ExportReport () ; EnsureDatabaseCompatibility () ; EnsureSchema () ; u3oH6MNghZ.Close () ; 
         }
         /// <summary>
         /// Applies fixes only when the stored version passes the djFVz3MHpr test and an expected

@@ -1,5 +1,5 @@
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using System;
@@ -11,10 +11,14 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Formatters;
+using Strings;
+using AppSettings = Config.AppSetup;
+using DataAccess = Common.DatabaseHelper;
 
-namespace Finance.Data
+namespace Common
 {
-	internal partial class DataAccess
+	public partial class DatabaseHelper
 	{
 		public static bool UseLocalDatabase;
 
@@ -794,9 +798,9 @@ namespace Finance.Data
 		{
 			// The guard reports whether it opened the connection, so Release closes it only in
 			// that case.
-			bool isEnabled = ConnectionGuard.Acquire();
+			bool isEnabled = DataAccess.EnsureConnectionOpen();
 			int num = (int)DataAccess.ExecuteScalarQuery(string.Format(StringTable.Get(515122), prefix, code, id));
-			ConnectionGuard.Release(isEnabled);
+			DataAccess.CloseIfOpened(isEnabled);
 			return num > 0;
 		}
 
@@ -1198,7 +1202,7 @@ namespace Finance.Data
 			string text = AppSettings.DataFolder + "\\\\restore " + AppSettings.DatabaseFile;
 			try
 			{
-				text = Encryptor.Encrypt(text, "ENCRYPTION_KEY");
+				text = LicenseHelpers.CryptoHelper.Encrypt(text, "ENCRYPTION_KEY");
 			}
 			catch
 			{

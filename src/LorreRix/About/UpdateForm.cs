@@ -9,7 +9,7 @@ using ValdaLor.Forms;
 using ValdaLor.Controls;
 using Common;
 using Config;
-using QZc7ObVRRT717CkysD9;
+using Updates;
 
 namespace LorreRix.About
 {

@@ -127,7 +127,7 @@ namespace LorreRix.Backup
 			{
 				// Failures close silently unless the export was started by hand.
 				if(_manual)
-                    MessageBoxFa.Show(Properties.Resources.Backup_Error, Properties.Resources.Error, MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                    MessageBoxFa.Show(Properties.Resources.Backup_Error, Properties.Resources.App_Name, MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
 
 				DialogResult = System.Windows.Forms.DialogResult.Cancel;
 				Close();

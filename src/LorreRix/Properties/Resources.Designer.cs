@@ -1123,5 +1123,71 @@ namespace LorreRix.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static string App_Name {
+            get {
+                return ResourceManager.GetString("App_Name", resourceCulture);
+            }
+        }
+
+        internal static string Backup_Done {
+            get {
+                return ResourceManager.GetString("Backup_Done", resourceCulture);
+            }
+        }
+
+        internal static string Backup_Error {
+            get {
+                return ResourceManager.GetString("Backup_Error", resourceCulture);
+            }
+        }
+
+        internal static string Backup_Error_Mail {
+            get {
+                return ResourceManager.GetString("Backup_Error_Mail", resourceCulture);
+            }
+        }
+
+        internal static string Backup_FtpDone {
+            get {
+                return ResourceManager.GetString("Backup_FtpDone", resourceCulture);
+            }
+        }
+
+        internal static string Backup_MailMode {
+            get {
+                return ResourceManager.GetString("Backup_MailMode", resourceCulture);
+            }
+        }
+
+        internal static string Doalog_Mail_Err {
+            get {
+                return ResourceManager.GetString("Doalog_Mail_Err", resourceCulture);
+            }
+        }
+
+        internal static string Doalog_Mail_Ok {
+            get {
+                return ResourceManager.GetString("Doalog_Mail_Ok", resourceCulture);
+            }
+        }
+
+        internal static string File_Att {
+            get {
+                return ResourceManager.GetString("File_Att", resourceCulture);
+            }
+        }
+
+        internal static string Local_auto_export {
+            get {
+                return ResourceManager.GetString("Local_auto_export", resourceCulture);
+            }
+        }
+
+        internal static string Local_manual_export {
+            get {
+                return ResourceManager.GetString("Local_manual_export", resourceCulture);
+            }
+        }
     }
 }

@@ -192,10 +192,10 @@ namespace ValdaLor.Classes
         /// <returns>The instance of object entity read from data row</returns>
         private static CustomShow ReadFromReader(OleDbDataReader reader)
         {
-            // The constructor fills both Name and FormName from the Name column. The direct casts
-            // need RegTime, EditTime and UserID to be non-null, while ToString turns a null text
-            // column into "".
-            return new CustomShow((int)reader["ID"], reader["Name"].ToString())
+            // The constructor fills both Name and FormName from the FormName column, the one
+            // written. The direct casts need RegTime, EditTime and UserID to be non-null, while
+            // ToString turns a null text column into "".
+            return new CustomShow((int)reader["ID"], reader["FormName"].ToString())
             {
                 ColumnName = reader["ColumnName"].ToString(),
                 ColumnNameFa = reader["ColumnNameFa"].ToString(),

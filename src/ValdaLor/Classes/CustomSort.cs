@@ -173,10 +173,10 @@ namespace ValdaLor.Classes
         /// <returns>The instance of object entity read from data row</returns>
         private static CustomSort ReadFromReader(OleDbDataReader reader)
         {
-            // The constructor fills both Name and FormName from the Name column. The bool,
-            // DateTime and int casts throw on a null column, so those fields must always hold a
-            // value.
-            return new CustomSort((int)reader["ID"], reader["Name"].ToString())
+            // The constructor fills both Name and FormName from the FormName column, the one
+            // written. The bool, DateTime and int casts throw on a null column, so those fields
+            // must always hold a value.
+            return new CustomSort((int)reader["ID"], reader["FormName"].ToString())
             {
                 Level1Name = reader["Level1Name"].ToString(),
                 Level1Asc = (bool)reader["Level1Asc"],

@@ -407,6 +407,8 @@ namespace ValdaLor.Code
             // The reader and connection are closed here. Everything after this point parses
             // strings already copied out of the rows.
             Reader.Close();
+            // The display values are read back from where Save and SaveValues write them.
+            ShowText = DatabaseHelper.GetValue("SELECT [value] FROM usrSettings WHERE [id] = 6").ToString();
             DatabaseHelper.Connection.Close();
 
             // Each row becomes one SignDesc with nine column parts in a fixed order. SignDescList

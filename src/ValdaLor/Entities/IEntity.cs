@@ -1,0 +1,9 @@
+namespace ValdaLor.Entities
+{
+    /// <summary>
+    /// Marks a class that maps one row of a table.
+    /// </summary>
+    public interface IEntity
+    {
+    }
+}
