@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Accounting.Data;
+using App.Diagnostics;
+using Common;
+using Config;
+using PrintTemplates;
+using ValdaLor.Code;
+using Xunit;
+
+namespace LorreRix.Tests
+{
+    /// <summary>
+    /// The classes that stood in several files or under several names, each through one job.
+    /// </summary>
+    public class JoinedClassTests
+    {
+        public JoinedClassTests()
+        {
+            TestDatabase.Init();
+        }
+
+        [Fact]
+        public void CreateMissingTablesRunsOnTheSharedConnectionUpToItsHiddenQuery()
+        {
+            Assert.ThrowsAny<Exception>(() => DatabaseUpdater.CreateMissingTables());
+
+            Assert.Equal(ConnectionState.Open, DatabaseHelper.Conn.State);
+            DatabaseHelper.u3oH6MNghZ.Close();
+            Assert.Equal(ConnectionState.Closed, DatabaseHelper.Connection.State);
+        }
+
+        [Fact]
+        public void BuildOrderClauseTakesTheSearchSortBeforeTheListSort()
+        {
+            Assert.Equal("Order By Name Asc", DatabaseUpdater.BuildOrderClause("Name", true, new SearchFilter()));
+            Assert.Equal("Order By Date Desc, ID Asc", DatabaseUpdater.BuildOrderClause("Name", true,
+                new SearchFilter { Sort1 = "Date", SortAsc1 = false, Sort2 = "ID", SortAsc2 = true }));
+            Assert.Equal("Order By Date Asc", DatabaseUpdater.BuildOrderClause("Name", false,
+                new SearchFilter { Sort1 = "Date", SortAsc1 = true, Sort2 = "Date" }));
+        }
+
+        [Fact]
+        public void UpgradeStepsRunOnlyForAnOlderDatabase()
+        {
+            Assert.True(DatabaseHelper.djFVz3MHpr("4.7.9.0", "4.8.0.0"));
+            Assert.False(DatabaseHelper.NeedsUpgrade("4.8.0.0", "4.8.0.0"));
+            Assert.Equal("4.8.0.0", DatabaseHelper.G5WHfdTFs6());
+        }
+
+        [Fact]
+        public void EveryDocumentTypeMapsToAnSmsSectionOfTheProgram()
+        {
+            foreach (DocTypes type in Enum.GetValues(typeof(DocTypes)))
+            {
+                int id = (int)DatabaseHelper.GetSmsSectionId(type);
+                Assert.Contains(AppSetup.SmsSections, s => s.ID == id);
+            }
+            Assert.Equal(SMS.SMSSections.FactorSell, DatabaseHelper.ToDocTypeId(DocTypes.SellFactor));
+            Assert.Equal(FinanceTypes.Received, DatabaseHelper.GetDocType(DocTypes.Received));
+        }
+
+        [Fact]
+        public void LedgerLabelJoinsTheKindAndTheNumber()
+        {
+            string number = 7.ToString(Strings.StringTable.Get(~1747317020 ^ -1747449817));
+
+            Assert.Equal(Strings.StringTable.Get(-1106657527 ^ -1106711105) + number, LedgerRepository.BuildLabel(1, 7));
+            Assert.Equal(number, LedgerRepository.BuildLabel(25, 7));
+        }
+
+        [Fact]
+        public void ReceiptBuilderPutsTheItemsAndTotalsIntoTheReceipt()
+        {
+            string html = ReceiptBuilder.BuildReceipt("1024", new List<string> { "کالا", "مبلغ" },
+                new List<string[]> { new[] { "نان", "12,000" }, new[] { "شیر <تازه>", "30,000" } },
+                new[] { "جمع", "42,000" }, false, "");
+
+            Assert.Contains("نان", html);
+            Assert.Contains("شیر &lt;تازه&gt;", html);
+            Assert.Contains("۴۲,۰۰۰", html);
+            Assert.Contains("۱۰۲۴", html);
+        }
+    }
+}
