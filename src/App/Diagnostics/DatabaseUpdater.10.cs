@@ -9,7 +9,7 @@ using Entries;
 using Common;
 namespace App.Diagnostics
 {
-    internal class DatabaseUpdater : DatabaseHelper
+    internal partial class DatabaseUpdater : DatabaseHelper
     {
         public static List<SubItem> LoadEntries()
         {
@@ -65,18 +65,18 @@ namespace App.Diagnostics
         {
             // All rows are read and the reader is closed before any UPDATE runs. OleDb rejects a
             // second command on a connection that still has an open data reader.
-            List<FormEntry> list = new List<FormEntry>();
+            List<CustomerCodeEntry> list = new List<CustomerCodeEntry>();
             OleDbDataReader oleDbDataReader = new OleDbCommand("SELECT CustomerID,CustomerType,CustomerCode FROM Customers", Connection).ExecuteReader();
             while (((DbDataReader)oleDbDataReader).Read())
             {
-                FormEntry entry = new FormEntry();
+                CustomerCodeEntry entry = new CustomerCodeEntry();
                 entry.Index = int.Parse(oleDbDataReader["CustomerID"].ToString());
                 entry.Group = int.Parse(oleDbDataReader["CustomerType"].ToString());
                 entry.Number = int.Parse(oleDbDataReader["CustomerCode"].ToString());
                 list.Add(entry);
             }
             ((DbDataReader)oleDbDataReader).Close();
-            foreach (FormEntry entry in list)
+            foreach (CustomerCodeEntry entry in list)
             {
                 // Codes under 100 are taken as two digits: 35 becomes "3.05".
                 if (entry.Number < 100)
@@ -96,7 +96,7 @@ namespace App.Diagnostics
         /// <summary>
         /// Holds one customer row while its code is being reformatted.
         /// </summary>
-        private class FormEntry
+        private class CustomerCodeEntry
         {
             public int Index;
             public int Group;
