@@ -239,7 +239,7 @@ namespace Barcodes
             System.Drawing.Font[] fonts;
             var sb = new StringBuilder();
             // Receipt style sheet; it must also return at least five fonts for fonts[4].
-            sb.Append(nY0Jumm7BS(out fonts, out name));
+            sb.Append(BuildFishStyleSheet(out fonts, out name));
             // Logo size used for every logo on this receipt variant.
             String fishID = EY.LogoSizeFish;
             string b = "厂";
