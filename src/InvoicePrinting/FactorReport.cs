@@ -13,7 +13,7 @@ namespace InvoicePrinting
     /// Produces the marked-up invoice text that the ReceiptFormatter layer turns into a printed
     /// page in A4 or A5 layout.
     /// </summary>
-    internal class FactorReport : ReceiptFormatter
+    internal partial class FactorReport : ReceiptFormatter
     {
         // Methods
         public static string BuildInvoiceText2(string customer, List<string> columns, List<string[]> rows, bool isA4, List<string> labels, List<string> values, string extraText)

@@ -5,6 +5,7 @@ using System.Linq;
 using Accounting.Data;
 using App.Diagnostics;
 using Common;
+using InvoicePrinting;
 using Config;
 using PrintTemplates;
 using ValdaLor.Code;
@@ -69,6 +70,21 @@ namespace LorreRix.Tests
 
             Assert.Equal(Strings.StringTable.Get(-1106657527 ^ -1106711105) + number, LedgerRepository.BuildLabel(1, 7));
             Assert.Equal(number, LedgerRepository.BuildLabel(25, 7));
+        }
+
+        [Fact]
+        public void InvoicePrintingPutsTheCustomerAndTheRowsIntoTheInvoice()
+        {
+            List<string> labels = Enumerable.Range(0, 16).Select(i => "L" + i).ToList();
+            List<string> values = Enumerable.Range(0, 16).Select(i => "").ToList();
+            values[0] = "105";
+
+            string text = FactorReport.BuildInvoiceText2("علی رضایی", new List<string> { "RowCount", "مبلغ قیمت" },
+                new List<string[]> { new[] { "1", "250000 <ریال>" } }, true, labels, values, "");
+
+            Assert.Contains("علی رضایی", text);
+            Assert.Contains("۲۵۰۰۰۰ &lt;ریال&gt;", text);
+            Assert.Contains("۱۰۵", text);
         }
 
         [Fact]

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Forms;
 
 

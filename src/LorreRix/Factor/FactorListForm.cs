@@ -21,7 +21,7 @@ namespace LorreRix.Factor
         ColumnHeader codeColumn;
         StatusStrip statusStrip;
         ToolStripStatusLabel recordCountLabel;
-        ToolStripStatusLabel statusSpacerLabel;
+        ToolStripStatusLabel spacerStatusLabel;
         ColumnHeader dateColumn;
         ColumnHeader numberColumn;
         ToolStripTextBox SearchBox;
@@ -58,14 +58,14 @@ namespace LorreRix.Factor
         ToolStripButton PrintButton;
         ToolStripButton EditButton;
         ToolStripButton ViewButton;
-        ToolStripButton DeleteButton;
+        ToolStripButton toggleFilterButton;
         ToolStripLabel SearchCountLabel;
-        ToolStripButton TransferButton;
-        ToolStripButton AddButton;
+        ToolStripButton printListButton;
+        ToolStripButton refreshButton;
         ToolStripButton archiveButton;
         ToolStripButton CopyButton;
         ToolStripButton ArchiveButton;
-        ColumnHeader descriptionColumn;
+        ColumnHeader timeColumn;
         ColumnHeader dueDateColumn;
         ColumnHeader noteColumn;
         ImageList iconImages;
@@ -88,9 +88,9 @@ namespace LorreRix.Factor
             {
                 case DocTypes.BuyFactor:                    
                     this.Text = Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -456918684);
-                    // The chained assignment hides Transfer but only disables Copy; Copy's
+                    // The chained assignment hides printList but only disables Copy; Copy's
                     // visibility is decided by the permission checks further down.
-                    TransferButton.Enabled = CopyButton.Enabled = TransferButton.Visible = false;
+                    printListButton.Enabled = CopyButton.Enabled = printListButton.Visible = false;
                     ViewButton.Enabled = ViewButton.Visible = false;
                     ArchiveButton.Enabled = ArchiveButton.Visible = false;
                     accessTag = Strings.StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648433381);
@@ -126,7 +126,7 @@ namespace LorreRix.Factor
                     break;
                 case DocTypes.ReturnFactor:
                     this.Text = Strings.StringTable.aoCfdEPgSSX(unchecked(1761608187 + -1480506042) ^ 281199793);
-                    TransferButton.Enabled = CopyButton.Enabled = TransferButton.Visible = false;
+                    printListButton.Enabled = CopyButton.Enabled = printListButton.Visible = false;
                     ViewButton.Enabled = ViewButton.Visible = false;
                     ArchiveButton.Enabled = ArchiveButton.Visible = false;
                     accessTag = Strings.StringTable.aoCfdEPgSSX(-418823352 ^ -418896952);
@@ -142,7 +142,7 @@ namespace LorreRix.Factor
                     break;
                 case DocTypes.BackFactor:
                     this.Text = Strings.StringTable.aoCfdEPgSSX(-1951064867 ^ -1950967553);
-                    TransferButton.Enabled = CopyButton.Enabled = TransferButton.Visible = false;
+                    printListButton.Enabled = CopyButton.Enabled = printListButton.Visible = false;
                     ViewButton.Enabled = ViewButton.Visible = false;
                     ArchiveButton.Enabled = ArchiveButton.Visible = false;
                     accessTag = Strings.StringTable.aoCfdEPgSSX(-2086315937 ^ -2086389423);
@@ -159,7 +159,7 @@ namespace LorreRix.Factor
                 case DocTypes.PreSellFactor:
                     this.Text = Strings.StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456538728);
                     ReloadButton.Enabled = ReloadButton.Visible = false;
-                    TransferButton.Enabled = CopyButton.Enabled = TransferButton.Visible = false;
+                    printListButton.Enabled = CopyButton.Enabled = printListButton.Visible = false;
                     EditButton.Enabled = EditButton.Visible = false;
                     ArchiveButton.Enabled = ArchiveButton.Visible = false;
                     CopyButton.Enabled = CopyButton.Visible = false;
