@@ -1,12 +1,7 @@
 using System.Windows.Forms;
 using ValdaLor;
 using ValdaLor.Forms;
-using EasyControlsPlus;
 using LorreRix.Report;
-using LorreRix.Reports.Report.Component;
-using LorreRix.Object;
-
-using EasyDateTime;
 
 namespace LorreRix.Report
 {

@@ -1,11 +1,4 @@
-using LorreRix.Classes;
-using ValdaLor.Datas;
 using ValdaLor.Forms;//LocalForm
-using ValdaLor.Licence;
-using ValdaLor.Module.CopyProtection;
-using ValdaLor.PrnPcPos;
-using ValdaLorLib;
-using PosHardWare;
 using System.Windows.Forms;
 
 namespace LorreRix.Report

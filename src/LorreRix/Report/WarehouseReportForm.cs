@@ -12,10 +12,8 @@ namespace LorreRix.Report
     using ValdaLor.MdiTabStrip;
     using System.Management;
     using System.Security.Policy;
-    using ValdaLor.EasyExcel;
     using System.Linq;
     using Newtonsoft.Json;
-    using SSP1126.PcPos.Net2;
     using Common;
     using Config;
     using LorreRix.Properties;
