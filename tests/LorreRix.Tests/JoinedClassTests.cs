@@ -8,6 +8,7 @@ using Common;
 using InvoicePrinting;
 using Config;
 using PrintTemplates;
+using TicketPrinting;
 using ValdaLor.Code;
 using Xunit;
 
@@ -85,6 +86,21 @@ namespace LorreRix.Tests
             Assert.Contains("علی رضایی", text);
             Assert.Contains("۲۵۰۰۰۰ &lt;ریال&gt;", text);
             Assert.Contains("۱۰۵", text);
+        }
+
+        [Fact]
+        public void TicketFormatterPutsTheTitleAndTheRowsIntoTheTicket()
+        {
+            List<string> names = Enumerable.Range(0, 16).Select(i => "N" + i).ToList();
+            List<string> values = Enumerable.Range(0, 16).Select(i => "V" + i).ToList();
+
+            // The callers name the columns with the program's own (hidden) texts.
+            string column = Strings.StringTable.Get(-1260522911 ^ -1260533161);
+            string html = TicketFormatter.BuildReceipt("کافه <نور>", new List<string> { column },
+                new List<string[]> { new[] { "چای" } }, false, names, values);
+
+            Assert.Contains("کافه &lt;نور&gt;", html);
+            Assert.Contains("چای", html);
         }
 
         [Fact]
