@@ -1192,3 +1192,67 @@ INSERT INTO [Settings] ([id], [value], [date]) VALUES (23, '', 'False');
 INSERT INTO [Settings] ([id], [value], [date]) VALUES (24, '', Null);
 
 INSERT INTO [usrSettings] ([id], [value]) VALUES (6, '2#2#2#2#2#2#2##2#2#1#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2###2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#0#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2##################################################');
+
+CREATE TABLE [Check] (
+    ID COUNTER CONSTRAINT PK PRIMARY KEY,
+    CheckID LONG,
+    CheckNumber TEXT(50),
+    PersonID LONG,
+    PersonName TEXT(255),
+    BankID LONG,
+    BankName TEXT(255),
+    CheckTo TEXT(255),
+    CheckDate DATETIME,
+    CheckPrice NUMBER,
+    CheckBank TEXT(255),
+    CheckBranch TEXT(255),
+    CheckStatus TEXT(50),
+    CheckDesc MEMO,
+    CheckAccountNumber TEXT(50),
+    CheckDate2 DATETIME,
+    CheckType TEXT(50),
+    FinanceType LONG,
+    FinanceID LONG,
+    CheckSayyad TEXT(50),
+    UserID LONG,
+    CheckBookID LONG,
+    CheckSheetID LONG
+);
+
+CREATE TABLE CheckReminder (
+    ID COUNTER CONSTRAINT PK PRIMARY KEY,
+    CheckReminderID LONG,
+    CheckReminderDate DATETIME,
+    CheckReminderTitle TEXT(255),
+    CheckReminderNumber LONG,
+    CheckID LONG,
+    UserID LONG
+);
+
+CREATE TABLE CheckMessage (
+    ID COUNTER CONSTRAINT PK PRIMARY KEY,
+    ReminderCheckID LONG,
+    MessageDate DATETIME,
+    MessageText MEMO,
+    UserID LONG
+);
+
+CREATE TABLE Bank (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    BankName TEXT(255)
+);
+
+CREATE TABLE CheckBook (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    BankID LONG,
+    AccountNumber TEXT(50),
+    FirstNumber TEXT(50),
+    SheetCount LONG
+);
+
+CREATE TABLE CheckSheet (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    CheckBookID LONG,
+    SheetNumber TEXT(50),
+    Used YESNO
+);

@@ -92,13 +92,11 @@ namespace ValdaLor.Classes {
 
         public static int FinanceDelete(string factorType, int factorID) {
             string financeFactor = GetFinanceFactor(factorType);
-            // Reads the "{table}id" column (Invoiceid or BOInvoiceid) while the query selects only
-            // "id", so the reader must expose that column name for this loop to run.
             OleDbDataReader dr = new OleDbCommand($"SELECT id FROM {financeFactor} WHERE ftype='{GetFactorType(factorType)}' AND factorID={factorID}", DatabaseHelper.conn).ExecuteReader();
             while (dr.Read()) {
                 // Cheque rows hang off each payment row, so they are deleted first while the
                 // payment ids can still be found.
-                Check.CheckDelete(financeFactor, int.Parse(dr[$"{financeFactor}id"].ToString()));
+                Check.CheckDelete(financeFactor, int.Parse(dr["id"].ToString()));
             }
             dr.Close();
             // An unknown factorType yields an empty table name and a key of -1, so the SQL has no
@@ -198,7 +196,7 @@ namespace ValdaLor.Classes {
                 OleDbDataReader dr = new OleDbCommand($"SELECT * FROM Invoice WHERE ftype='{GetFactorType(factorType)}' AND factorID={factorID}", DatabaseHelper.conn).ExecuteReader();
                 while (dr.Read()) {
                     var finance = new Finance() {
-                        FinanceID = int.Parse(dr["Invoiceid"].ToString()),
+                        FinanceID = int.Parse(dr["id"].ToString()),
                         PersonID = int.Parse(dr["personid"].ToString()),
                         PersonName = dr["personname"].ToString(),
                         FinanceDate = (DateTime)dr["Invoicedate"],
@@ -226,7 +224,7 @@ namespace ValdaLor.Classes {
                 OleDbDataReader dr = new OleDbCommand($"SELECT * FROM BOInvoice WHERE ftype='{GetFactorType(factorType)}' AND factorID={factorID}", DatabaseHelper.conn).ExecuteReader();
                 while (dr.Read()) {
                     var finance = new Finance() {
-                        FinanceID = int.Parse(dr["BOInvoiceid"].ToString()),
+                        FinanceID = int.Parse(dr["id"].ToString()),
                         PersonID = int.Parse(dr["personid"].ToString()),
                         PersonName = dr["personname"].ToString(),
                         FinanceDate = (DateTime)dr["BOInvoicedate"],
@@ -294,13 +292,13 @@ namespace ValdaLor.Classes {
         }
 
         /// <summary>
-        /// Returns a different label for بانک and چک than the ones passed in, so its output cannot
-        /// be fed back in and read the same way.
+        /// Persian name for a stored payment kind, as GetFinanceTypeEn gives the English one;
+        /// unknown input returns an empty string.
         /// </summary>
         public static string GetFinanceType(string type) {
             if (type == "نقدی") return "نقدی";
-            if (type == "بانک") return "چک";
-            if (type == "چک") return "کارت بانکی";
+            if (type == "بانک") return "کارت بانکی";
+            if (type == "چک") return "چک";
             return string.Empty;
         }
 
@@ -309,7 +307,7 @@ namespace ValdaLor.Classes {
         /// </summary>
         public static string GetFinanceTypeEn(string type) {
             if (type == "نقدی") return "Cash";
-            if (type == "بانک") return "CrediCard";
+            if (type == "بانک") return "CreditCard";
             if (type == "چک") return "Check";
             return string.Empty;
         }
