@@ -225,7 +225,8 @@ namespace System.Data.OleDb
                     continue;
                 }
                 string type = column.Groups[2].Value.ToUpperInvariant();
-                string rest = Clean(column.Groups[4].Value);
+                // Access also takes a column list on a column's own key: PRIMARY KEY (ID).
+                string rest = Regex.Replace(Clean(column.Groups[4].Value), @"\bPRIMARY\s+KEY\s*\([^)]*\)", "PRIMARY KEY", Options);
                 if (type == "COUNTER" || type == "AUTOINCREMENT" || type == "IDENTITY")
                 {
                     if (PrimaryKey.IsMatch(rest))

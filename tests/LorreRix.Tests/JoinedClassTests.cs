@@ -6,6 +6,8 @@ using Accounting.Data;
 using App.Diagnostics;
 using Common;
 using InvoicePrinting;
+using Ledger;
+using Scoring;
 using Config;
 using PrintTemplates;
 using TicketPrinting;
@@ -32,6 +34,19 @@ namespace LorreRix.Tests
             Assert.Equal(ConnectionState.Open, DatabaseHelper.Conn.State);
             DatabaseHelper.u3oH6MNghZ.Close();
             Assert.Equal(ConnectionState.Closed, DatabaseHelper.Connection.State);
+        }
+
+        [Fact]
+        public void SetupStepsCanRunAgainOnAMadeDatabase()
+        {
+            ScoreUpdater.RunSetupSteps();
+            ScoreUpdater.RunSetupSteps();
+            LedgerData.SetupChecks();
+
+            Utils.OpenConnection();
+            Assert.Equal(0, (int)DatabaseHelper.ExecuteScalar("SELECT COUNT(*) FROM SysCSearches"));
+            Assert.Equal(0, (int)DatabaseHelper.ExecuteScalar("SELECT COUNT(*) FROM CustomerDebtInfo"));
+            DatabaseHelper.Connection.Close();
         }
 
         [Fact]
