@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Formatters;
+using LorreRix.About;
+using ValdaLor.Code;
 using ValdaLor.ToolsUC;
 using Xunit;
 
@@ -26,6 +28,25 @@ namespace LorreRix.Tests
                 Assert.Contains(DateTime.Today.ToLongDateString(), texts);
                 Assert.Contains(texts, t => t.EndsWith(DateFormatter.ToHijriString(DateTime.Today)));
             }
+        }
+
+        [Fact]
+        public void UpdateWindowSavesTheAutomaticCheckOptionOnClose()
+        {
+            Utils.DisplayData.AutoUpdate = 2;
+            UpdateForm form = new UpdateForm(false);
+            form.Show();
+            CheckBox auto = null;
+            foreach (Control control in form.Controls)
+                auto = control as CheckBox ?? auto;
+            Assert.True(auto.Checked);
+
+            auto.Checked = false;
+            form.Close();
+
+            DisplayInfo saved = new DisplayInfo();
+            saved.Read();
+            Assert.Equal(1, saved.AutoUpdate);
         }
 
         private static void Collect(Control control, List<string> texts)
