@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Common;
+using Config;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
@@ -54,6 +55,23 @@ namespace LorreRix.Tests
             DatabaseHelper.Connection.Close();
 
             Assert.Equal(id + 1, Log.Insert(new Log { Name = "next", Desc = "" }));
+        }
+
+        [Fact]
+        public void DocumentNumbersFollowThePatternTheUserSaved()
+        {
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteCommand("DELETE FROM [Pattern] WHERE [ID] = 0");
+            DatabaseHelper.ExecuteCommand("INSERT INTO [Pattern] ([ID], [PatternCode], [ResetCode], [Start]) VALUES (0, 'EX-NNN', '7', 40)");
+            DatabaseHelper.Connection.Close();
+            Pattern.ReadDB();
+
+            Utils.OpenConnection();
+            string number = DatabaseHelper.GenerateNumber("Exits", "ExitNo", "ExitDate", "ExitCode", ValdaLor.Classes.Constants.FactorPatterns.Exit);
+            DatabaseHelper.Connection.Close();
+
+            Assert.Equal("EX-040", number);
+            Assert.Equal("1403/01/01-7", Pattern.GetFactorNumber(new DateTime(2024, 3, 20), 7, "yyyy/MM/dd-N"));
         }
 
         [Fact]
