@@ -75,6 +75,24 @@ namespace LorreRix.Tests
         }
 
         [Fact]
+        public void AUserHasEveryRightOfAWindowButThoseTakenFromHim()
+        {
+            User admin = User.CurrentUser;
+            User.CurrentUser = new User { ID = 2 };
+            User.CurrentUser.AccessList.Add(new UserAccess { FormTag = "docPay", TypesEnable = new[] { false, false, true, false } });
+            try
+            {
+                Assert.True(UserAccess.GetFromTag("docPay").HasAccess(AccessRules.View | AccessRules.Add, false));
+                Assert.False(UserAccess.GetFromTag("docPay").HasAccess(AccessRules.Add | AccessRules.Edit, false));
+                Assert.True(UserAccess.GetFromTag("docRec").HasAccess(AccessRules.Delete, false));
+            }
+            finally
+            {
+                User.CurrentUser = admin;
+            }
+        }
+
+        [Fact]
         public void CustomShowSavesAndReadsBackAFormsColumns()
         {
             CustomShow.InsertGroup("ProductListForm", new List<CustomShow>
