@@ -34,7 +34,7 @@ namespace ValdaLor.Code
     /// <summary>
     /// استاتیک کلاس ابزارها. کلاسی استاتیک برای توابع همگانی این نرم افزار
     /// </summary>
-    public class Utils
+    public static class Utils
     {
         /// <summary>
         /// متغیر نگهدارنده اطلاعات ظاهری و متنی نرم افزار
@@ -817,7 +817,7 @@ namespace ValdaLor.Code
         /// <param name="value">عدد</param>
         /// <param name="money">آیا نیاز به واحد پول می باشد</param>
         /// <returns>نتیجه</returns>
-        public static string ToNumberString(double value, bool money)
+        public static string ToNumberString(this double value, bool money)
         {
             return ToNumberString(value, money, DisplayData);
         }
