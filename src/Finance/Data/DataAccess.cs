@@ -856,7 +856,7 @@ namespace Common
 			return true;
 		}
 
-		private static void LoadLocalSettings()
+		internal static void LoadLocalSettings()
 		{
 			try
 			{

@@ -29,24 +29,9 @@ namespace ValdaLor.SettingsUC
 
         public void Init()
         {
-            try
-            {
-                Utils.OpenConnectionLocal();
-                OleDbDataReader reader = new OleDbCommand("SELECT DocPath,RemoteAccess FROM Account", DatabaseHelper.LocalConnection).ExecuteReader();
-                if (reader.Read())
-                {
-                    textPath.Text = reader["DocPath"].ToString();
-                    checkRemoteAccess.Checked = reader["RemoteAccess"] != DBNull.Value && Convert.ToBoolean(reader["RemoteAccess"]);
-                }
-                reader.Close();
-            }
-            catch
-            {
-            }
-            finally
-            {
-                DatabaseHelper.LocalConnection.Close();
-            }
+            DatabaseHelper.LoadLocalSettings();
+            textPath.Text = DatabaseHelper.ServerName;
+            checkRemoteAccess.Checked = DatabaseHelper.UseLocalDatabase;
             textPath.Enabled = buttonBrowse.Enabled = checkRemoteAccess.Checked;
         }
 
