@@ -49,9 +49,9 @@ namespace ValdaLor.Classes
         {
             List<Log> items = new List<Log>();
             Utils.OpenConnection();
-            OleDbDataReader r = Utils.GetDateCmd("Select " +
-            (userID == null ? "" : string.Format("[User].ID={0}", userID)) +
-                " from glos,users where glos.userid=users.id order by " + sort +
+            OleDbDataReader r = Utils.GetDateCmd("Select * from glos,users where glos.userid=users.id" +
+            (userID == null ? "" : string.Format(" and [Users].ID={0}", userID)) + (from == null && to == null ? "" : " and :filter") +
+                " order by glos." + sort +
                 (asc ? "" : " desc"), "DateAndTime", from, to).ExecuteReader();
             while (r.Read())
             {
@@ -65,7 +65,7 @@ namespace ValdaLor.Classes
         {
             Log item = null;
             Utils.OpenConnection();
-            OleDbDataReader r = new OleDbCommand(String.Format("Select *,[User].username,[User].firstname,[User].lastname from [GLOS],[Users] where GLOS.UserID=users.ID and Log.ID={0}", id), DatabaseHelper.Connection).ExecuteReader();
+            OleDbDataReader r = new OleDbCommand(String.Format("Select *,[Users].username,[Users].firstname,[Users].lastname from [GLOS],[Users] where GLOS.UserID=users.ID and GLOS.ID={0}", id), DatabaseHelper.Connection).ExecuteReader();
             if (r.Read())
             {
                 item = CreateItem(r);

@@ -365,12 +365,12 @@ namespace ValdaLor.Code
             if (date1 != null && date2 != null)
             {
                 // وجود هر سطح
-                wep = "{0} BETWEEN @1 AND @2";
+                wep = "{0} >= @1 AND {0} < @2";
             }
             else if (date1 == null && date2 != null)
             {
                 // سطح وجود تاریخ دوم
-                wep = "{0} <= @2";
+                wep = "{0} < @2";
             }
             else if (date1 != null && date2 == null)
             {
