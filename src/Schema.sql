@@ -1256,3 +1256,73 @@ CREATE TABLE CheckSheet (
     SheetNumber TEXT(50),
     Used YESNO
 );
+
+-- storehouse
+INSERT INTO OutgType (ID, Name, InOrOut) VALUES (1, 'ورود به انبار', 1);
+INSERT INTO OutgType (ID, Name, InOrOut) VALUES (2, 'خروج از انبار', -1);
+INSERT INTO OutgType (ID, Name, InOrOut) VALUES (3, 'برگشت به انبار', 1);
+INSERT INTO OutgType (ID, Name, InOrOut) VALUES (4, 'برگشت از انبار', -1);
+INSERT INTO OutgType (ID, Name, InOrOut) VALUES (5, 'انتقال از انبار دیگر', 1);
+INSERT INTO OutgType (ID, Name, InOrOut) VALUES (6, 'انتقال به انبار دیگر', -1);
+INSERT INTO OutgType (ID, Name, InOrOut) VALUES (7, 'تولید محصول', 1);
+INSERT INTO OutgType (ID, Name, InOrOut) VALUES (8, 'مصرف در تولید', -1);
+
+CREATE TABLE Transfer (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    [Date] DATETIME,
+    FromStoreID LONG,
+    ToStoreID LONG,
+    Description MEMO
+);
+
+CREATE TABLE TransferRow (
+    ID COUNTER CONSTRAINT PK PRIMARY KEY,
+    TransferID LONG,
+    ProductID LONG,
+    Qty NUMBER
+);
+
+CREATE TABLE Formula (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    ProductID LONG,
+    Title TEXT(255)
+);
+
+CREATE TABLE FormulaRow (
+    ID COUNTER CONSTRAINT PK PRIMARY KEY,
+    FormulaID LONG,
+    ProductID LONG,
+    Qty NUMBER
+);
+
+CREATE TABLE Manufacture (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    [Date] DATETIME,
+    FormulaID LONG,
+    Qty NUMBER,
+    StoreID LONG,
+    Description MEMO
+);
+
+CREATE TABLE Request (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    [Date] DATETIME,
+    PersonID LONG,
+    Description MEMO
+);
+
+CREATE TABLE RequestRow (
+    ID COUNTER CONSTRAINT PK PRIMARY KEY,
+    RequestID LONG,
+    ProductID LONG,
+    Qty NUMBER
+);
+
+CREATE TABLE Transit (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    [Date] DATETIME,
+    PersonID LONG,
+    Title TEXT(255),
+    Price NUMBER,
+    Description MEMO
+);
