@@ -1326,3 +1326,93 @@ CREATE TABLE Transit (
     Price NUMBER,
     Description MEMO
 );
+
+-- lists
+ALTER TABLE cusPerslist ADD COLUMN cusGroupID LONG;
+
+CREATE TABLE PersonGroup (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    Name TEXT(255)
+);
+
+ALTER TABLE Users ADD COLUMN [Password] TEXT(255);
+
+CREATE TABLE UserAccess (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    UserID LONG,
+    FormTag TEXT(255),
+    TypesEnable LONG
+);
+
+CREATE TABLE BankAccount (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    BankID LONG,
+    AccountNumber TEXT(50),
+    Title TEXT(255)
+);
+
+CREATE TABLE PosDevice (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    Name TEXT(255),
+    BankAccountID LONG
+);
+
+ALTER TABLE ProductGroup ADD COLUMN Name TEXT(255);
+
+CREATE TABLE ProductSubGroup (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    GroupID LONG,
+    Name TEXT(255)
+);
+
+CREATE TABLE Service (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    Name TEXT(255),
+    Price NUMBER
+);
+
+CREATE TABLE CostType (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    Name TEXT(255)
+);
+
+CREATE TABLE IncomeType (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    Name TEXT(255)
+);
+
+CREATE TABLE Tell (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    Name TEXT(255),
+    Phone TEXT(50),
+    Mobile TEXT(50),
+    Address MEMO
+);
+
+ALTER TABLE Reminder ADD COLUMN Title TEXT(255);
+ALTER TABLE Reminder ADD COLUMN [Date] DATETIME;
+ALTER TABLE Reminder ADD COLUMN Description MEMO;
+
+CREATE TABLE Comment (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    [Date] DATETIME,
+    Title TEXT(255),
+    Description MEMO
+);
+
+CREATE TABLE Asset (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    Name TEXT(255),
+    [Date] DATETIME,
+    Price NUMBER,
+    Description MEMO
+);
+
+CREATE TABLE Dealing (
+    ID LONG CONSTRAINT PK PRIMARY KEY,
+    [Date] DATETIME,
+    PersonID LONG,
+    Title TEXT(255),
+    Price NUMBER,
+    Description MEMO
+);

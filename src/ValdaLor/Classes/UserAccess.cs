@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
 using System.Windows.Forms;
+using Common;
+using ValdaLor.Code;
 using ValdaLor.Controls;
 
 namespace ValdaLor.Classes
@@ -72,6 +76,59 @@ namespace ValdaLor.Classes
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// The entries kept for a user in the UserAccess table; bit i of its TypesEnable column is
+        /// TypesEnable[i].
+        /// </summary>
+        public static List<UserAccess> GetList(int userID)
+        {
+            var list = new List<UserAccess>();
+            Utils.OpenConnection();
+            var cmd = new OleDbCommand("SELECT FormTag, TypesEnable FROM UserAccess WHERE UserID = ? ORDER BY ID", DatabaseHelper.Connection);
+            cmd.Parameters.AddWithValue("UserID", userID);
+            OleDbDataReader r = cmd.ExecuteReader();
+            while (r.Read())
+            {
+                var ua = new UserAccess { FormTag = r["FormTag"].ToString() };
+                int bits = (int)r["TypesEnable"];
+                for (int i = 0; i < ua.TypesEnable.Length; i++)
+                    ua.TypesEnable[i] = (bits & (1 << i)) != 0;
+                list.Add(ua);
+            }
+            r.Close();
+            DatabaseHelper.Connection.Close();
+            return list;
+        }
+
+        /// <summary>
+        /// Replaces the user's entries with those of list that take a rule away.
+        /// </summary>
+        public static void SaveList(int userID, List<UserAccess> list)
+        {
+            Utils.OpenConnection();
+            var cmd = new OleDbCommand("DELETE FROM UserAccess WHERE UserID = ?", DatabaseHelper.Connection);
+            cmd.Parameters.AddWithValue("UserID", userID);
+            cmd.ExecuteNonQuery();
+            foreach (UserAccess ua in list)
+            {
+                int bits = 0;
+                for (int i = 0; i < ua.TypesEnable.Length; i++)
+                {
+                    if (ua.TypesEnable[i])
+                        bits |= 1 << i;
+                }
+                if (bits == 0)
+                    continue;
+                cmd = new OleDbCommand("INSERT INTO UserAccess (ID, UserID, FormTag, TypesEnable) VALUES (?, ?, ?, ?)", DatabaseHelper.Connection);
+                cmd.Parameters.AddWithValue("ID", DatabaseHelper.GetMaxFieldValue("UserAccess", "ID"));
+                cmd.Parameters.AddWithValue("UserID", userID);
+                cmd.Parameters.AddWithValue("FormTag", ua.FormTag);
+                cmd.Parameters.AddWithValue("TypesEnable", bits);
+                cmd.ExecuteNonQuery();
+            }
+            DatabaseHelper.Connection.Close();
         }
     }
 }
