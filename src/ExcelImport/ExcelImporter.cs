@@ -40,9 +40,7 @@ namespace ExcelImport
             data.Fields.Add(new ExcelField("شماره دفتر حسابداری", false, "124", null, ExcelDataType.String));
             data.Fields.Add(new ExcelField("تاریخ عملیات", false, "", null, ExcelDataType.Date));
             data.Fields.Add(new ExcelField("مبلغ", false, "", null, ExcelDataType.Double));
-            // setDocTypeID converts the cell text into a "DocN" code. Because of that, Values[3]
-            // may hold a converted value when myPayBuilder compares it with the payment-method
-            // words.
+            // setDocTypeID converts the cell text into a "DocN" code.
             data.Fields.Add(new ExcelField("عنوان عملیات/سازنده", false, "", setDocTypeID, ExcelDataType.String));
             data.Fields.Add(new ExcelField("نماد واحد پولی", true, "", null, ExcelDataType.String));
             data.Fields.Add(new ExcelField("محمل پرداخت", true, "", null, ExcelDataType.String));
@@ -125,15 +123,15 @@ namespace ExcelImport
                     // Payment method kinds: 1 is cash, 2 is bank cheque and 3 is transfer. Any
                     // other text leaves isDoc at 0, and the row is rejected below. Cash gets the
                     // fixed type id 0 and its name.
-                    if ((string)list[i].Values[3] == "نقدی")
+                    if ((string)list[i].Values[5] == "نقدی")
                     {
                         isDoc = 1;
                         payTypeID = 0;
                         payTypeName = "نقدی";
                     }
-                    else if ((string)list[i].Values[3] == "چک بانکی")
+                    else if ((string)list[i].Values[5] == "چک بانکی")
                         isDoc = 2;
-                    else if ((string)list[i].Values[3] == "حواله")
+                    else if ((string)list[i].Values[5] == "حواله")
                         isDoc = 3;
 
                     if (isDoc == 0)
@@ -195,7 +193,7 @@ namespace ExcelImport
                     // Only the Pay layout, or a docType of 0, writes the kind, id and name
                     // columns. The other layouts map kind to AcceptType and id to ReleaseID, and
                     // leave out the name.
-                    if (docType == DocTypes.Pay || docType == 0)
+                    if (docType == DocTypes.Pay || docType == DocTypes.Received || docType == 0)
                     {
                         // OLE DB binds ? parameters by position, not by name. The AddWithValue
                         // calls must stay in the same order as the column list.
@@ -416,15 +414,15 @@ namespace ExcelImport
                         continue;
                     }
 
-                    if ((string)list[i].Values[3] == "نقدی")
+                    if ((string)list[i].Values[5] == "نقدی")
                     {
                         isDoc = 1;
                         payTypeID = 0;
                         payTypeName = "نقدی";
                     }
-                    else if ((string)list[i].Values[3] == "چک بانکی")
+                    else if ((string)list[i].Values[5] == "چک بانکی")
                         isDoc = 2;
-                    else if ((string)list[i].Values[3] == "حواله")
+                    else if ((string)list[i].Values[5] == "حواله")
                         isDoc = 3;
 
                     if (isDoc == 0)

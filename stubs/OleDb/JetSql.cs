@@ -137,7 +137,8 @@ namespace System.Data.OleDb
             return TopToLimit(Functions(s));
         }
 
-        // IIF(a, b, c) -> CASE WHEN a THEN b ELSE c END and isnull(x) -> (x IS NULL), innermost
+        // IIF(a, b, c) -> CASE WHEN a THEN b ELSE c END, isnull(x) -> (x IS NULL) and isnull(x, y) ->
+        // IFNULL(x, y); CASE and sum(distinct ...) SQLite takes as they are. Innermost
         // (rightmost) first so that nested calls are already rewritten.
         private static string Functions(string s)
         {
@@ -161,6 +162,11 @@ namespace System.Data.OleDb
                 else if (name == "ISNULL" && args.Count == 1)
                 {
                     replacement = "(" + args[0] + " IS NULL)";
+                }
+                else if (name == "ISNULL" && args.Count == 2)
+                {
+                    // SQL Server's isnull(x, y), which some of the program's SQL uses.
+                    replacement = "IFNULL(" + args[0] + ", " + args[1] + ")";
                 }
                 if (replacement != null)
                 {

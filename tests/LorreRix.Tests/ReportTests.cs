@@ -120,7 +120,7 @@ namespace LorreRix.Tests
         {
             // Shown as MainForm's handlers show them, MDI children of the main window; Load fills
             // the filter.
-            if (host == null)
+            if (host == null || host.IsDisposed)
             {
                 host = new System.Windows.Forms.Form { IsMdiContainer = true };
                 host.Show();

@@ -335,7 +335,7 @@ namespace LorreRix.Financial
                     // to Utils.SetDates to pick the date range used for a single factor's
                     // documents.
                     cmbPeriod.SelectedIndex = 7;
-                    this.extraFilter = " and docFacID=" 
+                    this.extraFilter = " and docFactorType=" 
                         + Finance.GetFactorType(this.factorSource) + " and isnull(docFactorID,0) = " 
                         + this.factorId.ToString() + " and isnull(empID,0)=0";
                     lblFactorSeparator.Visible = lblFactorInfo.Visible = true;
@@ -359,12 +359,12 @@ namespace LorreRix.Financial
             allItems.Clear();
             this.totalPrice = 0.0;
             Utils.OpenConnection();
-            // The SQL text starts with "where 1=1" so that extraFilter, which is empty or begins
-            // with " and", can be appended without checking whether a condition already exists.
-            // Rows come newest first by ID.
+            // The SQL text starts with "where 1=1" so that the date condition and extraFilter,
+            // which are empty or begin with " and", can be appended without checking whether a
+            // condition already exists. Rows come newest first by ID.
             OleDbDataReader oleDbDataReader = Utils.GetDateCmd("select * from " + GetSourceQuery() + 
-                " as doc where 1=1 " + this.extraFilter + 
-                " order by ID desc", "docDat", value, value2).ExecuteReader();
+                " as doc where 1=1 :filter " + this.extraFilter + 
+                " order by ID desc", " and docDat", value, value2).ExecuteReader();
             while (oleDbDataReader.Read())
             {
                 int num = 0;
@@ -468,7 +468,7 @@ namespace LorreRix.Financial
                              tableName + ".cusID) as cusName,'" + tableName + "' as tableTyp," +
                              tableName + ".number as docRefNo," +
                              tableName +
-                             ".facPri as docFacPri,docExp,docWeight,docCostPri,docTax,docCoin,docCoinPri,docCoinRate,docdis,docBarkhord,carePri,docFacID as 'docFactorType',isnull(docFactorID,0) as 'docFactorID' from " +
+                             ".facPri as docFacPri,docExp,docWeight,docCostPri,docTax,docCoin,docCoinPri,docCoinRate,docdis,docBarkhord,carePri,docFacID as 'docFactorType',isnull(docFactorID,0) as 'docFactorID',empID from " +
                              tableName + ")";
                     // For Finance, Loan and Bourse, the columns aliased docBest and docfun are
                     // swapped (de and cr exchange places). As a result, the pay-method value in
@@ -477,7 +477,7 @@ namespace LorreRix.Financial
                         || AppSetup.SelectedSoftware == Constants.Softwares.Loan
                         || AppSetup.SelectedSoftware == Constants.Softwares.Bourse)
                     {
-                        result = result.Replace("docBest", "de").Replace("docfun", "cr");
+                        result = result.Replace(".cr as 'docBest'", ".de as 'docBest'").Replace(".de as 'docfun'", ".cr as 'docfun'");
                     }
                     break;
                 case DocTypes.Fund:
@@ -502,8 +502,8 @@ namespace LorreRix.Financial
                 case DocTypes.Debtor:
                     // Only active persons are listed. Creditors need a positive cusCreAmo with
                     // cusPerTyp 1, and debtors a positive cusDebAmo with cusPerTyp 2.
-                    result = "select *,'" + tableName + "' as tableTyp from " + tableName +
-                             " where cusIsActiv = 1 and ((cusCreAmo>0 and cusPerTyp = 1) or (cusDebAmo>0 and cusPerTyp = 2))";
+                    result = "(select *,'" + tableName + "' as tableTyp from " + tableName +
+                             " where cusIsActiv = 1 and ((cusCreAmo>0 and cusPerTyp = 1) or (cusDebAmo>0 and cusPerTyp = 2)))";
                     break;
                 case DocTypes.Wage:
                     // Salary variants list workers (cusPerTyp 3) instead of wage documents.
@@ -557,9 +557,9 @@ namespace LorreRix.Financial
                 btnDelete.Enabled = btnEdit.Enabled =
                     btnCopy.Enabled = btnSms.Enabled = btnPreview.Enabled =
                     btnThermalPreview.Enabled = btnPrint.Enabled = true;
-                // Sub-item 4 is compared with the income label. A match enables Settle, and the
-                // early return keeps the other buttons enabled.
-                if (listView.SelectedItems[0].SubItems[4].Text == StringResource.financialIncome)
+                // Sub-item 4 is the pay method. A cheque enables Settle, and the early return keeps
+                // the other buttons enabled.
+                if (listView.SelectedItems[0].SubItems[4].Text == StringResource.writeCheckStr)
                 {
                     btnSettle.Enabled = true;
                     return;
@@ -688,16 +688,20 @@ namespace LorreRix.Financial
             {
                 Utils.OpenConnection();
                 int i = 0;
-                // Each selected row is handled in turn. Its rows in the "<table>Set" table are
-                // removed, and Check.CheckDelete runs only when sub-item 4 matches the
-                // financialContren label. The list is reloaded once at the end.
+                // Each selected row is handled in turn. The document, its voucher and its rows in
+                // the "<table>Set" table are removed, and Check.CheckDelete runs only when sub-item
+                // 4 is the cheque pay method. The list is reloaded once at the end.
                 while (i < listView.SelectedItems.Count)
                 {
                     int selID = (int)listView.SelectedItems[i].Tag;
                     DatabaseHelper.ExecuteNonQuery("delete from " 
                         + tableName + "Set where tableName = '" + 
                         tableName + "' and tableRowID = " + selID.ToString());
-                    if (listView.SelectedItems[i].SubItems[4].Text == StringResource.financialContren)
+                    OleDbCommand deleteCommand = new OleDbCommand("delete from " + tableName + " where docID = ?", DatabaseHelper.Connection);
+                    deleteCommand.Parameters.AddWithValue("@docID", selID);
+                    deleteCommand.ExecuteNonQuery();
+                    FinanceAddForm.DeleteVoucher(docType, selID);
+                    if (listView.SelectedItems[i].SubItems[4].Text == StringResource.writeCheckStr)
                     {
                         Check.CheckDelete(tableName, selID);
                     }
@@ -934,15 +938,13 @@ namespace LorreRix.Financial
                         oleDbDataReader["cusFamily"].ToString());
                     text2 = text2.Replace(StringResource.financeSection_DocTypeText, 
                         oleDbDataReader["docNum"].ToString());
-                    // Date, price, description and reference fields are read by the table-name
-                    // prefix, for example "docRecDat" for received documents.
                     text2 = text2.Replace(StringResource.financialSection_DocDate, 
-                        DateFormatter.FormatDate((DateTime)oleDbDataReader[tableName + "Dat"]));
+                        DateFormatter.FormatDate((DateTime)oleDbDataReader["docDat"]));
                     text2 = text2.Replace(StringResource.adminSection_price, 
                         Utils.ToNumberString(
-                            double.Parse(oleDbDataReader[tableName + "Pri"].ToString()), true));
+                            double.Parse(oleDbDataReader["docPri"].ToString()), true));
                     text2 = text2.Replace(StringResource.financeSection_prom, 
-                        oleDbDataReader[tableName + "Exp"].ToString());
+                        oleDbDataReader["docExp"].ToString());
                     if (docType != DocTypes.Creditor && docType != DocTypes.Debtor)
                     {
                         text2 = text2.Replace(StringResource.financeSection_docFun, 
@@ -954,7 +956,7 @@ namespace LorreRix.Financial
                         && docType != DocTypes.Debtor)
                     {
                         text2 = text2.Replace(StringResource.financeSection_docRefNo, 
-                            oleDbDataReader[tableName + "RefNo"].ToString());
+                            oleDbDataReader["number"].ToString());
                     }
                     this.smsMessages.Add(new 
                         SMSMessage(oleDbDataReader["cusName"].ToString().Trim(), 
@@ -1042,10 +1044,10 @@ namespace LorreRix.Financial
 
         private void BtnSettle_Click(object sender, EventArgs e)
         {
-            // Settling is only offered when sub-item 4 matches the financialContren label. Pay,
+            // Settling is only offered when sub-item 4 is the cheque pay method. Pay,
             // cost, harvest and wage documents open the buy cheque list, and all others open the
             // sell cheque list.
-            if (listView.SelectedItems[0].SubItems[4].Text == StringResource.financialContren)
+            if (listView.SelectedItems[0].SubItems[4].Text == StringResource.writeCheckStr)
             {
                 int iD = (int)listView.SelectedItems[0].Tag;
                 if (docType == DocTypes.Pay
@@ -1337,14 +1339,14 @@ namespace LorreRix.Financial
             cmbPeriod.Items.AddRange(
                 new object[]
                 { 
-                    "بدون محدودیت", 
                     "هفت روز گذشته", 
-                    "سی روز گذشته", 
-                    "شصت روز گذشته", 
-                    "نود روز گذشته", 
-                    "یک سال گذشته", 
-                    "همین سال مالی", 
-                    "همین سند مالی"
+                    "امروز", 
+                    "این هفته", 
+                    "این ماه", 
+                    "امسال", 
+                    "از تاریخ", 
+                    "تا تاریخ", 
+                    "همه"
                 }
             );
             cmbPeriod.Name = "ToolStripCBChoose";

@@ -35,6 +35,7 @@ namespace LorreRix.Report
         private SaveFileDialog saveFileDialog;
         private WebBrowser browser;
         private ToolStripButton pdfButton;
+        private ToolStripButton excelButton;
 
         /// <summary>
         /// Opens the print view for one document. id is the document key matched against FactorId,
@@ -198,6 +199,7 @@ namespace LorreRix.Report
                 }
                 string[] item = new string[] { strArray2[0], strArray2[1], strArray2[2], strArray2[3], strArray2[4], strArray2[5] };
                 this.rows.Add(item);
+                this.exportRows.Add(item);
                 strArray2 = new string[6];
                 strArray2[0] = DateFormatter.ToShortDate(DateTime.Parse(reader["Date"].ToString()));
                 strArray2[1] = LedgerRepository.BuildLabel(int.Parse(reader["Ref"].ToString()), int.Parse(reader["RefCode"].ToString()));
@@ -215,6 +217,7 @@ namespace LorreRix.Report
                 }
                 item = new string[] { strArray2[0], strArray2[1], strArray2[2], strArray2[3], strArray2[4], strArray2[5] };
                 this.rows.Add(item);
+                this.exportRows.Add(item);
                 // Each Amount is added once per record, not once per printed row. Because every
                 // record puts the same amount on both sides, the net total is shown under both the
                 // debit and the credit columns. For records of 1000 and 250, both columns show
@@ -248,58 +251,58 @@ namespace LorreRix.Report
                 case DocTypes.BuyFactor:
                     // Only lines with Display = True belonging to this document are selected. The
                     // docId is an int, so concatenating it gives digits only.
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 13 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 13 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.SellFactor:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 12 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 12 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.BackFactor:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 13 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 13 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Received:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 2 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 2 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Pay:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 3 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 3 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Cost:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 4 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 4 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Creditor:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = " + ValdaLor.Code.Utils.DisplayData.CompanyType + " AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = " + ValdaLor.Code.Utils.DisplayData.CompanyType + " AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Debtor:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = " + ValdaLor.Code.Utils.DisplayData.CompanyType + " AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = " + ValdaLor.Code.Utils.DisplayData.CompanyType + " AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Income:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 15 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 15 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Loan:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 16 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 16 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.LoanDetail:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 16 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 16 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     // LoanDetail combines debit lines from group 16 with credit lines from the
                     // company-type group. UNION, unlike UNION ALL, drops records that are
                     // identical in every column, so two identical lines would print once.
-                    str = str + " UNION SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = " + ValdaLor.Code.Utils.DisplayData.CompanyType + " AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = str + " UNION SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = " + ValdaLor.Code.Utils.DisplayData.CompanyType + " AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Transfer:
                     // Transfer has no group filter and uses DS.Title for both rows. Its
                     // Description is always empty, so only Comment text reaches the description
                     // block.
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS.Title as SubTitle, DS.Title As Title, DS.Comment as Comment, DS.Description as JDescription, '' as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS.Title as SubTitle, DS.Title As Title, DS.Comment as Comment, DS.Description as JDescription, '' as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Dealing:
@@ -307,31 +310,31 @@ namespace LorreRix.Report
                     break;
 
                 case DocTypes.BuyCheck:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 13 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 13 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.SellCheck:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 12 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 12 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Fund:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 2 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 2 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Harvest:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 12 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 12 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.ReturnFactor:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 12 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Credit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 12 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Salary:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = " + ValdaLor.Code.Utils.DisplayData.CompanyType + " AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = " + ValdaLor.Code.Utils.DisplayData.CompanyType + " AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
 
                 case DocTypes.Wage:
-                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 17 AND DS.Display = True AND FactorId = " + this.docId.ToString();
+                    str = "SELECT D.Date as Date, D.Ref as Ref, D.RefCode as RefCode, DS2.Title as SubTitle, DSJ.Title As Title, DS.Title as Comment, JD.Description as JDescription, DS.Description as Description, DS.Debit as Amount FROM (((DocS AS DS INNER JOIN DocS AS DSJ ON DS.Jid = DSJ.Id) INNER JOIN Docs AS DS2 ON DS.NameId = DS2.Code) INNER JOIN Doc AS D ON DS.FactorId = D.Id) INNER JOIN Docs AS JD ON JD.Id = D.Jid WHERE DS2.GroupId = 17 AND DS.Display = True AND JD.FactorId = " + this.docId.ToString();
                     break;
             }
             return str;
@@ -391,6 +394,7 @@ namespace LorreRix.Report
             this.toolStripSeparator = new ToolStripSeparator();
             this.paperSizeComboBox = new ToolStripComboBox();
             this.pdfButton = new ToolStripButton();
+            this.excelButton = new ToolStripButton();
             this.saveFileDialog = new SaveFileDialog();
             this.browser = new WebBrowser();
             this.toolStrip.SuspendLayout();
@@ -416,7 +420,7 @@ namespace LorreRix.Report
             this.printButton.ToolTipText = "JtD1h4ZQNew";
             this.printButton.Click += new EventHandler (this.PrintButton_Click);
             this.toolStrip.Font = new System.Drawing.Font ("B Yekan", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.toolStrip.Items.AddRange (new ToolStripItem[] { this.printButton, this.previewButton, this.pageSetupButton, this.toolStripSeparator, this.paperSizeComboBox, this.pdfButton });
+            this.toolStrip.Items.AddRange (new ToolStripItem[] { this.printButton, this.previewButton, this.pageSetupButton, this.toolStripSeparator, this.paperSizeComboBox, this.pdfButton, this.excelButton });
             this.toolStrip.Location = new System.Drawing.Point (0, 0);
             this.toolStrip.Name = "feI1hX0Uewm";
             this.toolStrip.Size = new System.Drawing.Size (0x26b, 0x19);
@@ -437,8 +441,13 @@ namespace LorreRix.Report
             this.pdfButton.Text = "دریافت فایل پی دی اف";
             this.pdfButton.ToolTipText = "JtD1h4ZQNew";
             this.pdfButton.Click += new EventHandler (this.PdfButton_Click);
+            this.excelButton.Image = Resources.Excel_16;
+            this.excelButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.excelButton.Name = "excelButton";
+            this.excelButton.Text = "اکسل";
+            this.excelButton.Click += new EventHandler (this.ExcelButton_Click);
             this.saveFileDialog.FileName = "4cYdP35GjLxa2nhhumd.SDSJCxff_";
-            this.saveFileDialog.Filter = "Excel Files (*.xls)|*.xls";
+            this.saveFileDialog.Filter = "Excel Files (*.xlsx)|*.xlsx";
             this.browser.Dock = DockStyle.Fill;
             this.browser.Location = new System.Drawing.Point (0, 0x19);
             this.browser.MinimumSize = new System.Drawing.Size (20, 20);

@@ -170,7 +170,6 @@ namespace LorreRix.Report
                 ReportHtml = ReceiptFormatter.BuildTableReportWithHeaders(title, headers, rows, null, isA4, new string[] { NoRowsText });
             else
                 ReportHtml = BuildHtml(title, isA4);
-            reportBrowser.Refresh();
             reportBrowser.DocumentText = ReportHtml;
         }
 

@@ -360,17 +360,17 @@ namespace ValdaLor.Code
             if (date2 != null)
             {
                 // سطح وجود تاریخ دوم
-                date2 = date2.Value.AddDays(1);
+                date2 = date2.Value.Date.AddDays(1).AddSeconds(-1);
             }
             if (date1 != null && date2 != null)
             {
                 // وجود هر سطح
-                wep = "{0} >= @1 AND {0} < @2";
+                wep = "{0} BETWEEN @1 AND @2";
             }
             else if (date1 == null && date2 != null)
             {
                 // سطح وجود تاریخ دوم
-                wep = "{0} < @2";
+                wep = "{0} <= @2";
             }
             else if (date1 != null && date2 == null)
             {
@@ -406,7 +406,7 @@ namespace ValdaLor.Code
             }
             if (date2 != null)
             {
-                cmd.Parameters.AddWithValue("@2", date2.Value.Date);
+                cmd.Parameters.AddWithValue("@2", date2.Value);
             }
             return cmd;
         }
@@ -426,7 +426,7 @@ namespace ValdaLor.Code
             if (date2 != null)
             {
                 // سطح وجود تاریخ دوم
-                date2 = date2.Value.AddDays(1);
+                date2 = date2.Value.Date.AddDays(1).AddSeconds(-1);
             }
             // Same as GetDateCmd, but the field is cast to a date inside the SQL. The query must
             // contain the ":://filter" placeholder.
@@ -471,7 +471,7 @@ namespace ValdaLor.Code
             }
             if (date2 != null)
             {
-                cmd.Parameters.AddWithValue("@2", date2.Value.Date);
+                cmd.Parameters.AddWithValue("@2", date2.Value);
             }
             return cmd;
         }

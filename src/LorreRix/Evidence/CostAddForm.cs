@@ -1,0 +1,9 @@
+namespace LorreRix.Evidence
+{
+    public class CostAddForm : FinanceAddForm
+    {
+        public CostAddForm(int id, string table) : base(id, table, FinanceKind.Cost)
+        {
+        }
+    }
+}

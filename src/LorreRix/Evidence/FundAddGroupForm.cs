@@ -1,0 +1,9 @@
+namespace LorreRix.Evidence
+{
+    public class FundAddGroupForm : FinanceAddGroupForm
+    {
+        public FundAddGroupForm() : base("docFun", FinanceKind.Fund)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace LorreRix.Evidence
+{
+    public class PayAddGroupForm : FinanceAddGroupForm
+    {
+        public PayAddGroupForm() : base("docPay", FinanceKind.Pay)
+        {
+        }
+    }
+}
