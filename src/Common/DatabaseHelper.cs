@@ -50,6 +50,10 @@ namespace Common
         public static bool IsRestricted;
         public static bool IsTrial;
         /// <summary>
+        /// The licence's key text that the activation dialog is given; no licence data is here.
+        /// </summary>
+        public static string sImHxXlnrC = "";
+        /// <summary>
         /// Set when the program closes without the exit questions.
         /// </summary>
         public static bool mPNHtEf6WK;
