@@ -1437,3 +1437,21 @@ CREATE VIEW FinIncomeMast AS SELECT d.docID AS IMID, d.docExp AS IMDetails, d.do
 CREATE VIEW FinFundMast_FinAccounts_ISVW AS SELECT d.docID AS ISV, d.docExp AS Notes, d.[number] AS Factor, '' AS CompanyName, (SELECT u.UserName FROM Users AS u WHERE u.ID = d.UserID) AS UserName, (SELECT c.cusName FROM cusPerslist AS c WHERE c.cusID = d.cusID) AS FMDTWhomTo, '' AS FMDTNumber, 0 AS FMPriceCurrency, d.docPri AS FMPriceAmount, d.docPri AS FMPriceConvetCurrency, d.docDat AS FMPriceDT, d.docExp AS FMPricePrice, '' AS FMPriceCurrencyName, CASE d.de WHEN 1 THEN 'نقد' WHEN 2 THEN 'کارتخوان' WHEN 3 THEN 'چک' WHEN 4 THEN 'حواله' ELSE '' END AS ASubTypeName, CASE d.de WHEN 1 THEN 'نقد' WHEN 2 THEN 'کارتخوان' WHEN 3 THEN 'چک' WHEN 4 THEN 'حواله' ELSE '' END AS GroupName, CASE d.de WHEN 1 THEN 'نقد' WHEN 2 THEN 'کارتخوان' WHEN 3 THEN 'چک' WHEN 4 THEN 'حواله' ELSE '' END AS Name FROM docFun AS d;
 
 CREATE VIEW FinHarvestMast_FinAccounts_ISVW AS SELECT d.docID AS ISV, d.docExp AS Notes, d.[number] AS Factor, '' AS CompanyName, (SELECT u.UserName FROM Users AS u WHERE u.ID = d.UserID) AS UserName, (SELECT c.cusName FROM cusPerslist AS c WHERE c.cusID = d.cusID) AS HMDTWhomTo, '' AS HMDTNumber, 0 AS HMPriceCurrency, d.docPri AS HMPriceAmount, d.docPri AS HMPriceConvetCurrency, d.docDat AS HMPriceDT, d.docExp AS HMPricePrice, '' AS HMPriceCurrencyName, CASE d.de WHEN 1 THEN 'نقد' WHEN 2 THEN 'کارتخوان' WHEN 3 THEN 'چک' WHEN 4 THEN 'حواله' ELSE '' END AS ASubTypeName, CASE d.de WHEN 1 THEN 'نقد' WHEN 2 THEN 'کارتخوان' WHEN 3 THEN 'چک' WHEN 4 THEN 'حواله' ELSE '' END AS GroupName, CASE d.de WHEN 1 THEN 'نقد' WHEN 2 THEN 'کارتخوان' WHEN 3 THEN 'چک' WHEN 4 THEN 'حواله' ELSE '' END AS Name FROM docHar AS d;
+
+-- invoices (h8)
+ALTER TABLE Factors ADD COLUMN FactorType LONG;
+ALTER TABLE Factors ADD COLUMN PersonID LONG;
+ALTER TABLE Factors ADD COLUMN StoreID LONG;
+ALTER TABLE Factors ADD COLUMN Discount NUMBER;
+ALTER TABLE Factors ADD COLUMN Description MEMO;
+ALTER TABLE Factors ADD COLUMN UserID LONG;
+
+CREATE TABLE FactorRow (
+    ID COUNTER CONSTRAINT PK PRIMARY KEY,
+    FactorID LONG,
+    FactorType LONG,
+    ProductID LONG,
+    Qty NUMBER,
+    Price NUMBER,
+    Discount NUMBER
+);

@@ -26,14 +26,14 @@ namespace LorreRix.Factor
             // Index 0 of the state filter adds no condition. Index 1 keeps rows whose DocState is
             // false, and index 2 keeps rows whose DocState is true.
             string sState = "";
-            if(CAVI7G3VAcX.SelectedIndex == 1)
+            if(filterComboBox.SelectedIndex == 1)
                 sState = " AND B.DocState=false ";
-            else if (CAVI7G3VAcX.SelectedIndex == 2)
+            else if (filterComboBox.SelectedIndex == 2)
                 sState = " AND B.DocState=true ";
 
             TotalAmount = 0;
             Utils.OpenConnection();
-            string SqlCommandText = "SELECT * FROM Factors AS B " + veeIdDuWkHd() + " WHERE A.DocState<>true" + sState + BuildSortExpression();
+            string SqlCommandText = "SELECT * FROM Factors AS B " + veeIdDuWkHd() + " WHERE :filter AND A.DocState<>true" + sState + BuildSortExpression();
             #region FactorState
             // These software kinds read the TaxFactors table with its own join text in place of
             // Factors. The state filter and sort order stay the same.
@@ -41,7 +41,7 @@ namespace LorreRix.Factor
                 AppSetup.SelectedSoftware == Constants.Softwares.Taxpayer)
                 SqlCommandText = "SELECT * FROM TaxFactors AS B"
                     + qtLIdzf9m7p()
-                    + " WHERE A.DocState<>true" + sState + BuildSortExpression();
+                    + " WHERE :filter AND A.DocState<>true" + sState + BuildSortExpression();
             #endregion
 
             // The date range applies to B.DocDate, and Date1 and Date2 are passed as nullable
@@ -255,27 +255,27 @@ namespace LorreRix.Factor
             DatabaseHelper.u3oH6MNghZ.Close();
 
             this.TotalAmountLabel.Text = "جمع فاکتور: " + Utils.ToNumberStringList(TotalAmount, true) + " " + CurrencyLabel.Currency;
-            this.K9xIMacXIrM.Text = this.factorListView.Items.Count.ToString();
+            this.totalCountLabel.Text = this.factorListView.Items.Count.ToString();
             // After a reload every toolbar action starts disabled.
-            MoveFirstButton.Enabled = MovePreviousButton.Enabled = NextPageButton.Enabled = PreviousPageButton.Enabled = FirstPageButton.Enabled = DeleteAllButton.Enabled = ReloadButton.Enabled = ExportButton.Enabled = EditButton.Enabled = CopyButton.Enabled = ArchiveButton.Enabled = TBlI7SIQU2b.Enabled = ViewButton.Enabled = PrintButton.Enabled = false;
+            MoveFirstButton.Enabled = MovePreviousButton.Enabled = NextPageButton.Enabled = PreviousPageButton.Enabled = FirstPageButton.Enabled = DeleteAllButton.Enabled = ReloadButton.Enabled = ExportButton.Enabled = EditButton.Enabled = CopyButton.Enabled = ArchiveButton.Enabled = printListButton.Enabled = ViewButton.Enabled = PrintButton.Enabled = false;
             factorListView.Visible = true;
             // The search count label shows only when a positive SearchCount limit is set and the
             // loaded rows exceed it.
             if (Utils.DisplayData.SearchCount > 0 && LoadedItems.Count > Utils.DisplayData.SearchCount)
             {
 
-                this.SearchCountLabel.Visible = jkWI7CooeMU.Visible = true;
+                this.SearchCountLabel.Visible = refreshButton.Visible = true;
             }
             else
             {
-                this.SearchCountLabel.Visible = jkWI7CooeMU.Visible = false;
+                this.SearchCountLabel.Visible = refreshButton.Visible = false;
             }
 
             // The search runs again after LoadedItems has been refilled, so it filters the fresh
             // rows rather than the old ones.
             if (!string.IsNullOrEmpty(SearchBox.Text))
             {
-                HwRIM9FtkUv();
+                ApplySearchFilter();
             }
 
             if (Utils.DisplayData.AutoSizeList != 2)

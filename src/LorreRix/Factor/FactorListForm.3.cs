@@ -113,7 +113,7 @@ namespace LorreRix.Factor
             {
                 MoveFirstButton.Enabled = MovePreviousButton.Enabled = NextPageButton.Enabled = PreviousPageButton.Enabled = FirstPageButton.Enabled = true;
                 DeleteAllButton.Enabled = ReloadButton.Enabled = ExportButton.Enabled = EditButton.Enabled = true;
-                CopyButton.Enabled = ArchiveButton.Enabled = TBlI7SIQU2b.Enabled = ViewButton.Enabled = PrintButton.Enabled = true;
+                CopyButton.Enabled = ArchiveButton.Enabled = printListButton.Enabled = ViewButton.Enabled = PrintButton.Enabled = true;
                 // In these editions, and for pre-sale invoices, Copy is always disabled. The early
                 // return skips the status check, and every other button stays enabled.
                 if (AppSetup.SelectedSoftware == Constants.Softwares.Factor || AppSetup.SelectedSoftware == Constants.Softwares.Asset
@@ -137,7 +137,7 @@ namespace LorreRix.Factor
                 // With nothing selected, every button that acts on an item is disabled.
                 MoveFirstButton.Enabled = MovePreviousButton.Enabled = NextPageButton.Enabled = PreviousPageButton.Enabled = FirstPageButton.Enabled = false;
                 DeleteAllButton.Enabled = ReloadButton.Enabled = ExportButton.Enabled = EditButton.Enabled = false;
-                CopyButton.Enabled = ArchiveButton.Enabled = TBlI7SIQU2b.Enabled = ViewButton.Enabled = PrintButton.Enabled = false;
+                CopyButton.Enabled = ArchiveButton.Enabled = printListButton.Enabled = ViewButton.Enabled = PrintButton.Enabled = false;
             }
         }
         #endregion
@@ -185,23 +185,23 @@ namespace LorreRix.Factor
                 }
                 else if (e.Control && e.KeyCode == Keys.R)
                 {
-                    btnReturn_Click(sender, e);
+                    PrintFactor_Click(sender, e);
                 }
                 else if (e.Control && e.KeyCode == Keys.O)
                 {
                     // Ctrl+O does nothing in the Factor and Taxpayer editions.
                     if (AppSetup.SelectedSoftware != Constants.Softwares.Factor && AppSetup.SelectedSoftware != Constants.Softwares.Taxpayer)
                     {
-                        btnSum_Click(sender, e);
+                        PrintDocument_Click(sender, e);
                     }
                 }
                 else if (e.Control && e.KeyCode == Keys.C)
                 {
-                    btnExcel_Click(sender, e);
+                    CopyFactor_Click(sender, e);
                 }
                 else if (e.Control && e.KeyCode == Keys.M)
                 {
-                    btnDocument_Click(sender, e);
+                    SendSms_Click(sender, e);
                 }
                 else if (e.Control && e.KeyCode == Keys.T)
                 {
@@ -210,11 +210,11 @@ namespace LorreRix.Factor
                     // case.
                     if (docType == DocTypes.PreSellFactor)
                     {
-                        btnSearchTgju_Click(sender, e);
+                        ApproveFactor_Click(sender, e);
                     }
                     else if (AppSetup.SelectedSoftware == Constants.Softwares.AccountingPlus || AppSetup.SelectedSoftware == Constants.Softwares.AS)
                     {
-                        btnConverFactor_Click(sender, e);
+                        CreateStoreDocument_Click(sender, e);
                     }
                 }
                 else if (e.Control && e.KeyCode == Keys.G)
@@ -366,7 +366,7 @@ namespace LorreRix.Factor
                         // The finance lookup and the second finance command run only when
                         // FinanceDelete returns 0. Any other return value skips straight to
                         // deleting the invoice rows.
-                        if (Finance.FinanceDelete(accessTag, factorId) == 0)
+                        if (ValdaLor.Classes.Finance.FinanceDelete(accessTag, factorId) == 0)
                         {
                             OleDbDataReader reader = new OleDbCommand(StringTable.Get(-1386716213 << 6 ^ 1444911936) + accessTag + StringTable.Get(312381408 ^ 312075330) + accessTag + StringTable.Get(-887516904 ^ 710915241 ^ -515828141) + factorId.ToString(), DatabaseHelper.Connection).ExecuteReader();
                             // Only the first returned row is read. The four values below come from
@@ -385,7 +385,7 @@ namespace LorreRix.Factor
                             // finance table for this invoice.
                             if (financeFlag != 0)
                             {
-                                string financeTable = Finance.GetFinanceFactor(accessTag);
+                                string financeTable = ValdaLor.Classes.Finance.GetFinanceFactor(accessTag);
                                 OleDbCommand command = new OleDbCommand(StringTable.Get(1558912090 ^ 1560225202) + financeTable + StringTable.Get(unchecked(2052491022 - -537596832) ^ -1703567232) + financeTable + StringTable.Get(1919819027 ^ -1045401791 ^ -1278588888) + financeTable + StringTable.Get(394593515 << 1 ^ 790508406), DatabaseHelper.Connection);
                                 // OleDb binds parameters by position, not by name. These three
                                 // must be added in the same order as the placeholders in the

@@ -99,7 +99,7 @@ namespace LorreRix.Factor
             int num = -1;
             for (int i = 0; i < factorListView.Columns.Count; i++)
             {
-                if (factorListView.Columns[i].Text.Contains("تعداد"))
+                if (factorListView.Columns[i].Text.Contains("مبلغ"))
                 {
                     num = i;
                     break;
@@ -143,7 +143,7 @@ namespace LorreRix.Factor
                 }
             }
             TotalAmountLabel.Text = "جمع فاکتور: " + ValdaLor.Code.Utils.ToNumberStringList(num2, true) + " " + ValdaLor.Controls.CurrencyLabel.Currency;
-            K9xIMacXIrM.Text = factorListView.Items.Count.ToString();
+            totalCountLabel.Text = factorListView.Items.Count.ToString();
             // Paging and per-item actions are disabled after every refresh, including one with an
             // empty search.
             MovePreviousButton.Enabled = false;
@@ -157,7 +157,7 @@ namespace LorreRix.Factor
             EditButton.Enabled = false;
             ArchiveButton.Enabled = false;
             CopyButton.Enabled = false;
-            TBlI7SIQU2b.Enabled = false;
+            printListButton.Enabled = false;
             ViewButton.Enabled = false;
             PrintButton.Enabled = false;
         }
@@ -167,12 +167,12 @@ namespace LorreRix.Factor
             if (mainToolStrip.Visible)
             {
                 mainToolStrip.Visible = false;
-                MMTI7LAAayU.Image = global::LorreRix.Properties.Resources.down_1_16;
+                toggleFilterButton.Image = global::LorreRix.Properties.Resources.down_1_16;
             }
             else
             {
                 mainToolStrip.Visible = true;
-                MMTI7LAAayU.Image = global::LorreRix.Properties.Resources.up_1_16;
+                toggleFilterButton.Image = global::LorreRix.Properties.Resources.up_1_16;
             }
         }
 
@@ -226,7 +226,7 @@ namespace LorreRix.Factor
         {
             int num = (int)factorListView.SelectedItems[0].Tag;
             ValdaLor.Code.Utils.OpenConnection();
-            DatabaseHelper.HI7VAF1jIj(string.Concat(new string[] { "UPDATE ", accessTag, "Factors SET IsFinished=", accessTag, "", accessTag, "", accessTag, "1 WHERE FactorID=", num.ToString() }));
+            DatabaseHelper.HI7VAF1jIj(string.Concat(new string[] { "UPDATE ", accessTag, "Factors SET IsFinished=1-IsFinished WHERE FactorID=", num.ToString() }));
             DatabaseHelper.Connection.Close();
             // The icon at index 0 marks a finished row. The selection is cleared afterwards so the
             // next click needs a fresh pick.

@@ -421,7 +421,7 @@ namespace LorreRix.Factor
             ExportButton.Text = Strings.StringTable.aoCfdEPgSSX(1558912090 ^ 1558913158);
             ExportButton.TextImageRelation = TextImageRelation.ImageAboveText;
             ExportButton.ToolTipText = Strings.StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 99538025);
-            ExportButton.Click += new EventHandler(OnExportClick);
+            ExportButton.Click += new EventHandler(PrintFactor_Click);
             // 
             // EditButton
             // 
@@ -434,7 +434,7 @@ namespace LorreRix.Factor
             EditButton.Text = Strings.StringTable.aoCfdEPgSSX(unchecked(123939433 - -1607469971) ^ 1730167356);
             EditButton.TextImageRelation = TextImageRelation.ImageAboveText;
             EditButton.ToolTipText = Strings.StringTable.aoCfdEPgSSX(-1713910655 ^ -1715238315);
-            EditButton.Click += new EventHandler(OnEditButtonClick);
+            EditButton.Click += new EventHandler(PrintDocument_Click);
             // 
             // DeleteAllButton
             // 
@@ -447,7 +447,7 @@ namespace LorreRix.Factor
             DeleteAllButton.Text = Strings.StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073652691);
             DeleteAllButton.TextImageRelation = TextImageRelation.ImageAboveText;
             DeleteAllButton.ToolTipText = Strings.StringTable.aoCfdEPgSSX(unchecked(-(632280625)) ^ -631607913);
-            DeleteAllButton.Click += new EventHandler(OnDeleteAllClick);
+            DeleteAllButton.Click += new EventHandler(CopyFactor_Click);
             // 
             // PrintButton
             // 
@@ -460,7 +460,7 @@ namespace LorreRix.Factor
             PrintButton.Text = Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 3055969);
             PrintButton.TextImageRelation = TextImageRelation.ImageAboveText;
             PrintButton.ToolTipText = Strings.StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1452227597);
-            PrintButton.Click += new EventHandler(OnPrintButtonClick);
+            PrintButton.Click += new EventHandler(SendSms_Click);
             // 
             // ReloadButton
             // 
@@ -473,7 +473,7 @@ namespace LorreRix.Factor
             ReloadButton.Text = Strings.StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1674261720);
             ReloadButton.TextImageRelation = TextImageRelation.ImageAboveText;
             ReloadButton.ToolTipText = Strings.StringTable.aoCfdEPgSSX(-1148241575 ^ -1148879475);
-            ReloadButton.Click += new EventHandler(OnReloadClick);
+            ReloadButton.Click += new EventHandler(CreateStoreDocument_Click);
             // 
             // ViewButton
             // 
@@ -486,7 +486,7 @@ namespace LorreRix.Factor
             ViewButton.Text = Strings.StringTable.aoCfdEPgSSX(175533786 ^ 174205374);
             ViewButton.TextImageRelation = TextImageRelation.ImageAboveText;
             ViewButton.ToolTipText = Strings.StringTable.aoCfdEPgSSX(~416100451 ^ -416905190);
-            ViewButton.Click += new EventHandler(OnViewClick);
+            ViewButton.Click += new EventHandler(ApproveFactor_Click);
             // 
             // viewButton
             // 

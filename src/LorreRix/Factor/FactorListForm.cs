@@ -245,7 +245,7 @@ namespace LorreRix.Factor
             // columns are dropped shifts what a saved preference hides.
             for (int i = factorListView.Columns.Count - 1; i >= 1; i--)
             {
-                if (hid.FindIndex(a => a.ColumnIndex == i) >= 0)
+                if (hid.FindIndex(a => a.ColumnNameFa == factorListView.Columns[i].Text) >= 0)
                     factorListView.Columns.RemoveAt(i);
             }
 
@@ -254,6 +254,8 @@ namespace LorreRix.Factor
         string BuildSortExpression()
         {
             CustomSort sort = ValdaLor.Classes.CustomSort.Get(this.Text);
+            if (sort == null)
+                return "";
             string levelName1 = sort.Level1Name;
             string levelName2 = sort.Level2Name;
             int ch = levelName1.IndexOf(Strings.StringTable.aoCfdEPgSSX(-186331871 ^ -186355101));

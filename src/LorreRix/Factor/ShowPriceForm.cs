@@ -54,7 +54,7 @@ namespace LorreRix.Factor
 			DateTime maximumpriceselldate = DateTime.Today;
 
 			Utils.OpenConnection();
-			OleDbDataReader myReader = new OleDbCommand("SELECT CrentPriceSell,CrentPriceBuy,MaximumPriceSell,MaximumPriceBuy" + " FROM items " +
+			OleDbDataReader myReader = new OleDbCommand("SELECT CrentPriceSell,CrentPriceBuy,CrentCostDiscount,MaximumPriceSell,MaximumPriceBuy,MaximumCostDiscount" + " FROM items " +
 														"WHERE ID=" + ID_.ToString(), DatabaseHelper.MyConn).ExecuteReader();
 			if (myReader.Read())
 			{
@@ -66,7 +66,7 @@ namespace LorreRix.Factor
 			// Each reader is closed before the next command runs on the same shared connection.
 			myReader.Close();
 
-			myReader = new OleDbCommand("SELECT ActiveMinimumQuantity" +
+			myReader = new OleDbCommand("SELECT ActiveMinimumQuantity,ActiveMinimumCost,ActiveMinimumCostDiscount,ActiveMinimumQuantityDate" +
 										" FROM items " + "WHERE ID=" + ID_.ToString() + " AND ActiveMinimumQuantity<>0", DatabaseHelper.MyConn).ExecuteReader();
 			if (myReader.Read())
 			{
@@ -76,7 +76,7 @@ namespace LorreRix.Factor
 			}
 			myReader.Close();
 
-			myReader = new OleDbCommand("SELECT ActiveMaximumQuantity" +
+			myReader = new OleDbCommand("SELECT ActiveMaximumQuantity,ActiveMaximumCost,ActiveMaximumCostDiscount,ActiveMaximumQuantityDate" +
 										" FROM items " + "WHERE ID=" + ID_.ToString() + " AND ActiveMaximumQuantity<>0", DatabaseHelper.MyConn).ExecuteReader();
 			if (myReader.Read())
 			{

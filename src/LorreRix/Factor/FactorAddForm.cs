@@ -1,0 +1,305 @@
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using Common;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+
+namespace LorreRix.Factor
+{
+    /// <summary>
+    /// Adds or edits one invoice of a type: the person, the store, the date, the item rows
+    /// (product, quantity, price, discount), the discount and the amount paid. The header goes
+    /// to Factors (DocNo = the invoice id) and the rows to FactorRow.
+    /// </summary>
+    public partial class FactorAddForm : ValdaLor.Forms.LocalProForm
+    {
+        protected int factorId;
+        protected DocTypes docType;
+        protected string accessTag;
+
+        public FactorAddForm()
+        {
+            InitializeComponent();
+        }
+
+        public FactorAddForm(DocTypes type, int id, string tag, string title) : this()
+        {
+            docType = type;
+            factorId = id;
+            accessTag = tag;
+            Text = title;
+            if (type == DocTypes.BuyFactor || type == DocTypes.BackFactor)
+                personLabel.Text = "فروشنده";
+            Init();
+            ControlTools.SetFormFont(this);
+        }
+
+        public int FactorID
+        {
+            get { return factorId; }
+        }
+
+        private void FactorAddForm_Load(object sender, EventArgs e)
+        {
+            Utils.OpenConnection();
+            FillCombo(personComboBox, "SELECT cusID, cusName, cusFamily FROM cusPerslist ORDER BY cusID", true);
+            FillCombo(storeComboBox, "SELECT ID, Name FROM Warehouse ORDER BY ID", false);
+            List<ListItem> products = new List<ListItem>();
+            OleDbDataReader reader = new OleDbCommand("SELECT ID, Name FROM Product ORDER BY ID", DatabaseHelper.Connection).ExecuteReader();
+            while (reader.Read())
+                products.Add(new ListItem((int)reader["ID"], reader["Name"].ToString()));
+            reader.Close();
+            productColumn.Items.Clear();
+            productColumn.Items.AddRange(products.ToArray());
+            if (factorId > 0)
+                LoadFactor();
+            DatabaseHelper.Connection.Close();
+            UpdateTotals();
+        }
+
+        private void FillCombo(ComboBox combo, string query, bool person)
+        {
+            combo.Items.Clear();
+            OleDbDataReader reader = new OleDbCommand(query, DatabaseHelper.Connection).ExecuteReader();
+            while (reader.Read())
+            {
+                string name = person ? (reader["cusName"] + " " + reader["cusFamily"]).Trim() : reader["Name"].ToString();
+                combo.Items.Add(new ListItem(int.Parse(reader[0].ToString()), name));
+            }
+            reader.Close();
+        }
+
+        private void LoadFactor()
+        {
+            OleDbCommand command = new OleDbCommand("SELECT * FROM Factors WHERE DocNo = ? AND FactorType = ?", DatabaseHelper.Connection);
+            command.Parameters.AddWithValue("@DocNo", factorId);
+            command.Parameters.AddWithValue("@FactorType", (int)docType);
+            OleDbDataReader reader = command.ExecuteReader();
+            if (reader.Read())
+            {
+                datePicker.Value = (DateTime)reader["DocDate"];
+                SelectItem(personComboBox, reader["PersonID"]);
+                SelectItem(storeComboBox, reader["StoreID"]);
+                discountTextBox.Text = reader["Discount"].ToString();
+                payTextBox.Text = reader["PayCash"].ToString();
+                descriptionTextBox.Text = reader["Description"].ToString();
+            }
+            reader.Close();
+            command = new OleDbCommand("SELECT ProductID, Qty, Price, Discount FROM FactorRow WHERE FactorID = ? AND FactorType = ? ORDER BY ID", DatabaseHelper.Connection);
+            command.Parameters.AddWithValue("@FactorID", factorId);
+            command.Parameters.AddWithValue("@FactorType", (int)docType);
+            reader = command.ExecuteReader();
+            while (reader.Read())
+                AddRow((int)reader["ProductID"], double.Parse(reader["Qty"].ToString()), double.Parse(reader["Price"].ToString()), double.Parse(reader["Discount"].ToString()));
+            reader.Close();
+        }
+
+        private static void SelectItem(ComboBox combo, object id)
+        {
+            foreach (ListItem item in combo.Items)
+            {
+                if (item.ID.ToString() == id.ToString())
+                    combo.SelectedItem = item;
+            }
+        }
+
+        /// <summary>
+        /// Adds an item row to the grid.
+        /// </summary>
+        public void AddRow(int productId, double qty, double price, double discount)
+        {
+            int row = rowsGrid.Rows.Add();
+            foreach (ListItem product in productColumn.Items)
+            {
+                if (product.ID == productId)
+                    rowsGrid.Rows[row].Cells[productColumn.Index].Value = product;
+            }
+            rowsGrid.Rows[row].Cells[qtyColumn.Index].Value = qty.ToString();
+            rowsGrid.Rows[row].Cells[priceColumn.Index].Value = price.ToString();
+            rowsGrid.Rows[row].Cells[rowDiscountColumn.Index].Value = discount.ToString();
+            UpdateTotals();
+        }
+
+        private static double ReadNumber(object value)
+        {
+            double number;
+            return value != null && double.TryParse(value.ToString(), out number) ? number : 0;
+        }
+
+        private List<object[]> ReadRows()
+        {
+            List<object[]> rows = new List<object[]>();
+            foreach (DataGridViewRow row in rowsGrid.Rows)
+            {
+                ListItem product = row.IsNewRow ? null : row.Cells[productColumn.Index].Value as ListItem;
+                if (product == null)
+                    continue;
+                rows.Add(new object[] { product.ID, ReadNumber(row.Cells[qtyColumn.Index].Value),
+                    ReadNumber(row.Cells[priceColumn.Index].Value), ReadNumber(row.Cells[rowDiscountColumn.Index].Value) });
+            }
+            return rows;
+        }
+
+        private double RowsTotal()
+        {
+            double total = 0;
+            foreach (object[] row in ReadRows())
+                total += (double)row[1] * (double)row[2] - (double)row[3];
+            return total;
+        }
+
+        private void UpdateTotals()
+        {
+            double price = RowsTotal();
+            priceLabel.Text = "جمع: " + Utils.ToNumberString(price, true);
+            totalLabel.Text = "قابل پرداخت: " + Utils.ToNumberString(price - ReadNumber(discountTextBox.Text), true);
+        }
+
+        private void OnValueChanged(object sender, EventArgs e)
+        {
+            UpdateTotals();
+        }
+
+        private void OnSaveClick(object sender, EventArgs e)
+        {
+            if (personComboBox.SelectedItem == null)
+            {
+                MessageBoxFa.Show("لطفا طرف حساب را انتخاب کنید", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                return;
+            }
+            List<object[]> rows = ReadRows();
+            if (rows.Count == 0)
+            {
+                MessageBoxFa.Show("لطفا حداقل یک کالا وارد کنید", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                return;
+            }
+            if (!Saving())
+                return;
+            Save(rows);
+            DialogResult = DialogResult.OK;
+            Saved();
+        }
+
+        /// <summary>
+        /// Runs before a checked invoice is written; false keeps it from being written.
+        /// </summary>
+        protected virtual bool Saving()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// The invoice's amount after the row discounts and its own discount.
+        /// </summary>
+        protected double Payable()
+        {
+            return RowsTotal() - ReadNumber(discountTextBox.Text);
+        }
+
+        /// <summary>
+        /// What follows a save: a dialog closes with OK.
+        /// </summary>
+        protected virtual void Saved()
+        {
+            Close();
+        }
+
+        private void Save(List<object[]> rows)
+        {
+            double price = RowsTotal();
+            double discount = ReadNumber(discountTextBox.Text);
+            double total = price - discount;
+            double paid = ReadNumber(payTextBox.Text);
+            int storeId = storeComboBox.SelectedItem == null ? 0 : ((ListItem)storeComboBox.SelectedItem).ID;
+            Utils.OpenConnection();
+            if (factorId > 0)
+            {
+                DeleteWhere("DELETE FROM Factors WHERE DocNo = ? AND FactorType = ?");
+                DeleteWhere("DELETE FROM FactorRow WHERE FactorID = ? AND FactorType = ?");
+            }
+            else
+            {
+                factorId = DatabaseHelper.GetMaxFieldValue("Factors", "DocNo");
+            }
+            OleDbCommand command = new OleDbCommand("INSERT INTO Factors (DocNo, DocDate, DocState, HaveDoc, Price, SupPrice, PayCash, RemainTarh, TarhPrice, TotalPrice, Rahgiri, Received, ChequeState, ChequeDate, Tarazkolli, FactorType, PersonID, StoreID, Discount, Description, UserID) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", DatabaseHelper.Connection);
+            command.Parameters.AddWithValue("@DocNo", factorId);
+            command.Parameters.AddWithValue("@DocDate", datePicker.Value.Date);
+            command.Parameters.AddWithValue("@DocState", false);
+            command.Parameters.AddWithValue("@HaveDoc", false);
+            command.Parameters.AddWithValue("@Price", price);
+            command.Parameters.AddWithValue("@SupPrice", 0.0);
+            command.Parameters.AddWithValue("@PayCash", paid);
+            command.Parameters.AddWithValue("@RemainTarh", 0.0);
+            command.Parameters.AddWithValue("@TarhPrice", discount);
+            command.Parameters.AddWithValue("@TotalPrice", total);
+            command.Parameters.AddWithValue("@Rahgiri", total);
+            command.Parameters.AddWithValue("@Received", paid >= total ? 0 : 1);
+            command.Parameters.AddWithValue("@ChequeState", 0);
+            command.Parameters.AddWithValue("@ChequeDate", "");
+            command.Parameters.AddWithValue("@Tarazkolli", "");
+            command.Parameters.AddWithValue("@FactorType", (int)docType);
+            command.Parameters.AddWithValue("@PersonID", ((ListItem)personComboBox.SelectedItem).ID);
+            command.Parameters.AddWithValue("@StoreID", storeId);
+            command.Parameters.AddWithValue("@Discount", discount);
+            command.Parameters.AddWithValue("@Description", descriptionTextBox.Text);
+            command.Parameters.AddWithValue("@UserID", User.CurrentUser == null ? 0 : User.CurrentUser.ID);
+            command.ExecuteNonQuery();
+            foreach (object[] row in rows)
+            {
+                command = new OleDbCommand("INSERT INTO FactorRow (FactorID, FactorType, ProductID, Qty, Price, Discount) VALUES (?, ?, ?, ?, ?, ?)", DatabaseHelper.Connection);
+                command.Parameters.AddWithValue("@FactorID", factorId);
+                command.Parameters.AddWithValue("@FactorType", (int)docType);
+                command.Parameters.AddWithValue("@ProductID", row[0]);
+                command.Parameters.AddWithValue("@Qty", row[1]);
+                command.Parameters.AddWithValue("@Price", row[2]);
+                command.Parameters.AddWithValue("@Discount", row[3]);
+                command.ExecuteNonQuery();
+            }
+            DatabaseHelper.Connection.Close();
+        }
+
+        private void DeleteWhere(string query)
+        {
+            OleDbCommand command = new OleDbCommand(query, DatabaseHelper.Connection);
+            command.Parameters.AddWithValue("@ID", factorId);
+            command.Parameters.AddWithValue("@FactorType", (int)docType);
+            command.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// Empties the form for the next invoice.
+        /// </summary>
+        protected void Clear()
+        {
+            factorId = 0;
+            rowsGrid.Rows.Clear();
+            personComboBox.SelectedItem = null;
+            discountTextBox.Text = payTextBox.Text = descriptionTextBox.Text = "";
+            datePicker.Value = DateTime.Today;
+            UpdateTotals();
+        }
+
+        /// <summary>
+        /// A choice of a combo box: the row's id and the text shown.
+        /// </summary>
+        public class ListItem
+        {
+            public int ID { get; set; }
+            public string Name { get; set; }
+
+            public ListItem(int id, string name)
+            {
+                ID = id;
+                Name = name;
+            }
+
+            public override string ToString()
+            {
+                return Name;
+            }
+        }
+    }
+}
