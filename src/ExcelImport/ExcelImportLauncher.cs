@@ -4,7 +4,9 @@ using System.Data.OleDb;
 using ValdaLor.Forms;
 using ValdaLor.Code;
 using ValdaLor.Classes;
-using Finance.Data;
+using Strings;
+using AppSettings = Config.AppSetup;
+using DataAccess = Common.DatabaseHelper;
 
 namespace ExcelImport
 {
@@ -21,20 +23,20 @@ namespace ExcelImport
         /// </summary>
         public static void ShowImportWizard()
         {
-            if (AppSettings.Software == Constants.Softwares.AccountingPlus ||
-                AppSettings.Software == Constants.Softwares.AS)
+            if (AppSettings.SelectedSoftware == Constants.Softwares.AccountingPlus ||
+                AppSettings.SelectedSoftware == Constants.Softwares.AS)
             {
                 import_AccountingPlus();
             }
             else
             {
-                if (AppSettings.Software == Constants.Softwares.Inventory)
+                if (AppSettings.SelectedSoftware == Constants.Softwares.Inventory)
                 {
                     import_Inventory();
                 }
                 else
                 {
-                    if (AppSettings.Software == Constants.Softwares.Order)
+                    if (AppSettings.SelectedSoftware == Constants.Softwares.Order)
                     {
                         import_Order();
                     }

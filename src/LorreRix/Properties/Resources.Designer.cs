@@ -1189,5 +1189,132 @@ namespace LorreRix.Properties {
                 return ResourceManager.GetString("Local_manual_export", resourceCulture);
             }
         }
+    
+
+        internal static string OpenReport_Choose_variable {
+            get {
+                return ResourceManager.GetString("OpenReport_Choose_variable", resourceCulture);
+            }
+        }
+
+        internal static string OpenReport_No_report_to_print {
+            get {
+                return ResourceManager.GetString("OpenReport_No_report_to_print", resourceCulture);
+            }
+        }
+
+        internal static string PrintPreview_Error {
+            get {
+                return ResourceManager.GetString("PrintPreview_Error", resourceCulture);
+            }
+        }
+
+        internal static string All {
+            get {
+                return ResourceManager.GetString("All", resourceCulture);
+            }
+        }
+
+        internal static string C3 {
+            get {
+                return ResourceManager.GetString("C3", resourceCulture);
+            }
+        }
+
+        internal static string CNStoreCode {
+            get {
+                return ResourceManager.GetString("CNStoreCode", resourceCulture);
+            }
+        }
+
+        internal static string CNStoreName {
+            get {
+                return ResourceManager.GetString("CNStoreName", resourceCulture);
+            }
+        }
+
+        internal static string Debit {
+            get {
+                return ResourceManager.GetString("Debit", resourceCulture);
+            }
+        }
+
+        internal static string DocNo {
+            get {
+                return ResourceManager.GetString("DocNo", resourceCulture);
+            }
+        }
+
+        internal static string EnterDoc {
+            get {
+                return ResourceManager.GetString("EnterDoc", resourceCulture);
+            }
+        }
+
+        internal static string EnterDocTypeTitle {
+            get {
+                return ResourceManager.GetString("EnterDocTypeTitle", resourceCulture);
+            }
+        }
+
+        internal static string ExitDoc {
+            get {
+                return ResourceManager.GetString("ExitDoc", resourceCulture);
+            }
+        }
+
+        internal static string ExitDocTypeTitle {
+            get {
+                return ResourceManager.GetString("ExitDocTypeTitle", resourceCulture);
+            }
+        }
+
+        internal static string ID {
+            get {
+                return ResourceManager.GetString("ID", resourceCulture);
+            }
+        }
+
+        internal static string InBack {
+            get {
+                return ResourceManager.GetString("InBack", resourceCulture);
+            }
+        }
+
+        internal static string InBackTypeTitle {
+            get {
+                return ResourceManager.GetString("InBackTypeTitle", resourceCulture);
+            }
+        }
+
+        internal static string NAME {
+            get {
+                return ResourceManager.GetString("NAME", resourceCulture);
+            }
+        }
+
+        internal static string NDate {
+            get {
+                return ResourceManager.GetString("NDate", resourceCulture);
+            }
+        }
+
+        internal static string OutBack {
+            get {
+                return ResourceManager.GetString("OutBack", resourceCulture);
+            }
+        }
+
+        internal static string OutBackTypeTitle {
+            get {
+                return ResourceManager.GetString("OutBackTypeTitle", resourceCulture);
+            }
+        }
+
+        internal static string Total {
+            get {
+                return ResourceManager.GetString("Total", resourceCulture);
+            }
+        }
     }
 }

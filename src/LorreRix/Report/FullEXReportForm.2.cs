@@ -296,14 +296,14 @@ namespace LorreRix.Report {
                            " Warehouse.Name AS Warehouse ," +
                            " ExStock.ID AS ExStockID, Form.Name AS FormName, Doc.ID AS DocID, Doc.No AS DocNo, Doc.[Date] AS [Date], " +
                            " OutgType.Name AS Operation, ProductDoc.DimensionQty as Qty , " +
-                           " IIF(OutgType.InOrOut>0,ProductDoc.QtySub,0) AS [In] , IIF(OutgType.InOrOut<0,ProductDoc.QtySub,0) AS Out " +
-                      " FROM ProductWarehouse INNER JOIN( " +
+                           " IIF(OutgType.InOrOut>0,ProductDoc.DimensionQty,0) AS [In] , IIF(OutgType.InOrOut<0,ProductDoc.DimensionQty,0) AS Out " +
+                      " FROM (ProductWarehouse INNER JOIN " +
                     "Warehouse ON ProductWarehouse.WarehouseID=Warehouse.ID)  INNER JOIN(" +
-                          "(ProductDoc INNER JOIN ((Doc INNER JOIN ExStock ON Doc.ExStockID=ExStock.ID) " +
+                          "(ProductDoc INNER JOIN ((Doc LEFT JOIN ExStock ON Doc.ExStockID=ExStock.ID) " +
                            " INNER JOIN OutgType ON OutgType.ID=Doc.OutgTypeID) " +
-                             " ON ProductDoc.DocID=Doc.ID) INNER JOIN((Product INNER JOIN ProductBrand ON Product.ProductBrandID=ProductBrand.ID) "+
-                         " INNER JOIN (Unit As SubUnit RIGHT JOIN((Form LEFT JOIN ProductProductUnit ON ProductProductUnit.ProductFormID=Form.ID) " +
-                                 " INNER JOIN (ProductUnit LEFT JOIN  ProductUnit As PorductUnitSub ON PorductUnitSub.ParentID=ProductUnit.ID )" +
+                             " ON ProductDoc.DocID=Doc.ID) INNER JOIN((Product LEFT JOIN ProductBrand ON Product.ProductBrandID=ProductBrand.ID) "+
+                         " INNER JOIN (Unit As SubUnit RIGHT JOIN((Form RIGHT JOIN ProductProductUnit ON ProductProductUnit.ProductFormID=Form.ID) " +
+                                 " LEFT JOIN (ProductUnit LEFT JOIN  ProductUnit As PorductUnitSub ON PorductUnitSub.ParentID=ProductUnit.ID)" +
                                   " ON ProductProductUnit.ProductUnitID=ProductUnit.ID) ON SubUnit.ID=ProductUnit.SubProductUnitID)" +
                             " ON Product.ID=ProductProductUnit.ProductID) ON ProductDoc.ProductProductUnitID=ProductProductUnit.ID)  " +
                        " ON ProductWarehouse.ProductID=Product.ID  WHERE Doc.Accept=TRUE" +

@@ -173,9 +173,9 @@ namespace ValdaLor.Classes
 
         public static string GetExcellNumber(string str)
         {
-            // The maximum capacity is 20. Appending longer text throws
-            // ArgumentOutOfRangeException, so callers should check with IsNumber first.
-            System.Text.StringBuilder sb = new System.Text.StringBuilder(str.Length, 20);
+            // The maximum capacity is 20, the limit IsNumber checks on the trimmed text; the
+            // initial capacity is that of the trimmed text too, so spaces around it do not count.
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(str.Trim().Length, 20);
 
             sb.Append(DateFormatter.LatinizeNumbers(str.Trim()));
 
