@@ -505,7 +505,7 @@ namespace LorreRix
                 {
                     // A missing or unreadable file throws here. The catch below swallows it and
                     // the form stays without an image.
-                    BackgroundImage = Image.FromFile(AppSetup.InstallDirectory + @"background.jpg");
+                    BackgroundImage = Image.FromFile(System.IO.Path.Combine(AppSetup.InstallDirectory, "background.jpg"));
                 }
             }
             catch

@@ -53,7 +53,6 @@ namespace ValdaLor.Classes
                     // Marks the report as pending before returning true, so a newer build keeps
                     // reporting until a send succeeds.
                     Utils.DisplayData.SendVersionStatus = false;
-                    Utils.OpenConnection();
                     return true;
                 }
                 if (Utils.DisplayData.SendVersionStatus.ToString().ToLower().Trim() == "true")
