@@ -454,6 +454,8 @@ namespace LorreRix
                 ctrl.MdiParent = this;
                 ctrl.Show();
             }
+            else
+                OpenSettingsPage(0);
         }
 
         private void OpenReminderList(object sender, EventArgs e)

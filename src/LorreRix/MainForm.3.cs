@@ -30,12 +30,25 @@ namespace LorreRix
 
         private void OpenSettingsSeven(object sender, EventArgs e)
         {
-            // ActivateOpenChild is passed a key from StringTable; when it returns false the
-            // handler stops, so this form is not opened a second time. The same pattern guards
-            // every list and settings form below.
+            // ActivateOpenChild is passed a key from StringTable; when it returns false the open
+            // settings window shows this page, so the form is not opened a second time. The same
+            // key guards every settings handler, and the same pattern every list below.
             if (!ActivateOpenChild(StringTable.aoCfdEPgSSX(175533786 ^ 175550228)))
+            {
+                OpenSettingsPage(7);
                 return;
+            }
             new ValdaLor.Forms.MainSettingsForm(7) { MdiParent = this }.Show();
+        }
+
+        /// <summary>
+        /// The three settings handlers share one key, the settings window's: the open window is
+        /// brought forward and shows the page asked for.
+        /// </summary>
+        private void OpenSettingsPage(int page)
+        {
+            foreach (Form child in MdiChildren)
+                (child as ValdaLor.Forms.MainSettingsForm)?.SelectPage(page);
         }
 
         private void OptimiseDatabase(object sender, EventArgs e)
@@ -121,7 +134,10 @@ namespace LorreRix
         private void OpenSettingsEight(object sender, EventArgs e)
         {
             if (!ActivateOpenChild(StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1727989493)))
+            {
+                OpenSettingsPage(8);
                 return;
+            }
 
             new ValdaLor.Forms.MainSettingsForm(8) { MdiParent = this }.Show();
         }

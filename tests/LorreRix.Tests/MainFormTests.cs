@@ -117,6 +117,20 @@ namespace LorreRix.Tests
         }
 
         [Fact]
+        public void TheSettingsItemsShareOneWindowThatShowsThePageAskedFor()
+        {
+            using (MainForm mainForm = CreateMainForm())
+            {
+                ToolStripMenuItem settings = (ToolStripMenuItem)mainForm.menuStrip1.Items[9];
+                settings.DropDownItems[0].PerformClick();
+                settings.DropDownItems[1].PerformClick();
+                Form window = Assert.Single(mainForm.MdiChildren);
+                Assert.Equal(7, ((TabControl)window.Controls.Find("tabControlSettings", true)[0]).SelectedIndex);
+                window.Dispose();
+            }
+        }
+
+        [Fact]
         public void AUserWithoutRightsToAWindowLosesItsItemsAndTheAdministratorsItems()
         {
             User admin = User.CurrentUser;

@@ -110,6 +110,16 @@ namespace ValdaLor.Forms
             // counts the pages added by AppSetup.
             this.tabControlSettings.SelectedIndex = this.tabPageIndex;
         }
+        /// <summary>
+        /// Shows the page of the given index in the open window, as the index given to the
+        /// constructor does on load.
+        /// </summary>
+        internal void SelectPage(int index)
+        {
+            this.tabPageIndex = index;
+            this.tabControlSettings.SelectedIndex = index;
+        }
+
         private void buttonSave_Click(object sender, EventArgs e)
         {
             // DialogResult is set before Close so a caller using ShowDialog gets OK rather than
@@ -827,7 +837,7 @@ namespace ValdaLor.Forms
             this.ClientSize = new System.Drawing.Size(944, 521);
             this.Controls.Add(this.tabControlSettings);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.Name = "MainSettingsForm";
+            this.Name = Strings.StringTable.aoCfdEPgSSX(1745883330 << 5 ^ 33741198);
             this.Text = "الإعدادات";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.displaySettings_FormClosed);
             this.Load += new System.EventHandler(this.MainSettingsForm_Load);
