@@ -1,6 +1,4 @@
-using System.Data.OleDb;
 using LorreRix.Report;
-using ValdaLor.Code;
 
 namespace LorreRix.Dafater
 {
@@ -11,8 +9,17 @@ namespace LorreRix.Dafater
     public class DaftarMoeenReportForm : TableReportForm
     {
         public DaftarMoeenReportForm(int accountCode)
+            : this("دفتر معین", accountCode, false)
         {
-            Text = "دفتر معین";
+        }
+
+        /// <summary>
+        /// byVoucher: one line per voucher of an account, its rows summed, without their
+        /// descriptions.
+        /// </summary>
+        protected DaftarMoeenReportForm(string title, int accountCode, bool byVoucher)
+        {
+            Text = title;
             ReportTitle = Text;
             InitialFilter = accountCode;
             DateField = "D.[Date]";
@@ -22,12 +29,17 @@ namespace LorreRix.Dafater
             AddColumn("شماره سند", "No", ColumnKind.Text);
             AddColumn("تاریخ", "Date", ColumnKind.Date);
             AddColumn("سند", "", ColumnKind.DocLabel);
-            AddColumn("شرح", "Description", ColumnKind.Text);
+            if (!byVoucher)
+                AddColumn("شرح", "Description", ColumnKind.Text);
             AddColumn("بدهکار", "Debit", ColumnKind.Amount);
             AddColumn("بستانکار", "Credit", ColumnKind.Amount);
             AddColumn("مانده", "", ColumnKind.Text);
-            Query = "SELECT S.Code, S.Title, D.[No], D.[Date], D.Ref, D.RefCode, S.Description, S.Debit, S.Credit FROM " + VoucherTables
-                + " WHERE :filter{where} ORDER BY S.Code, D.[Date], D.Id, S.Id";
+            if (byVoucher)
+                Query = "SELECT S.Code, MIN(S.Title) AS Title, D.Id, D.[No], D.[Date], D.Ref, D.RefCode, SUM(S.Debit) AS Debit, SUM(S.Credit) AS Credit FROM " + VoucherTables
+                    + " WHERE :filter{where} GROUP BY S.Code, D.Id, D.[No], D.[Date], D.Ref, D.RefCode ORDER BY S.Code, D.[Date], D.Id";
+            else
+                Query = "SELECT S.Code, S.Title, D.[No], D.[Date], D.Ref, D.RefCode, S.Description, S.Debit, S.Credit FROM " + VoucherTables
+                    + " WHERE :filter{where} ORDER BY S.Code, D.[Date], D.Id, S.Id";
             FilterTitle = "حساب";
             FilterField = "S.Code";
             FilterQuery = AccountQuery;
@@ -35,22 +47,8 @@ namespace LorreRix.Dafater
 
         protected override void ReadRows()
         {
-            OleDbDataReader reader = ExecuteReport(Query, SelectedFilter);
-            string account = null;
-            double balance = 0;
-            while (reader.Read())
-            {
-                // Each account's balance starts again at its first row.
-                if (reader["Code"].ToString() != account)
-                {
-                    account = reader["Code"].ToString();
-                    balance = 0;
-                }
-                balance += ReadDouble(reader, "Debit") - ReadDouble(reader, "Credit");
-                AddRow(reader);
-                rows[rows.Count - 1][Columns.Count - 1] = FormatAmount(balance);
-            }
-            reader.Close();
+            // Each account's balance starts again at its first row.
+            ReadWithBalance("Code", "Debit", "Credit", false);
         }
     }
 }

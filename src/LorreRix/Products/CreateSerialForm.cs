@@ -12,10 +12,8 @@ namespace LorreRix.Products
     /// Gives the products of a group (or all) serials made of a prefix and a running number, in
     /// the order of their IDs; with "only empty" the products that have a serial keep it.
     /// </summary>
-    public partial class CreateSerialForm : ValdaLor.Forms.LocalForm
+    public partial class CreateSerialForm : GroupProductsForm
     {
-        private readonly List<int> _groupIds = new List<int>();
-
         public CreateSerialForm()
         {
             InitializeComponent();
@@ -23,18 +21,7 @@ namespace LorreRix.Products
 
         private void CreateSerialForm_Load(object sender, EventArgs e)
         {
-            cmbGroup.Items.Add("همه گروه‌ها");
-            _groupIds.Add(0);
-            Utils.OpenConnection();
-            var reader = new OleDbCommand("SELECT ID, Name FROM ProductGroup ORDER BY ID", DatabaseHelper.Connection).ExecuteReader();
-            while (reader.Read())
-            {
-                _groupIds.Add(Convert.ToInt32(reader[0]));
-                cmbGroup.Items.Add(reader[1].ToString());
-            }
-            reader.Close();
-            DatabaseHelper.Connection.Close();
-            cmbGroup.SelectedIndex = 0;
+            FillGroups(cmbGroup);
         }
 
         private void btnCreate_Click(object sender, EventArgs e)
@@ -45,7 +32,7 @@ namespace LorreRix.Products
                 MessageBoxFa.Show("شماره شروع سریال را وارد کنید", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
-            var groupId = _groupIds[cmbGroup.SelectedIndex];
+            var groupId = SelectedGroupId(cmbGroup);
             var ids = new List<int>();
             Utils.OpenConnection();
             var cmd = new OleDbCommand("SELECT ID FROM Product WHERE (GroupID = ? OR ? = 0)" +

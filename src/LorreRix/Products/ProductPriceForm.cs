@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using Common;
@@ -12,10 +11,8 @@ namespace LorreRix.Products
     /// Changes the buy or sell price of every product, or of one group's products, by a percent or
     /// by an amount.
     /// </summary>
-    public partial class ProductPriceForm : ValdaLor.Forms.LocalForm
+    public partial class ProductPriceForm : GroupProductsForm
     {
-        private readonly List<int> _groupIds = new List<int>();
-
         public ProductPriceForm()
         {
             InitializeComponent();
@@ -23,18 +20,8 @@ namespace LorreRix.Products
 
         private void ProductPriceForm_Load(object sender, EventArgs e)
         {
-            cmbGroup.Items.Add("همه گروه‌ها");
-            _groupIds.Add(0);
-            Utils.OpenConnection();
-            var reader = new OleDbCommand("SELECT ID, Name FROM ProductGroup ORDER BY ID", DatabaseHelper.Connection).ExecuteReader();
-            while (reader.Read())
-            {
-                _groupIds.Add(Convert.ToInt32(reader[0]));
-                cmbGroup.Items.Add(reader[1].ToString());
-            }
-            reader.Close();
-            DatabaseHelper.Connection.Close();
-            cmbGroup.SelectedIndex = cmbPrice.SelectedIndex = cmbMode.SelectedIndex = 0;
+            FillGroups(cmbGroup);
+            cmbPrice.SelectedIndex = cmbMode.SelectedIndex = 0;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -47,7 +34,7 @@ namespace LorreRix.Products
             }
             var column = cmbPrice.SelectedIndex == 0 ? "SellPrice" : "BuyPrice";
             var change = cmbMode.SelectedIndex == 0 ? column + " * (1 + ? / 100)" : column + " + ?";
-            var groupId = _groupIds[cmbGroup.SelectedIndex];
+            var groupId = SelectedGroupId(cmbGroup);
             Utils.OpenConnection();
             var cmd = new OleDbCommand("UPDATE Product SET " + column + " = " + change + " WHERE (GroupID = ? OR ? = 0)", DatabaseHelper.Connection);
             cmd.Parameters.AddWithValue("@value", value);

@@ -1,4 +1,3 @@
-using System.Data.OleDb;
 using ValdaLor.Code;
 
 namespace LorreRix.Report
@@ -25,29 +24,12 @@ namespace LorreRix.Report
             AddColumn("مانده", "", ColumnKind.Text);
             Query = "SELECT G.ID AS ProductID, G.Name AS ProductName, D.[No], D.[Date], O.Name AS TypeName, W.Name AS StoreName, IIF(O.InOrOut > 0, PD.DimensionQty, 0) AS QtyIn, IIF(O.InOrOut < 0, PD.DimensionQty, 0) AS QtyOut FROM ("
                 + StockTables + ") LEFT JOIN Warehouse AS W ON D.StockID = W.ID WHERE :filter{where} ORDER BY G.Name, G.ID, D.[Date], D.Id";
-            FilterTitle = "کالا";
-            FilterField = "G.ID";
-            FilterQuery = "SELECT ID, Name FROM Product ORDER BY Name";
+            SetProductFilter("G.ID", 0);
         }
 
         protected override void ReadRows()
         {
-            OleDbDataReader reader = ExecuteReport(Query, SelectedFilter);
-            string product = null;
-            double balance = 0;
-            while (reader.Read())
-            {
-                // The balance starts again at each product.
-                if (reader["ProductID"].ToString() != product)
-                {
-                    product = reader["ProductID"].ToString();
-                    balance = 0;
-                }
-                balance += ReadDouble(reader, "QtyIn") - ReadDouble(reader, "QtyOut");
-                AddRow(reader);
-                rows[rows.Count - 1][Columns.Count - 1] = FormatQuantity(balance);
-            }
-            reader.Close();
+            ReadWithBalance("ProductID", "QtyIn", "QtyOut", true);
         }
     }
 }

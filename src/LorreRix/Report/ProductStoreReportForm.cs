@@ -17,9 +17,7 @@ namespace LorreRix.Report
             AddColumn("موجودی", "Stock", ColumnKind.Quantity);
             Query = "SELECT W.Name AS StoreName, G.PartNumber, G.Name, SUM(PD.DimensionQty * O.InOrOut) AS Stock FROM (" + StockTables
                 + ") LEFT JOIN Warehouse AS W ON D.StockID = W.ID WHERE :filter{where} GROUP BY W.ID, W.Name, G.ID, G.PartNumber, G.Name ORDER BY W.Name, G.Name";
-            FilterTitle = "کالا";
-            FilterField = "G.ID";
-            FilterQuery = "SELECT ID, Name FROM Product ORDER BY Name";
+            SetProductFilter("G.ID", 0);
         }
     }
 }

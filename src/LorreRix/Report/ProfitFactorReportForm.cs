@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Data.OleDb;
 using ValdaLor.Code;
 
 namespace LorreRix.Report
@@ -8,57 +6,29 @@ namespace LorreRix.Report
     /// The profit of the sale invoices' rows of one product (or of all with 0): the row's price
     /// less its discount, against the product's buy price.
     /// </summary>
-    public class ProfitFactorReportForm : ProductReportForm
+    public class ProfitFactorReportForm : TableReportForm
     {
-        private double _profit;
-
         public ProfitFactorReportForm(int productId)
-            : base(productId)
         {
-        }
-
-        protected override string ReportTitle
-        {
-            get { return "گزارش سود فاکتورهای فروش"; }
-        }
-
-        protected override string[] Columns
-        {
-            get { return new[] { "ردیف", "شماره فاکتور", "تاریخ", "کالا", "تعداد", "قیمت فروش", "قیمت خرید", "تخفیف", "سود" }; }
-        }
-
-        protected override string Query
-        {
-            get
-            {
-                return "SELECT Factors.DocNo, Factors.DocDate, Product.Name, FactorRow.Qty, FactorRow.Price, FactorRow.Discount, Product.BuyPrice" +
-                       " FROM (FactorRow INNER JOIN Factors ON FactorRow.FactorID = Factors.DocNo AND FactorRow.FactorType = Factors.FactorType)" +
-                       " INNER JOIN Product ON FactorRow.ProductID = Product.ID" +
-                       " WHERE FactorRow.FactorType = " + (int)DocTypes.SellFactor + " AND (Product.ID = ? OR ? = 0) ORDER BY Factors.DocDate, Factors.DocNo";
-            }
-        }
-
-        protected override string[] ReadRow(OleDbDataReader reader, int number)
-        {
-            if (number == 1)
-                _profit = 0;
-            var qty = ToDouble(reader["Qty"]);
-            var discount = ToDouble(reader["Discount"]);
-            var profit = (ToDouble(reader["Price"]) - ToDouble(reader["BuyPrice"])) * qty - discount;
-            _profit += profit;
-            return new[]
-            {
-                number.ToString(), reader["DocNo"].ToString(), Formatters.DateFormatter.ToPersianDateString((System.DateTime)reader["DocDate"]),
-                reader["Name"].ToString(), Utils.ToNumberString(qty, false), Utils.ToNumberString(ToDouble(reader["Price"]), true),
-                Utils.ToNumberString(ToDouble(reader["BuyPrice"]), true), Utils.ToNumberString(discount, true), Utils.ToNumberString(profit, true)
-            };
-        }
-
-        protected override string[] Totals(List<string[]> rows)
-        {
-            if (rows.Count == 0)
-                _profit = 0;
-            return new[] { "جمع سود", Utils.ToNumberString(_profit, true) };
+            Text = "گزارش سود فاکتورهای فروش";
+            ReportTitle = Text;
+            ShowOnLoad = true;
+            DateField = "Factors.DocDate";
+            AddColumn("ردیف", "", ColumnKind.Row);
+            AddColumn("شماره فاکتور", "DocNo", ColumnKind.Text);
+            AddColumn("تاریخ", "DocDate", ColumnKind.Date);
+            AddColumn("کالا", "Name", ColumnKind.Text);
+            AddColumn("تعداد", "Qty", ColumnKind.Quantity);
+            AddColumn("قیمت فروش", "Price", ColumnKind.Price);
+            AddColumn("قیمت خرید", "BuyPrice", ColumnKind.Price);
+            AddColumn("تخفیف", "Discount", ColumnKind.Price);
+            AddColumn("سود", "Profit", ColumnKind.Amount);
+            Query = "SELECT Factors.DocNo, Factors.DocDate, Product.Name, FactorRow.Qty, FactorRow.Price, Product.BuyPrice, FactorRow.Discount," +
+                    " (FactorRow.Price - Product.BuyPrice) * FactorRow.Qty - FactorRow.Discount AS Profit" +
+                    " FROM (FactorRow INNER JOIN Factors ON FactorRow.FactorID = Factors.DocNo AND FactorRow.FactorType = Factors.FactorType)" +
+                    " INNER JOIN Product ON FactorRow.ProductID = Product.ID" +
+                    " WHERE FactorRow.FactorType = " + (int)DocTypes.SellFactor + " AND :filter{where} ORDER BY Factors.DocDate, Factors.DocNo";
+            SetProductFilter("Product.ID", productId);
         }
     }
 }

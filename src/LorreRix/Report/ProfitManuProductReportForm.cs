@@ -22,9 +22,7 @@ namespace LorreRix.Report
             string partsCost = "(SELECT SUM(FR.Qty * Q.BuyPrice) FROM FormulaRow AS FR INNER JOIN Product AS Q ON FR.ProductID = Q.ID WHERE FR.FormulaID = M.FormulaID)";
             Query = "SELECT M.ID, M.[Date], G.Name AS ProductName, M.Qty, M.Qty * " + partsCost + " AS CostValue, M.Qty * G.SellPrice AS SellValue, M.Qty * G.SellPrice - M.Qty * " + partsCost
                 + " AS Profit FROM (Manufacture AS M INNER JOIN Formula AS F ON M.FormulaID = F.ID) INNER JOIN Product AS G ON F.ProductID = G.ID WHERE :filter{where} ORDER BY M.[Date], M.ID";
-            FilterTitle = "کالا";
-            FilterField = "F.ProductID";
-            FilterQuery = "SELECT ID, Name FROM Product ORDER BY Name";
+            SetProductFilter("F.ProductID", 0);
         }
     }
 }

@@ -50,6 +50,8 @@ namespace LorreRix.Report
         protected string FilterQuery = "";
         // The filter chosen when the window opens, as a caller's id (0: all).
         protected int InitialFilter;
+        // The report is built as the window opens, as the product list's reports are.
+        protected bool ShowOnLoad;
         protected readonly List<ReportOption> FilterOptions = new List<ReportOption>();
         protected readonly List<ReportColumn> Columns = new List<ReportColumn>();
         protected List<string> headers = new List<string>();
@@ -59,6 +61,8 @@ namespace LorreRix.Report
         protected List<ValdaLor.Classes.ChartData> chartData;
 
         internal string ReportHtml { get; private set; }
+
+        internal List<string[]> ReportRows { get { return rows; } }
 
         public TableReportForm()
         {
@@ -92,6 +96,8 @@ namespace LorreRix.Report
         private void TableReportForm_Load(object sender, EventArgs e)
         {
             EnsureFilterLoaded();
+            if (ShowOnLoad)
+                GenerateReport();
         }
 
         private void EnsureFilterLoaded()
@@ -335,6 +341,41 @@ namespace LorreRix.Report
         }
 
         protected const string PersonQuery = "SELECT cusID, cusName, cusFamily FROM cusPerslist ORDER BY cusName, cusFamily";
+
+        /// <summary>
+        /// The product as the filter, on the given field; productId is the caller's product chosen
+        /// first (0: all).
+        /// </summary>
+        protected void SetProductFilter(string field, int productId)
+        {
+            FilterTitle = "کالا";
+            FilterField = field;
+            FilterQuery = "SELECT ID, Name FROM Product ORDER BY Name";
+            InitialFilter = productId;
+        }
+
+        /// <summary>
+        /// Adds the rows with the running balance (plus less minus) in the last column; the balance
+        /// starts again at each value of groupField.
+        /// </summary>
+        protected void ReadWithBalance(string groupField, string plusField, string minusField, bool quantity)
+        {
+            OleDbDataReader reader = ExecuteReport(Query, SelectedFilter);
+            string group = null;
+            double balance = 0;
+            while (reader.Read())
+            {
+                if (reader[groupField].ToString() != group)
+                {
+                    group = reader[groupField].ToString();
+                    balance = 0;
+                }
+                balance += ReadDouble(reader, plusField) - ReadDouble(reader, minusField);
+                AddRow(reader);
+                rows[rows.Count - 1][Columns.Count - 1] = quantity ? FormatQuantity(balance) : FormatAmount(balance);
+            }
+            reader.Close();
+        }
 
         /// <summary>
         /// The report of one table of financial documents (docRec, docPay, Income, Cost, ...), with

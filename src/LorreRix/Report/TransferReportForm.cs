@@ -19,9 +19,7 @@ namespace LorreRix.Report
             AddColumn("تعداد", "Qty", ColumnKind.Quantity);
             AddColumn("توضیحات", "Description", ColumnKind.Text);
             Query = "SELECT T.ID, T.[Date], W1.Name AS FromStore, W2.Name AS ToStore, G.Name AS ProductName, TR.Qty, T.Description FROM (((Transfer AS T INNER JOIN TransferRow AS TR ON TR.TransferID = T.ID) INNER JOIN Product AS G ON TR.ProductID = G.ID) LEFT JOIN Warehouse AS W1 ON T.FromStoreID = W1.ID) LEFT JOIN Warehouse AS W2 ON T.ToStoreID = W2.ID WHERE :filter{where} ORDER BY T.[Date], T.ID";
-            FilterTitle = "کالا";
-            FilterField = "TR.ProductID";
-            FilterQuery = "SELECT ID, Name FROM Product ORDER BY Name";
+            SetProductFilter("TR.ProductID", 0);
         }
     }
 }
