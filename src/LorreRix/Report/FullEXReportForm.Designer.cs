@@ -93,7 +93,7 @@ namespace LorreRix.Report
         private void LevelOneBoxChanged(object sender, EventArgs e)
         {
             var parentId = LevelOneBox.SelectedIndex > 0 ? ((LookupItem)LevelOneBox.SelectedItem).Id : -1;
-            FillLookupItems(LevelTwoBox, "SELECT ID, Name FROM Unit WHERE UnitID = " + parentId + " ORDER BY ID");
+            FillLookupItems(LevelTwoBox, "SELECT ID, Name FROM Unit WHERE UnitID = ? ORDER BY ID", parentId);
         }
 
         private void BuildClick(object sender, EventArgs e)
@@ -119,12 +119,15 @@ namespace LorreRix.Report
             box.SelectedIndex = 0;
         }
 
-        private static void FillLookupItems(ComboBox box, string sql)
+        private static void FillLookupItems(ComboBox box, string sql, params object[] values)
         {
             box.Items.Clear();
             box.Items.Add("همه");
             Utils.OpenConnection();
-            var reader = new OleDbCommand(sql, DatabaseHelper.Connection).ExecuteReader();
+            var command = new OleDbCommand(sql, DatabaseHelper.Connection);
+            foreach (var value in values)
+                command.Parameters.AddWithValue("@" + command.Parameters.Count, value);
+            var reader = command.ExecuteReader();
             while (reader.Read())
                 box.Items.Add(new LookupItem { Id = Convert.ToInt32(reader[0]), Label = reader[1].ToString() });
             reader.Close();
