@@ -509,13 +509,19 @@ namespace LorreRix.Tests
                 int[] ids = TwoSales(list, day, day);
                 Select(list, ids[0]);
 
-                Exception error = Assert.ThrowsAny<Exception>(() => Click(list, "SendSms_Click"));
+                Sms.SmsGateway.Sent.Clear();
+                Exception error = null;
+                // Were the sending window reached, its send button would hand each message to the
+                // gateway stand-in.
+                FinanceTests.WhenOpen(f => f is ValdaLor.Forms.SMSSendingForm, () => error = Assert.ThrowsAny<Exception>(() => Click(list, "SendSms_Click")),
+                    f => ((Button)f.Controls.Find("btnSend", true)[0]).PerformClick());
                 // The failed step leaves the shared connection open.
                 DatabaseHelper.Connection.Close();
                 Assert.Equal("OleDbException", error.GetType().Name);
                 Assert.Contains("ExecuteReader", error.StackTrace);
 
                 Assert.Empty(Get<List<SMSMessage>>(list, "smsMessages"));
+                Assert.Empty(Sms.SmsGateway.Sent);
             }
             finally
             {

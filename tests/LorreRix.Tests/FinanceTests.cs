@@ -121,8 +121,6 @@ namespace LorreRix.Tests
             person2 = 902;
             Sql("INSERT INTO cusPerslist (cusID, cusName, cusFamily, cusTel, cusIsActiv) VALUES (?, ?, ?, ?, ?)", person1, "بهرام", "نیکو", "09121234567", 1);
             Sql("INSERT INTO cusPerslist (cusID, cusName, cusFamily, cusTel, cusIsActiv) VALUES (?, ?, ?, ?, ?)", person2, "ژاله", "صدری", "09351112233", 1);
-            try { Sql("CREATE TABLE CostType (ID LONG, Name TEXT(255))"); } catch { }
-            try { Sql("CREATE TABLE IncomeType (ID LONG, Name TEXT(255))"); } catch { }
             Sql("INSERT INTO CostType (ID, Name) VALUES (?, ?)", 71, "اجاره");
             Sql("INSERT INTO CostType (ID, Name) VALUES (?, ?)", 72, "حمل");
         }

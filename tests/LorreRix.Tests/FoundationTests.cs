@@ -61,7 +61,6 @@ namespace LorreRix.Tests
         public void DocumentNumbersFollowThePatternTheUserSaved()
         {
             Utils.OpenConnection();
-            DatabaseHelper.ExecuteCommand("DELETE FROM [Pattern] WHERE [ID] = 0");
             DatabaseHelper.ExecuteCommand("INSERT INTO [Pattern] ([ID], [PatternCode], [ResetCode], [Start]) VALUES (0, 'EX-NNN', '7', 40)");
             DatabaseHelper.Connection.Close();
             Pattern.ReadDB();

@@ -30,17 +30,6 @@ namespace LorreRix.Tests
         public ListTests()
         {
             TestDatabase.Init();
-            // Transit comes with the storehouse part of Schema.sql; made here as that part names
-            // it when this tree does not hold that part.
-            try
-            {
-                Count("SELECT * FROM Transit");
-            }
-            catch (Exception)
-            {
-                DatabaseHelper.ExecuteCommand("CREATE TABLE Transit (ID LONG CONSTRAINT PK PRIMARY KEY, [Date] DATETIME, PersonID LONG, Title TEXT(255), Price NUMBER, Description MEMO)");
-                DatabaseHelper.Connection.Close();
-            }
             host = new Form { IsMdiContainer = true };
             host.Show();
         }

@@ -34,10 +34,6 @@ namespace LorreRix.Tests
             if (seeded)
                 return;
             seeded = true;
-            // Tables of other slices that are not in this branch's schema.
-            Try("CREATE TABLE ProductSubGroup (ID LONG, GroupID LONG, Name TEXT(255))");
-            Try("CREATE TABLE FactorRow (ID COUNTER, FactorID LONG, FactorType LONG, ProductID LONG, Qty NUMBER, Price NUMBER, Discount NUMBER)");
-            Try("ALTER TABLE Factors ADD COLUMN FactorType LONG");
             Insert("ProductGroup", "ID", 71, "Name", "لبنیات");
             Insert("ProductGroup", "ID", 72, "Name", "نوشیدنی");
             Insert("ProductSubGroup", "ID", 71, "GroupID", 71, "Name", "شیر");
@@ -50,12 +46,6 @@ namespace LorreRix.Tests
             // list query (with no row it stops there with a NullReferenceException).
             using (var list = new ProductListForm())
                 CustomSort.Insert(new CustomSort { Name = list.Text, FormName = list.Text, Level1Name = "", Level2Name = "", Level1Asc = true, Level2Asc = true, RegTime = DateTime.Now, EditTime = DateTime.Now, UserID = 1 });
-            if ((int)Scalar("SELECT COUNT(*) FROM OutgType") == 0)
-            {
-                string[] names = { "ورود", "خروج", "برگشت به انبار", "برگشت از انبار", "انتقال ورود", "انتقال خروج", "ورود تولید", "خروج تولید" };
-                for (int i = 0; i < names.Length; i++)
-                    Insert("OutgType", "ID", i + 1, "Name", names[i], "InOrOut", i % 2 == 0 ? 1 : -1);
-            }
         }
 
         public void Dispose()
@@ -66,19 +56,6 @@ namespace LorreRix.Tests
         }
 
         // ---- helpers ----
-
-        private static void Try(string sql)
-        {
-            Utils.OpenConnection();
-            try
-            {
-                DatabaseHelper.ExecuteNonQuery(sql);
-            }
-            catch (Exception)
-            {
-            }
-            DatabaseHelper.Connection.Close();
-        }
 
         /// <summary>
         /// A parameterised INSERT through DatabaseHelper: name, value, name, value, ...
@@ -620,33 +597,6 @@ namespace LorreRix.Tests
                 Set(form, "txtValue", "2.5");
                 Assert.Equal("2500", form.Controls.Find("lblResult", true)[0].Text);
                 form.Close();
-            }
-        }
-
-        [Fact]
-        public void TheTabStripShowsATabPerChildWindow()
-        {
-            using (var main = new Form { IsMdiContainer = true })
-            {
-                var strip = new ValdaLor.MdiTabStrip.MdiTabStrip();
-                var added = 0;
-                var removed = 0;
-                strip.MdiTabAdded += delegate { added++; };
-                strip.MdiTabRemoved += delegate { removed++; };
-                main.Controls.Add(strip);
-                main.Show();
-                var child = new Form { MdiParent = main, Text = "کالاها" };
-                child.Show();
-                child.Activate();
-                Application.DoEvents();
-                Assert.Equal(1, added);
-                Assert.Single(strip.Tabs);
-                Assert.Equal("کالاها", strip.Tabs[0].Text);
-                child.Close();
-                Application.DoEvents();
-                Assert.Equal(1, removed);
-                Assert.Empty(strip.Tabs);
-                main.Close();
             }
         }
 

@@ -35,46 +35,6 @@ namespace LorreRix.Tests
             if (prepared)
                 return;
             prepared = true;
-            // The tables and columns of the contract that their owners add to Schema.sql; a table
-            // or column that is already there is left as it is.
-            string[] contract =
-            {
-                "ALTER TABLE Factors ADD COLUMN FactorType LONG", "ALTER TABLE Factors ADD COLUMN PersonID LONG",
-                "ALTER TABLE Factors ADD COLUMN StoreID LONG", "ALTER TABLE Factors ADD COLUMN Discount NUMBER",
-                "ALTER TABLE Factors ADD COLUMN Description MEMO", "ALTER TABLE Factors ADD COLUMN UserID LONG",
-                "CREATE TABLE FactorRow (ID COUNTER CONSTRAINT PK PRIMARY KEY, FactorID LONG, FactorType LONG, ProductID LONG, Qty NUMBER, Price NUMBER, Discount NUMBER)",
-                "ALTER TABLE Product ADD COLUMN GroupID LONG", "ALTER TABLE Product ADD COLUMN BuyPrice NUMBER",
-                "ALTER TABLE Product ADD COLUMN SellPrice NUMBER", "ALTER TABLE ProductGroup ADD COLUMN Name TEXT(255)",
-                "ALTER TABLE cusPerslist ADD COLUMN cusGroupID LONG", "CREATE TABLE PersonGroup (ID LONG, Name TEXT(255))",
-                "ALTER TABLE Income ADD COLUMN TypeID LONG", "ALTER TABLE Cost ADD COLUMN TypeID LONG",
-                "CREATE TABLE IncomeType (ID LONG, Name TEXT(255))", "CREATE TABLE CostType (ID LONG, Name TEXT(255))",
-                "CREATE TABLE Service (ID LONG, Name TEXT(255), Price NUMBER)",
-                "CREATE TABLE Transit (ID LONG, [Date] DATETIME, PersonID LONG, Title TEXT(255), Price NUMBER, Description MEMO)",
-                "CREATE TABLE Dealing (ID LONG, [Date] DATETIME, PersonID LONG, Title TEXT(255), Price NUMBER, Description MEMO)",
-                "CREATE TABLE Asset (ID LONG, Name TEXT(255), [Date] DATETIME, Price NUMBER, Description MEMO)",
-                "CREATE TABLE Transfer (ID LONG, [Date] DATETIME, FromStoreID LONG, ToStoreID LONG, Description MEMO)",
-                "CREATE TABLE TransferRow (ID COUNTER CONSTRAINT PK PRIMARY KEY, TransferID LONG, ProductID LONG, Qty NUMBER)",
-                "CREATE TABLE Formula (ID LONG, ProductID LONG, Title TEXT(255))",
-                "CREATE TABLE FormulaRow (ID COUNTER CONSTRAINT PK PRIMARY KEY, FormulaID LONG, ProductID LONG, Qty NUMBER)",
-                "CREATE TABLE Manufacture (ID LONG, [Date] DATETIME, FormulaID LONG, Qty NUMBER, StoreID LONG, Description MEMO)",
-                "CREATE TABLE Request (ID LONG, [Date] DATETIME, PersonID LONG, Description MEMO)",
-                "CREATE TABLE RequestRow (ID COUNTER CONSTRAINT PK PRIMARY KEY, RequestID LONG, ProductID LONG, Qty NUMBER)"
-            };
-            // OutgType as h6b seeds it, where it is not there yet.
-            DatabaseHelper.Connection.Open();
-            int outgTypes = (int)DatabaseHelper.ExecuteScalar("SELECT COUNT(*) FROM OutgType");
-            DatabaseHelper.Connection.Close();
-            if (outgTypes == 0)
-            {
-                int[] inOrOut = { 1, -1, 1, -1, 1, -1, 1, -1 };
-                for (int i = 0; i < 8; i++)
-                    Exec("INSERT INTO OutgType (ID, Name, InOrOut) VALUES (?, ?, ?)", i + 1, "نوع " + (i + 1), inOrOut[i]);
-            }
-            foreach (string sql in contract)
-            {
-                try { Exec(sql); }
-                catch { }
-            }
             Exec("INSERT INTO PersonGroup (ID, Name) VALUES (?, ?)", 9101, "همکاران");
             Exec("INSERT INTO cusPerslist (cusID, cusName, cusFamily, cusIsActiv, cusGroupID) VALUES (?, ?, ?, 1, ?)", 9101, "رضا", "کریمی", 9101);
             Exec("INSERT INTO cusPerslist (cusID, cusName, cusFamily, cusIsActiv, cusGroupID) VALUES (?, ?, ?, 1, 0)", 9102, "مینا", "احمدی");

@@ -247,16 +247,6 @@ namespace LorreRix.Tests
         [Fact]
         public void ADocumentMadeFromAnInvoiceTakesItsStoreAndRows()
         {
-            // The invoice kind, store and rows are columns that the invoice slice adds to the schema;
-            // where they are not there yet, the test adds them.
-            bool open = DatabaseHelper.EnsureConnectionOpen();
-            foreach (string sql in new[] {
-                "ALTER TABLE Factors ADD COLUMN FactorType LONG", "ALTER TABLE Factors ADD COLUMN StoreID LONG",
-                "CREATE TABLE FactorRow (ID COUNTER CONSTRAINT PK PRIMARY KEY, FactorID LONG, FactorType LONG, ProductID LONG, Qty NUMBER, Price NUMBER, Discount NUMBER)" })
-            {
-                try { DatabaseHelper.ExecuteCommand(sql); } catch { }
-            }
-            DatabaseHelper.CloseIfOpened(open);
             int store = NewStore("انبار فروشگاه");
             int pen = NewProduct("خودکار");
             int book = NewProduct("دفتر");
