@@ -1417,7 +1417,7 @@ CREATE TABLE Dealing (
     Description MEMO
 );
 
--- financial documents (h9)
+-- financial documents
 ALTER TABLE Cost ADD COLUMN TypeID LONG;
 
 ALTER TABLE Income ADD COLUMN TypeID LONG;
@@ -1438,7 +1438,7 @@ CREATE VIEW FinFundMast_FinAccounts_ISVW AS SELECT d.docID AS ISV, d.docExp AS N
 
 CREATE VIEW FinHarvestMast_FinAccounts_ISVW AS SELECT d.docID AS ISV, d.docExp AS Notes, d.[number] AS Factor, '' AS CompanyName, (SELECT u.UserName FROM Users AS u WHERE u.ID = d.UserID) AS UserName, (SELECT c.cusName FROM cusPerslist AS c WHERE c.cusID = d.cusID) AS HMDTWhomTo, '' AS HMDTNumber, 0 AS HMPriceCurrency, d.docPri AS HMPriceAmount, d.docPri AS HMPriceConvetCurrency, d.docDat AS HMPriceDT, d.docExp AS HMPricePrice, '' AS HMPriceCurrencyName, CASE d.de WHEN 1 THEN 'نقد' WHEN 2 THEN 'کارتخوان' WHEN 3 THEN 'چک' WHEN 4 THEN 'حواله' ELSE '' END AS ASubTypeName, CASE d.de WHEN 1 THEN 'نقد' WHEN 2 THEN 'کارتخوان' WHEN 3 THEN 'چک' WHEN 4 THEN 'حواله' ELSE '' END AS GroupName, CASE d.de WHEN 1 THEN 'نقد' WHEN 2 THEN 'کارتخوان' WHEN 3 THEN 'چک' WHEN 4 THEN 'حواله' ELSE '' END AS Name FROM docHar AS d;
 
--- invoices (h8)
+-- invoices
 ALTER TABLE Factors ADD COLUMN FactorType LONG;
 ALTER TABLE Factors ADD COLUMN PersonID LONG;
 ALTER TABLE Factors ADD COLUMN StoreID LONG;

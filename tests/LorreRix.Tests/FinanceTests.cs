@@ -112,7 +112,7 @@ namespace LorreRix.Tests
 
         private static int person1, person2;
 
-        /// <summary>Two persons (h6a's cusPerslist) and the cost types, once per test class.</summary>
+        /// <summary>Two persons and the cost types, once per test class.</summary>
         private static void Seed()
         {
             if (person1 != 0)
@@ -371,7 +371,7 @@ namespace LorreRix.Tests
         {
             FinancialListForm received = OpenList(DocTypes.Received);
             Sql("INSERT INTO Docs (DocsID, Name, NoDoc) VALUES (?, ?, ?)", 5, "حساب فروش", "124");
-            string path = Path.Combine(Path.GetTempPath(), "h9-import-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            string path = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N") + ".xlsx");
             using (ExcelPackage package = new ExcelPackage(new FileInfo(path)))
             {
                 ExcelWorksheet sheet = package.Workbook.Worksheets.Add("Sheet1");
@@ -431,7 +431,7 @@ namespace LorreRix.Tests
             Assert.Contains("بهرام نیکو", report.Html);
             Assert.Contains(ValdaLor.Code.Utils.ToNumberString(6200000, true), report.Html);
 
-            string path = Path.Combine(Path.GetTempPath(), "h9-export-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            string path = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ".xlsx");
             // Once saved, the program opens the file with the machine's program for .xlsx files; this
             // machine has none, so the program shows its own message, which is answered here.
             bool noViewer = false;

@@ -571,7 +571,7 @@ namespace LorreRix.Tests
             int id;
             using (var list = new ProductListForm())
                 id = AddProduct(list, "PF-1", "شیر موز", "لبنیات", "شیر", 40000);
-            // An invoice row as the sale window (h8) writes it; the product's buy price is 32000.
+            // An invoice row as the sale window writes it; the product's buy price is 32000.
             Insert("Factors", "DocNo", 7001, "DocDate", DateTime.Today, "FactorType", (int)DocTypes.SellFactor, "Price", 80000d, "TotalPrice", 79000d);
             Insert("FactorRow", "FactorID", 7001, "FactorType", (int)DocTypes.SellFactor, "ProductID", id, "Qty", 2d, "Price", 40000d, "Discount", 1000d);
             // As ProductListForm's profit button opens it, with the product's id.

@@ -16,7 +16,7 @@ namespace LorreRix.Tests
 {
     /// <summary>
     /// The report windows MainForm opens, each created as its handler creates it, over rows
-    /// written as the contract between the slices lays them down; every report's HTML holds the
+    /// written as the other windows write them; every report's HTML holds the
     /// rows and totals of its range, narrows with the range or the filter and says that there is
     /// nothing to show for an empty range.
     /// </summary>

@@ -23,7 +23,7 @@ namespace LorreRix.Tests
             TestDatabase.Init();
         }
 
-        // ---- data of other slices, written as the contract has it ----
+        // ---- rows of the other parts, written as their windows write them ----
 
         private static int Insert(string table, string columns, string values)
         {
