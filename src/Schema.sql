@@ -1153,7 +1153,7 @@ INSERT INTO [Settings] ([id], [value], [date]) VALUES (4, 'B Yekan, 10pt#B Yekan
 
 INSERT INTO [Settings] ([id], [value], [date]) VALUES (5, 'False#1#', '');
 
-INSERT INTO [Settings] ([id], [value], [date]) VALUES (6, '0#2', Null);
+INSERT INTO [Settings] ([id], [value], [date]) VALUES (6, '0#-2', Null);
 
 INSERT INTO [Settings] ([id], [value], [date]) VALUES (7, 'ریال', Null);
 

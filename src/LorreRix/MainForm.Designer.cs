@@ -1069,7 +1069,7 @@ namespace LorreRix
             // MenuItem125
             // 
             this.MenuItem125.Name = "MenuItem125";
-            this.MenuItem125.Text = "تنظیمات ظاهری";
+            this.MenuItem125.Text = "الگوهای شماره اسناد";
             this.MenuItem125.Tag = Strings.StringDecoder.Decode(-186331871 ^ -186381073);
             this.MenuItem125.Click += new System.EventHandler(this.OpenSettingsEight);
             // 

@@ -134,6 +134,8 @@ namespace System.Data.OleDb
             {
                 return Regex.Replace(s, @"\s+WITH\s+(PRIMARY|DISALLOW\s+NULL|IGNORE\s+NULL)\b.*$", "", Options);
             }
+            // Access joins text with +: around a text literal that is SQLite's || (Null gives Null).
+            s = Regex.Replace(s, @"\+(\s*\u0001(\d+)\u0002\s*)\+", m => literals[int.Parse(m.Groups[2].Value)][0] == '\'' ? "||" + m.Groups[1].Value + "||" : m.Value);
             return TopToLimit(Functions(s));
         }
 

@@ -125,7 +125,17 @@ namespace LorreRix.Tests
                 settings.DropDownItems[0].PerformClick();
                 settings.DropDownItems[1].PerformClick();
                 Form window = Assert.Single(mainForm.MdiChildren);
-                Assert.Equal(7, ((TabControl)window.Controls.Find("tabControlSettings", true)[0]).SelectedIndex);
+                TabControl pages = (TabControl)window.Controls.Find("tabControlSettings", true)[0];
+                Assert.Equal(7, pages.SelectedIndex);
+                settings.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "الگوهای شماره اسناد").PerformClick();
+                // The main window is not shown, so its settings window has not loaded the pages it
+                // adds: the page asked for is looked up in a settings window shown on its own.
+                using (Form shown = new ValdaLor.Forms.MainSettingsForm(0))
+                {
+                    shown.Show();
+                    TabControl loaded = (TabControl)shown.Controls.Find("tabControlSettings", true)[0];
+                    Assert.IsType<ValdaLor.SettingsUC.PatternSettings>(loaded.TabPages[pages.SelectedIndex].Controls[0]);
+                }
                 window.Dispose();
             }
         }

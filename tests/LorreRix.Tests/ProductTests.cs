@@ -517,9 +517,10 @@ namespace LorreRix.Tests
                 Assert.Equal(2, rows.Count);
                 var last = rows[1];
                 Assert.Equal("بستنی", last[2]);
-                Assert.Equal(Utils.ToNumberString(12, false), rows[0][14]);
-                Assert.Equal(Utils.ToNumberString(5, false), last[15]);
-                Assert.Equal(Utils.ToNumberString(7, false), last[16]);
+                Assert.Equal("عدد", last[12]);
+                Assert.Equal("۱۲", rows[0][14]);
+                Assert.Equal("۵", last[15]);
+                Assert.Equal("۷", last[16]);
                 form.Close();
             }
             boxes.Stop();

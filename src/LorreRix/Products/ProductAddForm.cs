@@ -97,7 +97,7 @@ namespace LorreRix.Products
         private void cmbGroup_SelectedIndexChanged(object sender, EventArgs e)
         {
             var groupId = cmbGroup.SelectedIndex < 0 ? 0 : _groups[cmbGroup.SelectedIndex].Id;
-            Fill(_subGroups, cmbSubGroup, "SELECT ID, Name FROM ProductSubGroup WHERE GroupID=" + groupId + " ORDER BY ID");
+            Fill(_subGroups, cmbSubGroup, "SELECT ID, Name FROM ProductSubGroup WHERE GroupID=? ORDER BY ID", groupId);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -137,10 +137,13 @@ namespace LorreRix.Products
                 ProductId = _id;
             }
             // One ProductProductUnit row (ID = the product's ID) and the product's store row,
-            // which the storehouse documents and the stock card join to.
+            // which the storehouse documents and the stock card join to; the card reads the unit
+            // from a ProductUnit row (ID = the unit's ID) made from the chosen unit.
             Utils.OpenConnection();
             Execute("DELETE FROM ProductProductUnit WHERE ID=?", ProductId);
             Execute("INSERT INTO ProductProductUnit (ID, ProductID, ProductUnitID) VALUES (?, ?, ?)", ProductId, ProductId, unitId);
+            Execute("DELETE FROM ProductUnit WHERE ID=?", unitId);
+            Execute("INSERT INTO ProductUnit (ID, Name, SubProductUnitID) SELECT ID, Name, ID FROM Unit WHERE ID=?", unitId);
             Execute("DELETE FROM ProductWarehouse WHERE ProductID=?", ProductId);
             Execute("INSERT INTO ProductWarehouse (WarehouseID, ProductID) VALUES (?, ?)", storeId, ProductId);
             DatabaseHelper.Connection.Close();
@@ -154,18 +157,23 @@ namespace LorreRix.Products
 
         private static void Execute(string sql, params object[] values)
         {
+            Command(sql, values).ExecuteNonQuery();
+        }
+
+        private static OleDbCommand Command(string sql, object[] values)
+        {
             var cmd = new OleDbCommand(sql, DatabaseHelper.Connection);
             for (var i = 0; i < values.Length; i++)
                 cmd.Parameters.AddWithValue("@p" + i, values[i]);
-            cmd.ExecuteNonQuery();
+            return cmd;
         }
 
-        private static void Fill(List<ProductRecord> list, ComboBox combo, string sql)
+        private static void Fill(List<ProductRecord> list, ComboBox combo, string sql, params object[] values)
         {
             list.Clear();
             combo.Items.Clear();
             Utils.OpenConnection();
-            var reader = new OleDbCommand(sql, DatabaseHelper.Connection).ExecuteReader();
+            var reader = Command(sql, values).ExecuteReader();
             while (reader.Read())
                 list.Add(new ProductRecord { Id = ToInt(reader[0]), Name = reader[1].ToString() });
             reader.Close();
