@@ -20,8 +20,8 @@ namespace LorreRix.Dafater
             AddColumn("بستانکار", "Credit", ColumnKind.Amount);
             AddColumn("تشخیص", "Side", ColumnKind.Text);
             AddColumn("مانده", "Remain", ColumnKind.Price);
-            Query = "SELECT S.Code, MIN(S.Title) AS Title, SUM(S.Debit) AS Debit, SUM(S.Credit) AS Credit, IIF(SUM(S.Debit) > SUM(S.Credit), 'بدهکار', IIF(SUM(S.Debit) < SUM(S.Credit), 'بستانکار', '-')) AS Side, ABS(SUM(S.Debit) - SUM(S.Credit)) AS Remain FROM "
-                + VoucherTables + " WHERE :filter{where} GROUP BY S.Code ORDER BY S.Code";
+            Query = "SELECT S.Code, MIN(A.Name) AS Title, SUM(S.Debit) AS Debit, SUM(S.Credit) AS Credit, IIF(SUM(S.Debit) > SUM(S.Credit), 'بدهکار', IIF(SUM(S.Debit) < SUM(S.Credit), 'بستانکار', '-')) AS Side, ABS(SUM(S.Debit) - SUM(S.Credit)) AS Remain FROM "
+                + AccountTables + " WHERE :filter{where} GROUP BY S.Code ORDER BY S.Code";
             FilterTitle = "حساب";
             FilterField = "S.Code";
             FilterQuery = AccountQuery;

@@ -17,8 +17,8 @@ namespace LorreRix.Dafater
             AddColumn("تعداد سند", "Vouchers", ColumnKind.Text);
             AddColumn("بدهکار", "Debit", ColumnKind.Amount);
             AddColumn("بستانکار", "Credit", ColumnKind.Amount);
-            Query = "SELECT D.[Date], COUNT(S.Id) AS Vouchers, SUM(S.Debit) AS Debit, SUM(S.Credit) AS Credit FROM " + VoucherTables
-                + " WHERE :filter{where} GROUP BY D.[Date] ORDER BY D.[Date]";
+            Query = "SELECT V.[Date], COUNT(*) AS Vouchers, SUM(V.Debit) AS Debit, SUM(V.Credit) AS Credit FROM (SELECT D.[Date], SUM(S.Debit) AS Debit, SUM(S.Credit) AS Credit FROM " + VoucherTables
+                + " WHERE :filter{where} GROUP BY D.[Date], D.Id) AS V GROUP BY V.[Date] ORDER BY V.[Date]";
             FilterTitle = "حساب";
             FilterField = "S.Code";
             FilterQuery = AccountQuery;

@@ -20,8 +20,8 @@ namespace LorreRix.Dafater
             AddColumn("گردش بستانکار", "Credit", ColumnKind.Amount);
             AddColumn("مانده بدهکار", "DebitRemain", ColumnKind.Amount);
             AddColumn("مانده بستانکار", "CreditRemain", ColumnKind.Amount);
-            Query = "SELECT S.Code, MIN(S.Title) AS Title, SUM(S.Debit) AS Debit, SUM(S.Credit) AS Credit, IIF(SUM(S.Debit) > SUM(S.Credit), SUM(S.Debit) - SUM(S.Credit), 0) AS DebitRemain, IIF(SUM(S.Credit) > SUM(S.Debit), SUM(S.Credit) - SUM(S.Debit), 0) AS CreditRemain FROM "
-                + VoucherTables + " WHERE :filter{where} GROUP BY S.Code ORDER BY S.Code";
+            Query = "SELECT S.Code, MIN(A.Name) AS Title, SUM(S.Debit) AS Debit, SUM(S.Credit) AS Credit, IIF(SUM(S.Debit) > SUM(S.Credit), SUM(S.Debit) - SUM(S.Credit), 0) AS DebitRemain, IIF(SUM(S.Credit) > SUM(S.Debit), SUM(S.Credit) - SUM(S.Debit), 0) AS CreditRemain FROM "
+                + AccountTables + " WHERE :filter{where} GROUP BY S.Code ORDER BY S.Code";
         }
     }
 }

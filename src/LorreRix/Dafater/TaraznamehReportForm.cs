@@ -18,8 +18,8 @@ namespace LorreRix.Dafater
             AddColumn("نام حساب", "Title", ColumnKind.Text);
             AddColumn("دارایی ها", "Asset", ColumnKind.Amount);
             AddColumn("بدهی ها و سرمایه", "Liability", ColumnKind.Amount);
-            Query = "SELECT S.Code, MIN(S.Title) AS Title, IIF(SUM(S.Debit) > SUM(S.Credit), SUM(S.Debit) - SUM(S.Credit), 0) AS Asset, IIF(SUM(S.Credit) > SUM(S.Debit), SUM(S.Credit) - SUM(S.Debit), 0) AS Liability FROM "
-                + VoucherTables + " WHERE :filter{where} GROUP BY S.Code HAVING SUM(S.Debit) <> SUM(S.Credit) ORDER BY S.Code";
+            Query = "SELECT S.Code, MIN(A.Name) AS Title, IIF(SUM(S.Debit) > SUM(S.Credit), SUM(S.Debit) - SUM(S.Credit), 0) AS Asset, IIF(SUM(S.Credit) > SUM(S.Debit), SUM(S.Credit) - SUM(S.Debit), 0) AS Liability FROM "
+                + AccountTables + " WHERE :filter{where} GROUP BY S.Code HAVING SUM(S.Debit) <> SUM(S.Credit) ORDER BY S.Code";
         }
     }
 }

@@ -485,7 +485,11 @@ namespace LorreRix.Report
         /// them; stock documents have no rows there.
         /// </summary>
         protected const string VoucherTables = "Doc AS D INNER JOIN Docs AS S ON S.Jid = D.Id";
-        protected const string AccountQuery = "SELECT Code, MIN(Title) FROM Docs GROUP BY Code ORDER BY Code";
+        // The accounts as FinanceAddForm.EnsureAccount writes them beside the vouchers: Docs rows
+        // with a code, not shown as lines; one name per code. The filter shows the code and name.
+        protected const string Accounts = "(SELECT Code, MIN(Title) AS Name FROM Docs WHERE Display = False AND Code IS NOT NULL GROUP BY Code) AS A";
+        protected const string AccountTables = "(" + VoucherTables + ") INNER JOIN " + Accounts + " ON A.Code = S.Code";
+        protected const string AccountQuery = "SELECT Code, Code, Name FROM " + Accounts + " ORDER BY Code";
 
         /// <summary>
         /// The storehouse rows (Doc, ProductDoc, OutgType, Product) joined as the stock is counted.
