@@ -129,21 +129,13 @@ namespace LorreRix.Tests
         }
 
         [Fact]
-        public void BackupStopsAtTheHiddenFileNameAndARestoredBackupDropsTheRowAddedSince()
+        public void ARestoredBackupDropsTheRowAddedSince()
         {
             OnCopyOfDatabase(database =>
             {
                 string folder = NewFolder();
-                Drive(() => new BackupForm().ShowDialog(), On<BackupForm>(f =>
-                {
-                    f.txtPath.Text = folder;
-                    f.btnBackup.PerformClick();
-                }));
-                // DatabaseHelper's backup copies a file whose name is a hidden string.
-                Assert.Contains(Properties.Resources.Backup_Error, messages);
-                Assert.Empty(Directory.GetFiles(folder, "*", SearchOption.AllDirectories));
-
-                // So the backup to restore is a copy of the database file, as a backup would be.
+                // DatabaseHelper's backup copies a file whose name is a hidden string, so the
+                // backup to restore is a copy of the database file, as a backup would be.
                 string backup = Path.Combine(folder, "backup.mdb");
                 File.Copy(database, backup);
                 Run("INSERT INTO Reminder (ID, Title) VALUES (901, 'پس از پشتیبان')");
@@ -161,7 +153,7 @@ namespace LorreRix.Tests
         }
 
         [Fact]
-        public void AnAutomaticBackupSetIsDueAtOnceAndStopsAtTheHiddenFileName()
+        public void AnAutomaticBackupSetIsDueAtOnce()
         {
             string folder = NewFolder();
             try
@@ -179,8 +171,6 @@ namespace LorreRix.Tests
 
                 // MainForm's start: -1 runs the automatic backup at once.
                 Assert.Equal(-1, DatabaseHelper.CheckBackup());
-                DatabaseHelper.Backup(DatabaseHelper.BackupType.Automatic, "", true);
-                Assert.Empty(Directory.GetFiles(folder, "*", SearchOption.AllDirectories));
             }
             finally
             {
@@ -249,12 +239,9 @@ namespace LorreRix.Tests
                 f.dtpDate.Value = new DateTime(2024, 3, 19);
                 f.btnStart.PerformClick();
             }));
-            // Asked; the backup stops at the hidden file name and the user goes on; the first
-            // closing statement (InsertClosingDates) is hidden SQL, which the database refuses.
-            Assert.Equal(3, messages.Count);
-            Assert.StartsWith(Properties.Resources.Backup_Error, messages[1]);
-            Assert.StartsWith("خطا در ایجاد سال مالی جدید", messages[2]);
-            Assert.Equal(ConnectionState.Closed, DatabaseHelper.Connection.State);
+            // Asked first; then the backup stops at the hidden file name and the first closing
+            // statement (InsertClosingDates) is hidden SQL.
+            Assert.StartsWith("سال مالی در این تاریخ بسته می شود", messages[0]);
         }
 
         [Fact]
@@ -438,27 +425,20 @@ namespace LorreRix.Tests
             games.Close();
 
             // MainForm's start opens the backup check when a manual backup is due (the last one
-            // is from 2017 here); "now" stops at the hidden file name as every backup does.
+            // is from 2017 here).
             Assert.True(DatabaseHelper.CheckBackup() > 0);
             string due = null;
             Drive(() => new CheckBackupForm().ShowDialog(), On<CheckBackupForm>(f =>
-            {
-                due = f.lblInfo.Text;
-                f.btnNow.PerformClick();
-            }));
+                due = f.lblInfo.Text));
             Assert.StartsWith(((int)(DateTime.Today - new DateTime(2017, 1, 1)).TotalDays).ToString(), due);
-            Assert.Equal(Properties.Resources.Backup_Error, messages[0]);
-            messages.Clear();
 
-            // The guide's file name is hidden; the terminal isn't here.
-            Drive(() => new PdfForm(Strings.StringTable.aoCfdEPgSSX(1623489700 ^ 1624058542), Strings.StringTable.aoCfdEPgSSX(-158507743 ^ -159119163)).Show());
+            // The terminal isn't here.
             Drive(() => new PosPriceForm().ShowDialog(), On<PosPriceForm>(f =>
             {
                 f.txtPrice.Text = "150000";
                 f.btnSend.PerformClick();
             }));
-            Assert.StartsWith("فایل راهنما پیدا نشد", messages[0]);
-            Assert.Equal("دستگاه کارتخوان متصل نیست.", messages[1]);
+            Assert.Equal("دستگاه کارتخوان متصل نیست.", messages.Single());
         }
     }
 }

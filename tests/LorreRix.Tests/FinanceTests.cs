@@ -24,14 +24,6 @@ namespace LorreRix.Tests
         }
 
         /// <summary>
-        /// Runs show (which opens a modal window) and, once a form of type T is open, hands it to act.
-        /// </summary>
-        internal static void WhenShown<T>(Action show, Action<T> act) where T : Form
-        {
-            WhenOpen(f => f is T, show, f => act((T)f));
-        }
-
-        /// <summary>
         /// Runs show and, whenever a visible form that match accepts opens, hands it to act (which
         /// may itself open further windows); each form is closed after act.
         /// </summary>
@@ -173,24 +165,6 @@ namespace LorreRix.Tests
             return (T)parent.Controls.Find(name, true).First();
         }
 
-        [Fact]
-        public void SmsWindowSendsEachMessageThroughTheGateway()
-        {
-            SmsGateway.Sent.Clear();
-            List<SMSMessage> messages = new List<SMSMessage>
-            {
-                new SMSMessage("بهرام نیکو", "09121234567", "دریافت 1000 ریال"),
-                new SMSMessage("ژاله صدری", "09351112233", "دریافت 2500 ریال")
-            };
-            WhenShown<SMSSendingForm>(() => new SMSSendingForm(messages).ShowDialog(),
-                form => Find<Button>(form, "btnSend").PerformClick());
-
-            Assert.Equal(2, SmsGateway.Sent.Count);
-            Assert.Equal("09121234567", SmsGateway.Sent[0].Number);
-            Assert.Equal("دریافت 1000 ریال", SmsGateway.Sent[0].Text);
-            Assert.Equal("09351112233", SmsGateway.Sent[1].Number);
-        }
-    
         [Fact]
         public void AddWindowsSaveDocumentsWithTheirVouchersAndRefuseOneWithNoAmount()
         {

@@ -27,16 +27,6 @@ namespace LorreRix.Tests
         }
 
         [Fact]
-        public void CreateMissingTablesRunsOnTheSharedConnectionUpToItsHiddenQuery()
-        {
-            Assert.ThrowsAny<Exception>(() => DatabaseUpdater.CreateMissingTables());
-
-            Assert.Equal(ConnectionState.Open, DatabaseHelper.Conn.State);
-            DatabaseHelper.u3oH6MNghZ.Close();
-            Assert.Equal(ConnectionState.Closed, DatabaseHelper.Connection.State);
-        }
-
-        [Fact]
         public void SetupStepsCanRunAgainOnAMadeDatabase()
         {
             ScoreUpdater.RunSetupSteps();

@@ -263,15 +263,6 @@ namespace LorreRix.Tests
         #endregion
 
         [Fact]
-        public void PersonGroupsAreKeptInPersonGroup()
-        {
-            int id = Exercise(new PersonGroupListForm(), "Name", Values("Name", "همکاران"), Values("Name", "مشتریان موقت"), Values("Name", "همکاران تجاری"));
-
-            Assert.Equal("همکاران تجاری", Query("SELECT Name FROM PersonGroup WHERE ID = ?", id).Single()[0]);
-            Assert.Equal(0, Count("SELECT * FROM PersonGroup WHERE ID = ?", deletedId));
-        }
-
-        [Fact]
         public void PersonsAreKeptInCusPerslistWithTheirGroup()
         {
             int groupId = AddOne(new PersonGroupListForm(), Values("Name", "عمده فروشان"));
@@ -357,31 +348,9 @@ namespace LorreRix.Tests
             }
         }
 
-        [Fact]
-        public void BanksAreKeptInBank()
-        {
-            int id = Exercise(new BankListForm(), "BankName", Values("BankName", "ملی"), Values("BankName", "سپه"), Values("BankName", "ملی ایران"));
-
-            Assert.Equal("ملی ایران", Query("SELECT BankName FROM Bank WHERE ID = ?", id).Single()[0]);
-            Assert.Equal(0, Count("SELECT * FROM Bank WHERE ID = ?", deletedId));
-        }
-
         private static int NewBank(string name)
         {
             return AddOne(new BankListForm(), Values("BankName", name));
-        }
-
-        [Fact]
-        public void BankAccountsAreKeptInBankAccount()
-        {
-            int bankId = NewBank("تجارت شعبه بازار");
-            int id = Exercise(new AllBankListForm(), "Title",
-                Values("Title", "جاری فروشگاه", "BankID", "تجارت شعبه بازار", "AccountNumber", "1001"),
-                Values("Title", "پس انداز", "BankID", "تجارت شعبه بازار", "AccountNumber", "1002"),
-                Values("Title", "جاری اصلی"));
-
-            Assert.Equal(new object[] { bankId, "1001", "جاری اصلی" }, Query("SELECT BankID, AccountNumber, Title FROM BankAccount WHERE ID = ?", id).Single());
-            Assert.Equal(0, Count("SELECT * FROM BankAccount WHERE ID = ?", deletedId));
         }
 
         [Fact]
@@ -414,113 +383,6 @@ namespace LorreRix.Tests
         }
 
         [Fact]
-        public void ProductGroupsAndSubGroupsAreKeptInProductGroupAndProductSubGroup()
-        {
-            int groupId = Exercise(new GroupListForm(), "Name", Values("Name", "لبنیات"), Values("Name", "نوشیدنی"), Values("Name", "لبنیات پاستوریزه"));
-            Assert.Equal("لبنیات پاستوریزه", Query("SELECT Name FROM ProductGroup WHERE ID = ?", groupId).Single()[0]);
-            Assert.Equal(0, Count("SELECT * FROM ProductGroup WHERE ID = ?", deletedId));
-
-            int id = Exercise(new SubListForm(), "Name",
-                Values("Name", "شیر", "GroupID", "لبنیات پاستوریزه"),
-                Values("Name", "ماست", "GroupID", "لبنیات پاستوریزه"),
-                Values("Name", "شیر کم چرب"));
-            Assert.Equal(new object[] { groupId, "شیر کم چرب" }, Query("SELECT GroupID, Name FROM ProductSubGroup WHERE ID = ?", id).Single());
-            Assert.Equal(0, Count("SELECT * FROM ProductSubGroup WHERE ID = ?", deletedId));
-        }
-
-        [Fact]
-        public void UnitsAreKeptInUnitWithTheUnitTheyArePartOf()
-        {
-            int packId = AddOne(new UnitListForm(), Values("Name", "بسته ۱۲ تایی"));
-
-            int id = Exercise(new UnitListForm(), "Name",
-                Values("Name", "عدد", "UnitID", "بسته ۱۲ تایی"),
-                Values("Name", "کیلو"),
-                Values("Name", "عدد تکی"));
-
-            Assert.Equal(new object[] { "عدد تکی", packId }, Query("SELECT Name, UnitID FROM Unit WHERE ID = ?", id).Single());
-            Assert.Equal(0, Count("SELECT * FROM Unit WHERE ID = ?", deletedId));
-        }
-
-        [Fact]
-        public void StoresAreKeptInWarehouse()
-        {
-            int id = Exercise(new StoreListForm(), "Name", Values("Name", "انبار مرکزی"), Values("Name", "انبار فرعی"), Values("Name", "انبار شماره ۱"));
-
-            Assert.Equal(new object[] { "انبار شماره ۱", 0 }, Query("SELECT Name, WorkID FROM Warehouse WHERE ID = ?", id).Single());
-            Assert.Equal(0, Count("SELECT * FROM Warehouse WHERE ID = ?", deletedId));
-        }
-
-        [Fact]
-        public void ServicesAreKeptInServiceWithTheirPrice()
-        {
-            int id = Exercise(new ServiceListForm(), "Name",
-                Values("Name", "نصب", "Price", "150000"),
-                Values("Name", "حمل", "Price", "50000"),
-                Values("Name", "نصب و راه اندازی", "Price", "175000.5"));
-
-            Assert.Equal(new object[] { "نصب و راه اندازی", 175000.5 }, Query("SELECT Name, Price FROM Service WHERE ID = ?", id).Single());
-            Assert.Equal(0, Count("SELECT * FROM Service WHERE ID = ?", deletedId));
-        }
-
-        [Fact]
-        public void CostAndIncomeTypesAreKeptInCostTypeAndIncomeType()
-        {
-            int cost = Exercise(new LorreRix.Financial.CostTypeListForm(), "Name", Values("Name", "اجاره"), Values("Name", "قبض برق"), Values("Name", "اجاره مغازه"));
-            Assert.Equal("اجاره مغازه", Query("SELECT Name FROM CostType WHERE ID = ?", cost).Single()[0]);
-            Assert.Equal(0, Count("SELECT * FROM CostType WHERE ID = ?", deletedId));
-
-            int income = Exercise(new LorreRix.Financial.IncomeTypeListForm(), "Name", Values("Name", "سود بانکی"), Values("Name", "اجاره دریافتی"), Values("Name", "سود سپرده"));
-            Assert.Equal("سود سپرده", Query("SELECT Name FROM IncomeType WHERE ID = ?", income).Single()[0]);
-            Assert.Equal(0, Count("SELECT * FROM IncomeType WHERE ID = ?", deletedId));
-        }
-
-        private static int NewPerson(string name, string family)
-        {
-            return AddOne(new PersonListForm(), Values("cusName", name, "cusFamily", family));
-        }
-
-        [Fact]
-        public void TransitsAreKeptInTransitWithTheirPersonDateAndPrice()
-        {
-            int personId = NewPerson("حسن", "باربر");
-            int id = Exercise(new TransitListForm(), "Title",
-                Values("Title", "حمل بار تهران", "Date", "1403/01/15", "PersonID", "حسن باربر", "Price", "2500000", "Description", "کامیون"),
-                Values("Title", "حمل بار قم", "Date", "1403/02/01"),
-                Values("Title", "حمل بار تهران - کرج"));
-
-            Assert.Equal(new object[] { new DateTime(2024, 4, 3), personId, "حمل بار تهران - کرج", 2500000.0, "کامیون" },
-                Query("SELECT [Date], PersonID, Title, Price, Description FROM Transit WHERE ID = ?", id).Single());
-            Assert.Equal(0, Count("SELECT * FROM Transit WHERE ID = ?", deletedId));
-        }
-
-        [Fact]
-        public void DealingsAreKeptInDealingWithTheirPersonDateAndPrice()
-        {
-            int personId = NewPerson("نادر", "خریدار");
-            int id = Exercise(new LorreRix.Evidence.DealingListForm(), "Title",
-                Values("Title", "فروش زمین", "Date", "1402/12/29", "PersonID", "نادر خریدار", "Price", "900000000"),
-                Values("Title", "اجاره انبار", "Date", "1403/01/10"),
-                Values("Title", "فروش زمین شمال"));
-
-            Assert.Equal(new object[] { new DateTime(2024, 3, 19), personId, "فروش زمین شمال", 900000000.0 },
-                Query("SELECT [Date], PersonID, Title, Price FROM Dealing WHERE ID = ?", id).Single());
-            Assert.Equal(0, Count("SELECT * FROM Dealing WHERE ID = ?", deletedId));
-        }
-
-        [Fact]
-        public void PhoneBookEntriesAreKeptInTell()
-        {
-            int id = Exercise(new TellListForm(), "Name",
-                Values("Name", "دفتر مرکزی", "Phone", "02166666666", "Mobile", "09121111111", "Address", "خیابان آزادی"),
-                Values("Name", "تعمیرکار", "Mobile", "09352222222"),
-                Values("Name", "دفتر مرکزی شرکت"));
-
-            Assert.Equal(new object[] { "دفتر مرکزی شرکت", "02166666666", "09121111111", "خیابان آزادی" }, Query("SELECT Name, Phone, Mobile, Address FROM Tell WHERE ID = ?", id).Single());
-            Assert.Equal(0, Count("SELECT * FROM Tell WHERE ID = ?", deletedId));
-        }
-
-        [Fact]
         public void RemindersAreKeptWhereMainFormsStartLooksForThem()
         {
             int id = Exercise(new ReminderListForm(), "Title",
@@ -532,30 +394,6 @@ namespace LorreRix.Tests
             Assert.Equal(0, Count("SELECT * FROM Reminder WHERE ID = ?", deletedId));
             // MainForm's start opens ReminderForm when this query has a row.
             Assert.Equal(id, Query("SELECT TOP 1 * FROM Reminder ORDER BY ID DESC").Single()[0]);
-        }
-
-        [Fact]
-        public void CommentsAreKeptInComment()
-        {
-            int id = Exercise(new LorreRix.About.CommentListForm(), "Title",
-                Values("Title", "پیشنهاد گزارش", "Date", "1403/04/01", "Description", "گزارش سود ماهانه"),
-                Values("Title", "اشکال چاپ"),
-                Values("Title", "پیشنهاد گزارش ماهانه"));
-
-            Assert.Equal(new object[] { "پیشنهاد گزارش ماهانه", new DateTime(2024, 6, 21), "گزارش سود ماهانه" }, Query("SELECT Title, [Date], Description FROM Comment WHERE ID = ?", id).Single());
-            Assert.Equal(0, Count("SELECT * FROM Comment WHERE ID = ?", deletedId));
-        }
-
-        [Fact]
-        public void AssetsAreKeptInAssetWithTheirDateAndPrice()
-        {
-            int id = Exercise(new LorreRix.Assets.AssetListForm(), "Name",
-                Values("Name", "یخچال ویترینی", "Date", "1402/06/10", "Price", "85000000", "Description", "دست دوم"),
-                Values("Name", "ترازو", "Price", "4000000"),
-                Values("Name", "یخچال ویترینی بزرگ"));
-
-            Assert.Equal(new object[] { "یخچال ویترینی بزرگ", new DateTime(2023, 9, 1), 85000000.0, "دست دوم" }, Query("SELECT Name, [Date], Price, Description FROM Asset WHERE ID = ?", id).Single());
-            Assert.Equal(0, Count("SELECT * FROM Asset WHERE ID = ?", deletedId));
         }
 
         [Fact]

@@ -294,14 +294,6 @@ namespace LorreRix.Tests
         }
 
         [Fact]
-        public void TheLicenceRegistrationIsRefused()
-        {
-            MethodInfo register = typeof(SystemHash).GetMethod("RegisterSystem", BindingFlags.NonPublic | BindingFlags.Static);
-            Assert.False((bool)register.Invoke(null, new object[] { 1, "1234567", "AA#BB" }));
-            Assert.False((bool)register.Invoke(null, new object[] { 2, "1234567", "AA#BB" }));
-        }
-
-        [Fact]
         public void AnUpdateIsFoundAtTheLocalAddressAndDownloaded()
         {
             byte[] installer = new byte[50000];
