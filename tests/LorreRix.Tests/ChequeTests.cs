@@ -200,7 +200,7 @@ namespace LorreRix.Tests
             }
             Assert.Equal(Settings.FormsBehavior.Allow.On, Check.GetCheckEvidence("BOInvoice"));
             Assert.Equal(Settings.FormsBehavior.Allow.Off, Check.GetCheckEvidence("Invoice"));
-            Assert.Equal(-1, Check.GetFinanceType("docRec"));
+            Assert.Equal(8, Check.GetFinanceType("docRec"));
             Assert.Equal("", Check.GetFinanceName("docRec"));
         }
 

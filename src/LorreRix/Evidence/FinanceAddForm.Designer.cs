@@ -33,7 +33,9 @@ namespace LorreRix.Evidence
             this.cmbType = new System.Windows.Forms.ComboBox();
             this.lblDesc = new System.Windows.Forms.Label();
             this.txtDesc = new System.Windows.Forms.TextBox();
+            this.checkGrid = new ValdaLor.Controls.CheckGrid();
             this.btnSave = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.checkGrid)).BeginInit();
             this.SuspendLayout();
             // 
             // btnClose
@@ -166,9 +168,16 @@ namespace LorreRix.Evidence
             this.txtDesc.TabIndex = 9;
             this.txtDesc.Multiline = true;
             // 
+            // checkGrid
+            // 
+            this.checkGrid.Location = new System.Drawing.Point(15, 352);
+            this.checkGrid.Name = "checkGrid";
+            this.checkGrid.Size = new System.Drawing.Size(375, 100);
+            this.checkGrid.TabIndex = 10;
+            // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(15, 357);
+            this.btnSave.Location = new System.Drawing.Point(15, 462);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(120, 29);
             this.btnSave.TabIndex = 20;
@@ -180,7 +189,7 @@ namespace LorreRix.Evidence
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(400, 402);
+            this.ClientSize = new System.Drawing.Size(400, 507);
             this.Controls.Add(this.lblPerson);
             this.Controls.Add(this.cmbPerson);
             this.Controls.Add(this.lblPrice);
@@ -197,6 +206,7 @@ namespace LorreRix.Evidence
             this.Controls.Add(this.cmbType);
             this.Controls.Add(this.lblDesc);
             this.Controls.Add(this.txtDesc);
+            this.Controls.Add(this.checkGrid);
             this.Controls.Add(this.btnSave);
             this.KeyPreview = true;
             this.MaximizeBox = false;
@@ -208,6 +218,7 @@ namespace LorreRix.Evidence
             this.Controls.SetChildIndex(this.lblFormName, 0);
             this.Controls.SetChildIndex(this.btnClose, 0);
             this.Controls.SetChildIndex(this.lblSep, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.checkGrid)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -231,6 +242,7 @@ namespace LorreRix.Evidence
         protected System.Windows.Forms.ComboBox cmbType;
         protected System.Windows.Forms.Label lblDesc;
         protected System.Windows.Forms.TextBox txtDesc;
+        protected ValdaLor.Controls.CheckGrid checkGrid;
         protected System.Windows.Forms.Button btnSave;
     }
 }

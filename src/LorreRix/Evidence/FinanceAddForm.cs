@@ -13,13 +13,17 @@ namespace LorreRix.Evidence
     /// <summary>
     /// Adds or edits one financial document (person, amount, date, way of payment, description)
     /// in the table it is given, and writes the document's accounting voucher: a Doc row and two
-    /// balancing Docs rows, with the header row DocPrintForm joins as the voucher's title.
+    /// balancing Docs rows, with the header row DocPrintForm joins as the voucher's title. A
+    /// document paid by cheque keeps its cheques under its table's name (Check.CheckAdd).
     /// </summary>
     public partial class FinanceAddForm : LocalProForm
     {
         protected int id;
         protected string table;
         protected readonly FinanceKind kind;
+
+        /// <summary>The ways of payment, as the program names them (the invoices' payments too).</summary>
+        public static readonly string[] PayWays = { "نقد", "کارتخوان", "چک", "حواله" };
 
         public FinanceAddForm()
         {
@@ -39,7 +43,7 @@ namespace LorreRix.Evidence
         private void FinanceAddForm_Load(object sender, EventArgs e)
         {
             Init();
-            cmbPayWay.Items.AddRange(new object[] { "نقد", "کارتخوان", "چک", "حواله" });
+            cmbPayWay.Items.AddRange(PayWays);
             cmbPayWay.SelectedIndex = 0;
             dtpDate.Value = DateTime.Today;
             bool open = DatabaseHelper.OpenIfClosed();
@@ -83,6 +87,7 @@ namespace LorreRix.Evidence
                     Select(cmbType, reader["TypeID"]);
             }
             reader.Close();
+            checkGrid.ShowChecks(ValdaLor.Classes.Check.CheckFill(table, id));
         }
 
         private static void Select(ComboBox combo, object value)
@@ -108,10 +113,16 @@ namespace LorreRix.Evidence
             int number;
             if (!int.TryParse(DateFormatter.LatinizeNumbers(txtNumber.Text), out number))
                 number = 0;
+            int personId = person == null ? 0 : person.ID;
+            string personName = person == null ? "" : person.Text;
+            List<ValdaLor.Classes.Check> checks = cmbPayWay.Text == "چک" ? checkGrid.ReadChecks() : null;
             bool open = DatabaseHelper.OpenIfClosed();
-            id = Save(table, kind, id, number, person == null ? 0 : person.ID, person == null ? "" : person.Text,
+            id = Save(table, kind, id, number, personId, personName,
                 cmbPayWay.SelectedIndex + 1, cmbPayWay.Text, price, dtpDate.Value.Date, txtRefNo.Text, txtDesc.Text,
                 type == null ? 0 : type.ID, type == null ? null : type.Text);
+            ValdaLor.Classes.Check.CheckDelete(table, id);
+            if (checks != null)
+                ValdaLor.Classes.Check.CheckAdd(table, id, checks, personId, personName, dtpDate.Value.Date);
             DatabaseHelper.CloseIfOpened(open);
             DialogResult = DialogResult.OK;
         }

@@ -36,8 +36,16 @@ namespace LorreRix.Factor
             this.descriptionTextBox = new System.Windows.Forms.TextBox();
             this.priceLabel = new System.Windows.Forms.Label();
             this.totalLabel = new System.Windows.Forms.Label();
+            this.paymentsGrid = new System.Windows.Forms.DataGridView();
+            this.payTypeColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.payAmountColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.payBankColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.payRefColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.checkGrid = new ValdaLor.Controls.CheckGrid();
             this.btnSave = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.rowsGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.paymentsGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkGrid)).BeginInit();
             this.SuspendLayout();
             // 
             // btnClose
@@ -185,6 +193,45 @@ namespace LorreRix.Factor
             this.totalLabel.Name = "totalLabel";
             this.totalLabel.Size = new System.Drawing.Size(300, 21);
             // 
+            // paymentsGrid
+            // 
+            this.paymentsGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.payTypeColumn, this.payAmountColumn, this.payBankColumn, this.payRefColumn });
+            this.paymentsGrid.Location = new System.Drawing.Point(15, 470);
+            this.paymentsGrid.Name = "paymentsGrid";
+            this.paymentsGrid.Size = new System.Drawing.Size(670, 90);
+            this.paymentsGrid.TabIndex = 8;
+            // 
+            // payTypeColumn
+            // 
+            this.payTypeColumn.HeaderText = "نوع پرداخت";
+            this.payTypeColumn.Name = "payTypeColumn";
+            this.payTypeColumn.Width = 150;
+            // 
+            // payAmountColumn
+            // 
+            this.payAmountColumn.HeaderText = "مبلغ";
+            this.payAmountColumn.Name = "payAmountColumn";
+            this.payAmountColumn.Width = 150;
+            // 
+            // payBankColumn
+            // 
+            this.payBankColumn.HeaderText = "بانک";
+            this.payBankColumn.Name = "payBankColumn";
+            this.payBankColumn.Width = 150;
+            // 
+            // payRefColumn
+            // 
+            this.payRefColumn.HeaderText = "شماره پیگیری";
+            this.payRefColumn.Name = "payRefColumn";
+            this.payRefColumn.Width = 150;
+            // 
+            // checkGrid
+            // 
+            this.checkGrid.Location = new System.Drawing.Point(15, 570);
+            this.checkGrid.Name = "checkGrid";
+            this.checkGrid.Size = new System.Drawing.Size(670, 90);
+            this.checkGrid.TabIndex = 9;
+            // 
             // btnSave
             // 
             this.btnSave.Location = new System.Drawing.Point(15, 430);
@@ -198,7 +245,7 @@ namespace LorreRix.Factor
             // FactorAddForm
             // 
             this.AcceptButton = this.btnSave;
-            this.ClientSize = new System.Drawing.Size(700, 475);
+            this.ClientSize = new System.Drawing.Size(700, 675);
             this.Controls.Add(this.personLabel);
             this.Controls.Add(this.personComboBox);
             this.Controls.Add(this.storeLabel);
@@ -214,11 +261,15 @@ namespace LorreRix.Factor
             this.Controls.Add(this.descriptionTextBox);
             this.Controls.Add(this.priceLabel);
             this.Controls.Add(this.totalLabel);
+            this.Controls.Add(this.paymentsGrid);
+            this.Controls.Add(this.checkGrid);
             this.Controls.Add(this.btnSave);
             this.Name = "FactorAddForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.FactorAddForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.rowsGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.paymentsGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkGrid)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -244,6 +295,12 @@ namespace LorreRix.Factor
         protected System.Windows.Forms.TextBox descriptionTextBox;
         private System.Windows.Forms.Label priceLabel;
         private System.Windows.Forms.Label totalLabel;
+        protected System.Windows.Forms.DataGridView paymentsGrid;
+        private System.Windows.Forms.DataGridViewComboBoxColumn payTypeColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn payAmountColumn;
+        private System.Windows.Forms.DataGridViewComboBoxColumn payBankColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn payRefColumn;
+        protected ValdaLor.Controls.CheckGrid checkGrid;
         protected System.Windows.Forms.Button btnSave;
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using Common;
+using LorreRix.Evidence;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
@@ -12,7 +13,9 @@ namespace LorreRix.Factor
     /// <summary>
     /// Adds or edits one invoice of a type: the person, the store, the date, the item rows
     /// (product, quantity, price, discount), the discount and the amount paid. The header goes
-    /// to Factors (DocNo = the invoice id) and the rows to FactorRow.
+    /// to Factors (DocNo = the invoice id) and the rows to FactorRow. Except for a pre-sale, its
+    /// payments (the cheque payment with the cheque rows) go through Finance.FinanceAdd and its
+    /// voucher is written as FinanceAddForm writes a financial document's.
     /// </summary>
     public partial class FactorAddForm : ValdaLor.Forms.LocalProForm
     {
@@ -31,8 +34,8 @@ namespace LorreRix.Factor
             factorId = id;
             accessTag = tag;
             Text = title;
-            if (type == DocTypes.BuyFactor || type == DocTypes.BackFactor)
-                personLabel.Text = "فروشنده";
+            personLabel.Text = FactorPrintForm.PartyTitle(type);
+            paymentsGrid.Visible = checkGrid.Visible = FinanceKind.Of(type) != null;
             Init();
             ControlTools.SetFormFont(this);
         }
@@ -47,17 +50,24 @@ namespace LorreRix.Factor
             Utils.OpenConnection();
             FillCombo(personComboBox, "SELECT cusID, cusName, cusFamily FROM cusPerslist ORDER BY cusID", true);
             FillCombo(storeComboBox, "SELECT ID, Name FROM Warehouse ORDER BY ID", false);
-            List<ListItem> products = new List<ListItem>();
-            OleDbDataReader reader = new OleDbCommand("SELECT ID, Name FROM Product ORDER BY ID", DatabaseHelper.Connection).ExecuteReader();
-            while (reader.Read())
-                products.Add(new ListItem((int)reader["ID"], reader["Name"].ToString()));
-            reader.Close();
             productColumn.Items.Clear();
-            productColumn.Items.AddRange(products.ToArray());
+            productColumn.Items.AddRange(ReadItems("SELECT ID, Name FROM Product ORDER BY ID"));
+            payTypeColumn.Items.AddRange(FinanceAddForm.PayWays);
+            payBankColumn.Items.AddRange(ReadItems("SELECT ID, BankName FROM Bank ORDER BY ID"));
             if (factorId > 0)
                 LoadFactor();
             DatabaseHelper.Connection.Close();
             UpdateTotals();
+        }
+
+        private static object[] ReadItems(string query)
+        {
+            List<object> items = new List<object>();
+            OleDbDataReader reader = new OleDbCommand(query, DatabaseHelper.Connection).ExecuteReader();
+            while (reader.Read())
+                items.Add(new ListItem((int)reader[0], reader[1].ToString()));
+            reader.Close();
+            return items.ToArray();
         }
 
         private void FillCombo(ComboBox combo, string query, bool person)
@@ -95,6 +105,25 @@ namespace LorreRix.Factor
             while (reader.Read())
                 AddRow((int)reader["ProductID"], double.Parse(reader["Qty"].ToString()), double.Parse(reader["Price"].ToString()), double.Parse(reader["Discount"].ToString()));
             reader.Close();
+            FinanceKind finance = FinanceKind.Of(docType);
+            if (finance == null)
+                return;
+            foreach (Finance payment in Finance.FinanceFill(finance.FactorType, factorId))
+            {
+                paymentsGrid.Rows.Add(payment.FinanceType, payment.FinancePrice.ToString(), FindItem(payBankColumn.Items, payment.BankID), payment.FinancePeygiri);
+                if (payment.CheckList != null)
+                    checkGrid.ShowChecks(payment.CheckList);
+            }
+        }
+
+        private static ListItem FindItem(System.Collections.IList items, int id)
+        {
+            foreach (ListItem item in items)
+            {
+                if (item.ID == id)
+                    return item;
+            }
+            return null;
         }
 
         private static void SelectItem(ComboBox combo, object id)
@@ -112,11 +141,7 @@ namespace LorreRix.Factor
         public void AddRow(int productId, double qty, double price, double discount)
         {
             int row = rowsGrid.Rows.Add();
-            foreach (ListItem product in productColumn.Items)
-            {
-                if (product.ID == productId)
-                    rowsGrid.Rows[row].Cells[productColumn.Index].Value = product;
-            }
+            rowsGrid.Rows[row].Cells[productColumn.Index].Value = FindItem(productColumn.Items, productId);
             rowsGrid.Rows[row].Cells[qtyColumn.Index].Value = qty.ToString();
             rowsGrid.Rows[row].Cells[priceColumn.Index].Value = price.ToString();
             rowsGrid.Rows[row].Cells[rowDiscountColumn.Index].Value = discount.ToString();
@@ -141,6 +166,25 @@ namespace LorreRix.Factor
                     ReadNumber(row.Cells[priceColumn.Index].Value), ReadNumber(row.Cells[rowDiscountColumn.Index].Value) });
             }
             return rows;
+        }
+
+        /// <summary>
+        /// The payments entered; the cheque rows belong to the first cheque payment.
+        /// </summary>
+        private List<Finance> ReadPayments()
+        {
+            List<Finance> payments = new List<Finance>();
+            foreach (DataGridViewRow row in paymentsGrid.Rows)
+            {
+                string type = row.IsNewRow ? null : row.Cells[payTypeColumn.Index].Value as string;
+                if (type == null)
+                    continue;
+                ListItem bank = row.Cells[payBankColumn.Index].Value as ListItem;
+                payments.Add(new Finance { FinanceDate = datePicker.Value.Date, FinanceType = type, FinancePrice = ReadNumber(row.Cells[payAmountColumn.Index].Value),
+                    BankID = bank == null ? -1 : bank.ID, BankName = bank == null ? "" : bank.Name, FinancePeygiri = Convert.ToString(row.Cells[payRefColumn.Index].Value),
+                    FinanceDesc = descriptionTextBox.Text, CheckList = type == "چک" && !payments.Exists(p => p.FinanceType == type) ? checkGrid.ReadChecks() : null });
+            }
+            return payments;
         }
 
         private double RowsTotal()
@@ -178,7 +222,7 @@ namespace LorreRix.Factor
             }
             if (!Saving())
                 return;
-            Save(rows);
+            Save(rows, ReadPayments());
             DialogResult = DialogResult.OK;
             Saved();
         }
@@ -207,8 +251,10 @@ namespace LorreRix.Factor
             Close();
         }
 
-        private void Save(List<object[]> rows)
+        private void Save(List<object[]> rows, List<Finance> payments)
         {
+            FinanceKind finance = FinanceKind.Of(docType);
+            ListItem person = (ListItem)personComboBox.SelectedItem;
             double price = RowsTotal();
             double discount = ReadNumber(discountTextBox.Text);
             double total = price - discount;
@@ -219,6 +265,8 @@ namespace LorreRix.Factor
             {
                 DeleteWhere("DELETE FROM Factors WHERE DocNo = ? AND FactorType = ?");
                 DeleteWhere("DELETE FROM FactorRow WHERE FactorID = ? AND FactorType = ?");
+                if (finance != null)
+                    Finance.FinanceDelete(finance.FactorType, factorId);
             }
             else
             {
@@ -241,7 +289,7 @@ namespace LorreRix.Factor
             command.Parameters.AddWithValue("@ChequeDate", "");
             command.Parameters.AddWithValue("@Tarazkolli", "");
             command.Parameters.AddWithValue("@FactorType", (int)docType);
-            command.Parameters.AddWithValue("@PersonID", ((ListItem)personComboBox.SelectedItem).ID);
+            command.Parameters.AddWithValue("@PersonID", person.ID);
             command.Parameters.AddWithValue("@StoreID", storeId);
             command.Parameters.AddWithValue("@Discount", discount);
             command.Parameters.AddWithValue("@Description", descriptionTextBox.Text);
@@ -257,6 +305,11 @@ namespace LorreRix.Factor
                 command.Parameters.AddWithValue("@Price", row[2]);
                 command.Parameters.AddWithValue("@Discount", row[3]);
                 command.ExecuteNonQuery();
+            }
+            if (finance != null)
+            {
+                Finance.FinanceAdd(finance.FactorType, factorId, payments, person.ID, person.Name);
+                FinanceAddForm.WriteVoucher(finance, factorId, factorId, datePicker.Value.Date, total, person.Name, FactorPrintForm.TypeTitle(docType), descriptionTextBox.Text);
             }
             DatabaseHelper.Connection.Close();
         }
@@ -276,6 +329,8 @@ namespace LorreRix.Factor
         {
             factorId = 0;
             rowsGrid.Rows.Clear();
+            paymentsGrid.Rows.Clear();
+            checkGrid.Rows.Clear();
             personComboBox.SelectedItem = null;
             discountTextBox.Text = payTextBox.Text = descriptionTextBox.Text = "";
             datePicker.Value = DateTime.Today;

@@ -398,9 +398,10 @@ namespace LorreRix.Factor
                         }
                     }
 
-                    // Each invoice's rows are deleted before its other records. The two commands
-                    // below use the same accessTag prefix and factorId.
+                    // Each invoice's rows and voucher are deleted before its other records. The two
+                    // commands below use the same accessTag prefix and factorId.
                     DeleteFactorRows(factorId);
+                    LorreRix.Evidence.FinanceAddForm.DeleteVoucher(docType, factorId);
 
                     DatabaseHelper.ExecuteCommand(StringTable.Get(1984844393 ^ 1984510273) + accessTag + StringTable.Get(-750475257 ^ -750533723) + accessTag + StringTable.Get(-45228902 ^ -45420680) + factorId.ToString());
                     DatabaseHelper.ExecuteCommand(StringTable.Get(unchecked(-1182281814 + -1661086953) ^ 1451411945) + accessTag + StringTable.Get(-378817279 ^ -379506997) + accessTag + StringTable.Get(-1974471774 ^ -1974943680) + factorId.ToString());

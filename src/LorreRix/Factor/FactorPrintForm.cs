@@ -3,13 +3,16 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using Common;
 using InvoicePrinting;
+using LorreRix.Evidence;
+using Reports;
 using ValdaLor.Code;
 
 namespace LorreRix.Factor
 {
     /// <summary>
     /// Prints one invoice through the FactorReport builders: kind 1 the A4/A5 invoice, kind 2 the
-    /// roll receipt, kind 3 the official invoice.
+    /// roll receipt, kind 3 the official invoice; each ends with the invoice's payments
+    /// (CheckReport's section in the fonts of the kind's page).
     /// </summary>
     public class FactorPrintForm : LorreRix.Report.HtmlReportForm
     {
@@ -43,6 +46,7 @@ namespace LorreRix.Factor
             command.Parameters.AddWithValue("@FactorType", (int)docType);
             OleDbDataReader reader = command.ExecuteReader();
             int personId = 0;
+            double total = 0;
             if (reader.Read())
             {
                 customer = (reader["cusName"] + " " + reader["cusFamily"]).Trim();
@@ -55,6 +59,7 @@ namespace LorreRix.Factor
                 values[4] = reader["Discount"].ToString();
                 values[5] = reader["PayCash"].ToString();
                 values[6] = reader["TotalPrice"].ToString();
+                total = double.Parse(values[6]);
                 values[8] = reader["Description"].ToString();
             }
             reader.Close();
@@ -70,16 +75,23 @@ namespace LorreRix.Factor
                 rows.Add(new string[] { (rows.Count + 1).ToString(), (reader["PartNumber"] + " " + reader["Name"]).Trim(), qty.ToString(), price.ToString(), discount.ToString(), (qty * price - discount).ToString() });
             }
             reader.Close();
-            DatabaseHelper.Connection.Close();
+            double balance = personId > 0 ? SalesCalculator.NameFormatter.GetBalance(personId) : 0;
             if (personId > 0)
-                values[16] = SalesCalculator.NameFormatter.GetBalance(personId).ToString();
-
+                values[16] = balance.ToString();
             bool isA4 = Utils.DisplayData.FactorPrint == 2;
+            FinanceKind finance = FinanceKind.Of(docType);
+            string payments = "";
+            if (finance != null && kind == 2)
+                payments = CheckReport.BuildFinanceDetailReport(factorId, finance.FactorType, ValdaLor.Classes.Finance.GetFinanceFactor(finance.FactorType), PartyTitle(docType), total, balance);
+            else if (finance != null)
+                payments = CheckReport.BuildFinanceReport(factorId, finance.FactorType, ValdaLor.Classes.Finance.GetFinanceFactor(finance.FactorType), PartyTitle(docType), isA4, total, balance);
+            DatabaseHelper.Connection.Close();
+
             if (kind == 2)
-                return FactorReport.BuildReceiptText(title + " " + customer, columns, rows, labels, values, "");
+                return FactorReport.BuildReceiptText(title + " " + customer, columns, rows, labels, values, payments);
             if (kind == 3)
-                return FactorReport.BuildInvoiceHtml(title + " " + customer, columns, rows, isA4, labels, values, "");
-            return FactorReport.BuildInvoiceText2(customer, columns, rows, isA4, labels, values, "");
+                return FactorReport.BuildInvoiceHtml(title + " " + customer, columns, rows, isA4, labels, values, payments);
+            return FactorReport.BuildInvoiceText2(customer, columns, rows, isA4, labels, values, payments);
         }
 
         /// <summary>
@@ -100,6 +112,14 @@ namespace LorreRix.Factor
                 default:
                     return "فاکتور فروش";
             }
+        }
+
+        /// <summary>
+        /// The title of an invoice's person: the seller on the buy side, else the buyer.
+        /// </summary>
+        public static string PartyTitle(DocTypes type)
+        {
+            return type == DocTypes.BuyFactor || type == DocTypes.BackFactor ? "فروشنده" : "خریدار";
         }
     }
 }

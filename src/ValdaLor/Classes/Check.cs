@@ -314,7 +314,8 @@ namespace ValdaLor.Classes
         }
         /// <summary>
         /// These codes are stored in the FinanceType column, so changing a number orphans cheques
-        /// already saved under it. Unknown names return -1.
+        /// already saved under it. A financial document's table or print prefix gives 8 and on
+        /// (Settings.DocumentTables); unknown names return -1.
         /// </summary>
         public static int GetFinanceType(string financeType)
         {
@@ -335,7 +336,9 @@ namespace ValdaLor.Classes
                 case Settings.WarehouseRequestType.NonConsumableName:
                     return 7;
                 default:
-                    return -1;
+                    int index = Array.IndexOf(Settings.DocumentTables, financeType);
+                    index = index >= 0 ? index : Array.IndexOf(Settings.DocumentPrefixes, financeType);
+                    return index >= 0 ? 8 + index : -1;
             }
         }
         /// <summary>

@@ -159,5 +159,11 @@ namespace ValdaLor.Classes
             public const string SaleCode = "6";
             public const string SaleTitle = "فروش";
         }
+
+        // The financial documents' tables (FinancialListForm's tableName) and, in the same order,
+        // the column prefixes FinancialPrintForm reads their cheques by: a document's cheques are
+        // stored under the code 8 + its place here (Check.GetFinanceType).
+        public static readonly string[] DocumentTables = { "docRec", "docPay", "docFun", "docHar", "Income", "Cost", "Creditor", "Debtor" };
+        public static readonly string[] DocumentPrefixes = { "RecAmnt", "PayAmnt", "FMPrice", "HMPrice", "IMPrice", "CMPrice" };
     }
 }
