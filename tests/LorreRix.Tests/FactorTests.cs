@@ -683,6 +683,18 @@ namespace LorreRix.Tests
                 Assert.Equal(new[] { "730001", "730002" }, ChequeNumbers(new LorreRix.Evidence.SellCheckListForm(0, "")));
                 Assert.Equal(new[] { "840001" }, ChequeNumbers(new LorreRix.Evidence.BuyCheckListForm(0, "")));
                 Assert.Equal(new[] { "730001", "730002", "840001" }, ChequeNumbers(new LorreRix.Framework.CheckingForm()).OrderBy(n => n));
+
+                // The menu's cheque print offers the paid cheque and fills its fields from it.
+                string payee = null;
+                WhenShown<LorreRix.PrintCheck.CheckPrintForm>(f =>
+                {
+                    Assert.StartsWith("840001", f.cmbCheck.Items.Cast<object>().Single().ToString());
+                    f.cmbCheck.SelectedIndex = 0;
+                    payee = f.txtPayee.Text;
+                    f.Close();
+                });
+                new LorreRix.PrintCheck.CheckPrintForm(0, DocTypes.BuyCheck).ShowDialog();
+                Assert.Equal("شرکت پخش البرز", payee);
             }
             finally
             {

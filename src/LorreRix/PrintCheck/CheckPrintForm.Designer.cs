@@ -24,6 +24,8 @@ namespace LorreRix.PrintCheck
             this.lblWords = new System.Windows.Forms.Label();
             this.lblPayee = new System.Windows.Forms.Label();
             this.txtPayee = new System.Windows.Forms.TextBox();
+            this.lblCheck = new System.Windows.Forms.Label();
+            this.cmbCheck = new System.Windows.Forms.ComboBox();
             this.btnPrint = new System.Windows.Forms.Button();
             this.wbCheck = new System.Windows.Forms.WebBrowser();
             this.SuspendLayout();
@@ -95,9 +97,26 @@ namespace LorreRix.PrintCheck
             this.txtPayee.Size = new System.Drawing.Size(370, 20);
             this.txtPayee.TabIndex = 7;
             // 
+            // lblCheck
+            // 
+            this.lblCheck.Location = new System.Drawing.Point(390, 199);
+            this.lblCheck.Name = "lblCheck";
+            this.lblCheck.Size = new System.Drawing.Size(95, 20);
+            this.lblCheck.TabIndex = 10;
+            this.lblCheck.Text = "چک:";
+            // 
+            // cmbCheck
+            // 
+            this.cmbCheck.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbCheck.Location = new System.Drawing.Point(200, 197);
+            this.cmbCheck.Name = "cmbCheck";
+            this.cmbCheck.Size = new System.Drawing.Size(185, 21);
+            this.cmbCheck.TabIndex = 11;
+            this.cmbCheck.SelectedIndexChanged += new System.EventHandler(this.cmbCheck_SelectedIndexChanged);
+            // 
             // btnPrint
             // 
-            this.btnPrint.Location = new System.Drawing.Point(180, 195);
+            this.btnPrint.Location = new System.Drawing.Point(15, 195);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(140, 29);
             this.btnPrint.TabIndex = 8;
@@ -119,6 +138,8 @@ namespace LorreRix.PrintCheck
             this.ClientSize = new System.Drawing.Size(500, 400);
             this.Controls.Add(this.wbCheck);
             this.Controls.Add(this.btnPrint);
+            this.Controls.Add(this.cmbCheck);
+            this.Controls.Add(this.lblCheck);
             this.Controls.Add(this.txtPayee);
             this.Controls.Add(this.lblPayee);
             this.Controls.Add(this.lblWords);
@@ -147,6 +168,8 @@ namespace LorreRix.PrintCheck
         private System.Windows.Forms.Label lblPayee;
         internal System.Windows.Forms.TextBox txtPayee;
         internal System.Windows.Forms.Button btnPrint;
+        private System.Windows.Forms.Label lblCheck;
+        internal System.Windows.Forms.ComboBox cmbCheck;
         private System.Windows.Forms.WebBrowser wbCheck;
     }
 }

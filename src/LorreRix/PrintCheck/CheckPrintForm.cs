@@ -11,13 +11,14 @@ using ValdaLor.Forms;
 namespace LorreRix.PrintCheck
 {
     /// <summary>
-    /// Prints a cheque: its date, amount, amount in words and payee. A cheque id above 0 fills
-    /// the fields from the cheque table; 0 leaves them for the user. The menu prints the
-    /// program's own cheques (DocTypes.BuyCheck), whose layout is the same as any other's.
+    /// Prints a cheque: its date, amount, amount in words and payee. A cheque id above 0, or a
+    /// cheque chosen from the side's cheques (paid for DocTypes.BuyCheck, as the menu opens it,
+    /// else received), fills the fields from the cheque table; else they are left for the user.
     /// </summary>
     public partial class CheckPrintForm : LocalProForm
     {
         private readonly int checkId;
+        private readonly DocTypes docType;
         internal string Html = "";
 
         public CheckPrintForm(int checkId, DocTypes docType)
@@ -25,12 +26,29 @@ namespace LorreRix.PrintCheck
             InitializeComponent();
             Init();
             this.checkId = checkId;
+            this.docType = docType;
         }
 
         private void CheckPrintForm_Load(object sender, EventArgs e)
         {
-            if (checkId <= 0)
-                return;
+            bool open = DatabaseHelper.OpenIfClosed();
+            OleDbDataReader reader = new OleDbCommand("SELECT CheckID, CheckNumber, PersonName FROM [Check] WHERE FinanceType IN (" +
+                (docType == DocTypes.BuyCheck ? LorreRix.Evidence.BuyCheckListForm.Types : LorreRix.Evidence.SellCheckListForm.Types) + ") ORDER BY CheckDate", DatabaseHelper.Connection).ExecuteReader();
+            while (reader.Read())
+                cmbCheck.Items.Add(new LorreRix.Factor.FactorAddForm.ListItem((int)reader["CheckID"], reader["CheckNumber"] + " - " + reader["PersonName"]));
+            reader.Close();
+            DatabaseHelper.CloseIfOpened(open);
+            if (checkId > 0)
+                Fill(checkId);
+        }
+
+        private void cmbCheck_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Fill(((LorreRix.Factor.FactorAddForm.ListItem)cmbCheck.SelectedItem).ID);
+        }
+
+        private void Fill(int checkId)
+        {
             bool open = DatabaseHelper.OpenIfClosed();
             OleDbCommand command = new OleDbCommand("SELECT CheckPrice, CheckDate, CheckTo, PersonName FROM [Check] WHERE CheckID = ?", DatabaseHelper.Connection);
             command.Parameters.AddWithValue("@CheckID", checkId);
