@@ -219,7 +219,7 @@ namespace LorreRix.Tests
             Assert.Equal("کارت بانکی", Finance.GetFinanceType("بانک"));
             Assert.Equal("CreditCard", Finance.GetFinanceTypeEn("بانک"));
             Assert.Equal("نقدی", Finance.GetFinanceType("نقدی"));
-            Assert.Equal("", Finance.GetFinanceTypeEn("حواله"));
+            Assert.Equal("Transfer", Finance.GetFinanceTypeEn("حواله"));
         }
 
         [Fact]

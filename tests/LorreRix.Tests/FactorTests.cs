@@ -670,6 +670,8 @@ namespace LorreRix.Tests
                 Click(sales, "PrintFactor");
                 Assert.Contains("۷,۰۰۰", html);
                 Assert.Contains("۲۴,۰۰۰", html);
+                // The cash payment's type cell (between the hidden markup's placeholders).
+                Assert.Matches(@"\dنقدی#", html);
 
                 foreach (FactorListForm list in new[] { sales, buys })
                 {

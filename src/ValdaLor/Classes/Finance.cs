@@ -292,13 +292,14 @@ namespace ValdaLor.Classes {
         }
 
         /// <summary>
-        /// Persian name for a stored payment kind, as GetFinanceTypeEn gives the English one;
-        /// unknown input returns an empty string.
+        /// Persian name for a stored payment kind (this version's names or the program's ways of
+        /// payment), as GetFinanceTypeEn gives the English one; unknown input returns an empty string.
         /// </summary>
         public static string GetFinanceType(string type) {
-            if (type == "نقدی") return "نقدی";
-            if (type == "بانک") return "کارت بانکی";
+            if (type == "نقدی" || type == "نقد") return "نقدی";
+            if (type == "بانک" || type == "کارتخوان") return "کارت بانکی";
             if (type == "چک") return "چک";
+            if (type == "حواله") return "حواله";
             return string.Empty;
         }
 
@@ -306,9 +307,10 @@ namespace ValdaLor.Classes {
         /// English name for a stored payment kind; unknown input returns an empty string.
         /// </summary>
         public static string GetFinanceTypeEn(string type) {
-            if (type == "نقدی") return "Cash";
-            if (type == "بانک") return "CreditCard";
+            if (type == "نقدی" || type == "نقد") return "Cash";
+            if (type == "بانک" || type == "کارتخوان") return "CreditCard";
             if (type == "چک") return "Check";
+            if (type == "حواله") return "Transfer";
             return string.Empty;
         }
     }
