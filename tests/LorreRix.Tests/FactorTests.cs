@@ -256,7 +256,7 @@ namespace LorreRix.Tests
         }
 
         [Fact]
-        public void AnAddWithNoPersonIsRefusedAndNothingIsSaved()
+        public void AnAddWithNoPersonOrAnUnreadableChequeDateIsRefusedAndNothingIsSaved()
         {
             int before = (int)Scalar("SELECT COUNT(*) FROM Factors");
             var form = new SellAddForm(0, "");
@@ -268,6 +268,20 @@ namespace LorreRix.Tests
             Assert.Single(messages);
             Assert.Contains("طرف حساب", messages[0]);
             Assert.True(form.Visible);
+            Assert.Equal(before, (int)Scalar("SELECT COUNT(*) FROM Factors"));
+
+            // A cheque's due date that cannot be read (a month 13, or none).
+            Get<DataGridView>(form, "paymentsGrid").Rows.Add("چک", "5000", null, "");
+            foreach (string due in new[] { "1405/13/40", "" })
+            {
+                Get<DataGridView>(form, "checkGrid").Rows.Clear();
+                Get<DataGridView>(form, "checkGrid").Rows.Add("910001", "ملت", due, "فروشگاه", "5000");
+                AnswerMessage(DialogResult.OK, messages);
+                Fill(form, Buyer, new DateTime(2030, 1, 11), 0, 0, new double[] { Pen, 1, 5000, 0 });
+                Assert.Contains("تاریخ سررسید چک 910001", messages.Last());
+                Assert.True(form.Visible);
+            }
+            Assert.Equal(3, messages.Count);
             Assert.Equal(before, (int)Scalar("SELECT COUNT(*) FROM Factors"));
             form.Close();
         }
@@ -638,7 +652,7 @@ namespace LorreRix.Tests
                     Get<DataGridView>(f, "paymentsGrid").Rows.Add("چک", "24000", null, "");
                     Get<DataGridView>(f, "checkGrid").Rows.Add("730001", "ملت", due, "فروشگاه", "11000");
                     Get<DataGridView>(f, "checkGrid").Rows.Add("730002", "صادرات", due, "فروشگاه", "13000");
-                    Fill(f, Buyer, day, 0, 7000, new double[] { Pen, 3, 5000, 0 }, new double[] { Cup, 1, 16000, 0 });
+                    Fill(f, Buyer, day, 0, 0, new double[] { Pen, 3, 5000, 0 }, new double[] { Cup, 1, 16000, 0 });
                 });
                 Click(sales, "AddFactor");
                 // Bought for 27,000 by one cheque.
@@ -662,7 +676,16 @@ namespace LorreRix.Tests
                 Click(sales, "EditFactor");
                 Assert.Equal(2, (int)Scalar("SELECT COUNT(*) FROM Invoice WHERE ftype = 1 AND factorID = ?", sale));
                 Assert.Equal(1, (int)Scalar("SELECT COUNT(*) FROM BOInvoice WHERE ftype = 2 AND factorID = ?", buy));
-                Assert.Equal(7000.0, Convert.ToDouble(Scalar("SELECT PayCash FROM Factors WHERE DocNo = ?", sale)));
+                // The payments make the paid amount, and a cheque among them a settlement by cheque.
+                Assert.Equal(31000.0, Convert.ToDouble(Scalar("SELECT PayCash FROM Factors WHERE DocNo = ?", sale)));
+                Assert.Equal(due, Scalar("SELECT ChequeDate FROM Factors WHERE DocNo = ?", buy));
+                foreach (FactorListForm list in new[] { sales, buys })
+                {
+                    // The status column gets its text once the columns are chosen (the settings button).
+                    WhenShown<ValdaLor.Forms.ShowSettingsForm>(f => Get<Button>(f, "btnSave").PerformClick());
+                    Click(list, "OnCustomizeColumnsClick");
+                    Assert.Contains("ت.ح/تایید نشده چک", Items(list).Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
+                }
 
                 string html = null;
                 Select(sales, sale);

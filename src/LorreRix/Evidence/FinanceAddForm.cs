@@ -116,6 +116,8 @@ namespace LorreRix.Evidence
             int personId = person == null ? 0 : person.ID;
             string personName = person == null ? "" : person.Text;
             List<ValdaLor.Classes.Check> checks = cmbPayWay.Text == "چک" ? checkGrid.ReadChecks() : null;
+            if (checks == null && cmbPayWay.Text == "چک")
+                return;
             bool open = DatabaseHelper.OpenIfClosed();
             id = Save(table, kind, id, number, personId, personName,
                 cmbPayWay.SelectedIndex + 1, cmbPayWay.Text, price, dtpDate.Value.Date, txtRefNo.Text, txtDesc.Text,

@@ -200,6 +200,8 @@ namespace LorreRix.Factor
             this.paymentsGrid.Name = "paymentsGrid";
             this.paymentsGrid.Size = new System.Drawing.Size(670, 90);
             this.paymentsGrid.TabIndex = 8;
+            this.paymentsGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnValueChanged);
+            this.paymentsGrid.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.OnValueChanged);
             // 
             // payTypeColumn
             // 

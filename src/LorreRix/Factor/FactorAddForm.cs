@@ -171,7 +171,7 @@ namespace LorreRix.Factor
         /// <summary>
         /// The payments entered; the cheque rows belong to the first cheque payment.
         /// </summary>
-        private List<Finance> ReadPayments()
+        private List<Finance> ReadPayments(List<Check> checks)
         {
             List<Finance> payments = new List<Finance>();
             foreach (DataGridViewRow row in paymentsGrid.Rows)
@@ -182,9 +182,26 @@ namespace LorreRix.Factor
                 ListItem bank = row.Cells[payBankColumn.Index].Value as ListItem;
                 payments.Add(new Finance { FinanceDate = datePicker.Value.Date, FinanceType = type, FinancePrice = ReadNumber(row.Cells[payAmountColumn.Index].Value),
                     BankID = bank == null ? -1 : bank.ID, BankName = bank == null ? "" : bank.Name, FinancePeygiri = Convert.ToString(row.Cells[payRefColumn.Index].Value),
-                    FinanceDesc = descriptionTextBox.Text, CheckList = type == "چک" && !payments.Exists(p => p.FinanceType == type) ? checkGrid.ReadChecks() : null });
+                    FinanceDesc = descriptionTextBox.Text, CheckList = type == "چک" && !payments.Exists(p => p.FinanceType == type) ? checks : null });
             }
             return payments;
+        }
+
+        /// <summary>
+        /// The total of the payments entered, or the pay box when the payments grid holds none.
+        /// </summary>
+        private double Paid()
+        {
+            double paid = 0;
+            bool rows = false;
+            foreach (DataGridViewRow row in paymentsGrid.Rows)
+            {
+                if (row.IsNewRow || !(row.Cells[payTypeColumn.Index].Value is string))
+                    continue;
+                rows = true;
+                paid += ReadNumber(row.Cells[payAmountColumn.Index].Value);
+            }
+            return rows ? paid : ReadNumber(payTextBox.Text);
         }
 
         private double RowsTotal()
@@ -200,6 +217,9 @@ namespace LorreRix.Factor
             double price = RowsTotal();
             priceLabel.Text = "جمع: " + Utils.ToNumberString(price, true);
             totalLabel.Text = "قابل پرداخت: " + Utils.ToNumberString(price - ReadNumber(discountTextBox.Text), true);
+            double paid = Paid();
+            if (paid != ReadNumber(payTextBox.Text))
+                payTextBox.Text = paid.ToString();
         }
 
         private void OnValueChanged(object sender, EventArgs e)
@@ -220,9 +240,10 @@ namespace LorreRix.Factor
                 MessageBoxFa.Show("لطفا حداقل یک کالا وارد کنید", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                 return;
             }
-            if (!Saving())
+            List<Check> checks = checkGrid.ReadChecks();
+            if (checks == null || !Saving())
                 return;
-            Save(rows, ReadPayments());
+            Save(rows, ReadPayments(checks));
             DialogResult = DialogResult.OK;
             Saved();
         }
@@ -258,7 +279,8 @@ namespace LorreRix.Factor
             double price = RowsTotal();
             double discount = ReadNumber(discountTextBox.Text);
             double total = price - discount;
-            double paid = ReadNumber(payTextBox.Text);
+            double paid = Paid();
+            Finance cheque = payments.Find(p => p.CheckList != null);
             int storeId = storeComboBox.SelectedItem == null ? 0 : ((ListItem)storeComboBox.SelectedItem).ID;
             Utils.OpenConnection();
             if (factorId > 0)
@@ -284,9 +306,9 @@ namespace LorreRix.Factor
             command.Parameters.AddWithValue("@TarhPrice", discount);
             command.Parameters.AddWithValue("@TotalPrice", total);
             command.Parameters.AddWithValue("@Rahgiri", total);
-            command.Parameters.AddWithValue("@Received", paid >= total ? 0 : 1);
+            command.Parameters.AddWithValue("@Received", paid >= total && cheque == null ? 0 : 1);
             command.Parameters.AddWithValue("@ChequeState", 0);
-            command.Parameters.AddWithValue("@ChequeDate", "");
+            command.Parameters.AddWithValue("@ChequeDate", cheque == null || cheque.CheckList.Count == 0 ? "" : Formatters.DateFormatter.ToPersianDate(cheque.CheckList[0].CheckDate));
             command.Parameters.AddWithValue("@Tarazkolli", "");
             command.Parameters.AddWithValue("@FactorType", (int)docType);
             command.Parameters.AddWithValue("@PersonID", person.ID);

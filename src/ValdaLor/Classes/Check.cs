@@ -343,7 +343,8 @@ namespace ValdaLor.Classes
         }
         /// <summary>
         /// Accepts either the name or the code of a type, so both forms give the same display
-        /// title. An unrecognized value returns "".
+        /// title; a financial document's code (8 and on) gives its kind's title
+        /// (Settings.DocumentTitles). An unrecognized value returns "".
         /// </summary>
         public static string GetFinanceName(string financeType)
         {
@@ -371,7 +372,8 @@ namespace ValdaLor.Classes
                 case Settings.WarehouseRequestType.NonConsumableCode:
                     return Settings.WarehouseRequestType.NonConsumableTitle;
                 default:
-                    return "";
+                    int code;
+                    return int.TryParse(financeType, out code) && code >= 8 && code < 8 + Settings.DocumentTitles.Length ? Settings.DocumentTitles[code - 8] : "";
             }
         }
     }

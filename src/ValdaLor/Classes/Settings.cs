@@ -162,8 +162,10 @@ namespace ValdaLor.Classes
 
         // The financial documents' tables (FinancialListForm's tableName) and, in the same order,
         // the column prefixes FinancialPrintForm reads their cheques by: a document's cheques are
-        // stored under the code 8 + its place here (Check.GetFinanceType).
+        // stored under the code 8 + its place here (Check.GetFinanceType), and titled by the
+        // document kind's title in the same place (Check.GetFinanceName).
         public static readonly string[] DocumentTables = { "docRec", "docPay", "docFun", "docHar", "Income", "Cost", "Creditor", "Debtor" };
+        public static readonly string[] DocumentTitles = { "دریافت", "پرداخت", "سرمایه", "برداشت", "درآمد", "هزینه", "بستانکار", "بدهکار" };
         public static readonly string[] DocumentPrefixes = { "RecAmnt", "PayAmnt", "FMPrice", "HMPrice", "IMPrice", "CMPrice" };
     }
 }

@@ -20,7 +20,7 @@ namespace ValdaLor.Controls
         }
 
         /// <summary>
-        /// The rows as Check holds them; a due date that cannot be read throws.
+        /// The rows as Check holds them; null, after a message, when a due date cannot be read.
         /// </summary>
         public List<Check> ReadChecks()
         {
@@ -29,9 +29,19 @@ namespace ValdaLor.Controls
             {
                 if (row.IsNewRow)
                     continue;
+                DateTime date;
+                try
+                {
+                    date = DateFormatter.ToMiladiDate(Cell(row, 2));
+                }
+                catch (Exception ex) when (ex is FormatException || ex is ArgumentOutOfRangeException)
+                {
+                    MessageBoxFa.Show("تاریخ سررسید چک " + Cell(row, 0) + " را درست وارد کنید", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                    return null;
+                }
                 double price;
                 double.TryParse(DateFormatter.LatinizeNumbers(Cell(row, 4).Replace(",", "")), out price);
-                checks.Add(new Check { CheckNumber = Cell(row, 0), BankName = Cell(row, 1), CheckBank = Cell(row, 1), CheckDate = DateFormatter.ToMiladiDate(Cell(row, 2)),
+                checks.Add(new Check { CheckNumber = Cell(row, 0), BankName = Cell(row, 1), CheckBank = Cell(row, 1), CheckDate = date,
                     CheckTo = Cell(row, 3), CheckPrice = price, CheckStatus = "", CheckDesc = "", CheckType = "", CheckBranch = "", CheckAccountNumber = "", CheckSayyad = "" });
             }
             return checks;
