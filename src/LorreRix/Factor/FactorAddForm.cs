@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
+using System.Linq;
 using System.Windows.Forms;
 using Common;
 using LorreRix.Evidence;
@@ -192,16 +193,8 @@ namespace LorreRix.Factor
         /// </summary>
         private double Paid()
         {
-            double paid = 0;
-            bool rows = false;
-            foreach (DataGridViewRow row in paymentsGrid.Rows)
-            {
-                if (row.IsNewRow || !(row.Cells[payTypeColumn.Index].Value is string))
-                    continue;
-                rows = true;
-                paid += ReadNumber(row.Cells[payAmountColumn.Index].Value);
-            }
-            return rows ? paid : ReadNumber(payTextBox.Text);
+            List<Finance> payments = ReadPayments(null);
+            return payments.Count > 0 ? payments.Sum(p => p.FinancePrice) : ReadNumber(payTextBox.Text);
         }
 
         private double RowsTotal()
