@@ -115,7 +115,7 @@ namespace ChartReport
             html.Append(Strings.StringTable.Get(1834076297 ^ 1834056965) + (FontDescriptor(fonts[4])) + Strings.StringTable.Get(-2060808429 ^ -2060829959));
             html.Append(Strings.StringTable.Get(unchecked(-613732298 - 1630197757) ^ 2051075529) + columnCount.ToString() + Strings.StringTable.Get(426916896 + -980752207 ^ -553913891) + (FormatFontSpan(fonts[3], (Formatters.DateFormatter.Localize(title)))) + Strings.StringTable.Get(123939433 - -1607469971 ^ 1731429346));
             html.Append(Strings.StringTable.Get(-1713910655 ^ -1713931543));
-            html.Append(BuildChartScript(headers, data, model, period, isA4));
+            if (data.Count > 0) { html.Append(BuildChartScript(headers, data, model, period, isA4)); }
 
             // Read() runs before Tel and Address are checked, so the contact row reflects the
             // stored settings at the moment of printing.
