@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -314,7 +315,7 @@ namespace Common
 					if (dbqueryField.Value != DBNull.Value && dbqueryField.DataType == DBDataType.DateTime)
 					{
 						text = text + ", " + dbqueryField.Name;
-						text2 = text2 + ", '" + ((DateTime)dbqueryField.Value).ToString("MM/dd/yyyy HH:mm:ss") + "'";
+						text2 = text2 + ", '" + ((DateTime)dbqueryField.Value).ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "'";
 					}
 					else if (dbqueryField.Value != DBNull.Value && dbqueryField.DataType == DBDataType.Now)
 					{
@@ -368,7 +369,7 @@ namespace Common
 				{
 					if (fields[i].Value != DBNull.Value && fields[i].DataType == DBDataType.DateTime)
 					{
-						string text2 = ((DateTime)fields[i].Value).ToString("MM/dd/yyyy HH:mm:ss");
+						string text2 = ((DateTime)fields[i].Value).ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 						text = text + ", " + fields[i].Name + "= '" + text2 + "'";
 					}
 					else if (fields[i].Value != DBNull.Value && fields[i].DataType == DBDataType.Now)
@@ -397,11 +398,11 @@ namespace Common
 			string text = "";
 			foreach (DBQueryField dbqueryField in fields)
 			{
-				// Each field becomes " AND name= @name", and Substring(4) removes only the leading
-				// " AND" of the first one.
-				text = text + " AND " + dbqueryField.Name + "= @" + dbqueryField.Name;
+				// Each field becomes ", name= @name", and Substring(2) removes only the leading
+				// ", " of the first one.
+				text = text + ", " + dbqueryField.Name + "= @" + dbqueryField.Name;
 			}
-			string queryDBCmd = "UPDATE " + table + " SET " + text.Substring(4);
+			string queryDBCmd = "UPDATE " + table + " SET " + text.Substring(2);
 			Utils.OpenConnection();
 			OleDbCommand oleDbCommand = new OleDbCommand(queryDBCmd, MainConnection);
 			foreach (DBQueryField field in fields)
@@ -509,7 +510,7 @@ namespace Common
 				}
 				if (flag)
 				{
-					num2 = AppSettings.Patterns[num].MaxNumber + 1;
+					num2 = AppSettings.Patterns[num].MaxNumber;
 				}
 			}
 			// A pattern's Start value sets a floor. The number before the first candidate is never
@@ -834,8 +835,8 @@ namespace Common
 		public static bool CheckDatabaseFile()
 		{
 			string arg = AppSettings.AppPath + "\\" + AppSettings.DataFolder + "\\";
-			// File.Exists on a path ending in a backslash tests for a file, not a folder.
-			if (!File.Exists(arg))
+			// Directory.Exists tests that the data folder is present.
+			if (!Directory.Exists(arg))
 			{
 				MessageBoxFa.Show("ï»¢ï»´ï» ïº˜ ïº§ï»”ïº°ïº®ï»§ ïºŽï»˜ ïº­ïºŽï»³ïº®ï»§ ï»¥ïº­ïºŽï»¨ïº’ï» ïº˜ ïº­ï»“ï»¤ï»°ï»® (" + arg, "ï» ï»˜ï»´ï»œï»­ ﻩï» ïºŽﺠïº˜", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 				return false;
@@ -890,7 +891,7 @@ namespace Common
 					DataAccess.MainConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DataAccess.ServerName + AppSettings.RemoteDataFolder + "\\" + AppSettings.RemoteDatabaseFile);
 					AppSettings.AppPath = DataAccess.ServerName;
 					string text = DataAccess.ServerName + AppSettings.RemoteDataFolder + "\\";
-					if (!File.Exists(text))
+					if (!Directory.Exists(text))
 					{
 						string text2 = text;
 						// A path starting with a backslash is shown with backslashes removed and
