@@ -812,7 +812,7 @@ namespace InvoicePrinting
                 html.Append(StringTable.aoCfdEPgSSX(unchecked(60869803 + -2034337399) ^ -1973831534) + DateFormatter.EZ1HAQEGyt(display.SignDescList[1].Desc.Replace(StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100330439), StringTable.aoCfdEPgSSX(~416100451 ^ -416122164))) + StringTable.aoCfdEPgSSX(423652133 ^ 423681339));
             }
 
-            if (display.TpUID == 2 && values[21] != "")
+            if (display.TpUID == 2 && values.Count > 21 && labels.Count > 21 && values[21] != "")
             {
                 html.Append(StringTable.aoCfdEPgSSX(-281025494 ^ -281470324) + FormatFontSpan(fonts[3], DateFormatter.EZ1HAQEGyt(labels[21])) + StringTable.aoCfdEPgSSX(-1966815236 ^ -1966805088) + DateFormatter.EZ1HAQEGyt(values[21]) + StringTable.aoCfdEPgSSX(~-977369140 ^ 977391149));
             }
