@@ -888,7 +888,7 @@ namespace InvoicePrinting
             builder.Append(extraHtml);
 
             // This check keeps the captions[16] and values[16] reads in range for shorter lists. A
-            // list of length 17 still reaches index 17 when both debtor settings are 2.
+            // list of length 17 skips the letter line when both debtor settings are 2.
             if (captions.Count > 16)
             {
                 if (display.FactorDebtor == 2)
@@ -897,11 +897,11 @@ namespace InvoicePrinting
                 }
                 // With both settings on, the letter line uses index 17. With only the letter
                 // setting on, it uses index 16 instead.
-                if (display.FactorDebtor == 2 && display.FactorDebtorLetter == 2)
+                if (display.FactorDebtor == 2 && display.FactorDebtorLetter == 2 && captions.Count > 17 && values.Count > 17)
                 {
                     builder.Append(StringTable.Get(unchecked(-(-1834076297)) ^ 1834406277) + FormatFontSpan(fonts[3], DateFormatter.ToLocalDigits(captions[17])) + StringTable.Get(364158991 << 2 ^ 1456646240) + DateFormatter.ToLocalDigits(values[17]) + StringTable.Get(1396272837 ^ 1396299995));
                 }
-                else if (display.FactorDebtorLetter == 2)
+                else if (display.FactorDebtorLetter == 2 && display.FactorDebtor != 2)
                 {
                     builder.Append(StringTable.Get(-1728573076 ^ -564923689 ^ 1185741495) + FormatFontSpan(fonts[3], DateFormatter.ToLocalDigits(captions[16])) + StringTable.Get(-281025494 ^ -281031562) + DateFormatter.ToLocalDigits(values[16]) + StringTable.Get(-455690993 ^ -455736559));
                 }
