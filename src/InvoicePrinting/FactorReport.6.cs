@@ -724,8 +724,7 @@ namespace InvoicePrinting {
 
             if (!Formatters.DateFormatter.IsZero(list3[5])) {
                 stringBuilder.Append("<tr bgcolor='#DDF0E7'><td colspan=2 align='right'>" +
-                                     Utils.DisplayData.TaxText + "额(元)</td><td>" +
-                                     CurrencyLabel.Currency + "合计(元)</td><td>" +
+                                     CurrencyLabel.Currency + "刷卡合计(元)</td><td>" +
                                      Formatters.DateFormatter.FormatAmount(list3[5]) + "</td></tr>");
             }
 
