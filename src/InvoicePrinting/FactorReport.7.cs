@@ -28,11 +28,11 @@ namespace InvoicePrinting
             {
                 if (billType == 19)//代收账款
                 {
-                    // For type 19 no "@" is added after a row, so its row values run together with
-                    // the next row's.
+                    // For type 19 an "@" is added after each row, so rows stay apart as for the
+                    // other types.
                     b = b + reader["m_goodsname"].ToString() + "" +
                         Utils.ToNumberString(Double.Parse(reader["m_color"].ToString()), false) + "" +
-                        reader["m_count"].ToString() + "";
+                        reader["m_count"].ToString() + "@";
                 }
                 else
                 {
@@ -43,9 +43,9 @@ namespace InvoicePrinting
                 }
             }
             reader.Close();
-            // The last two characters of the accumulated text are cut, then "@" is put in front;
-            // with no rows the result is only "@", and one character of text is kept whole.
-            b = "@" + (b.Length >= 2 ? b.Substring(0, b.Length - 2) : b);
+            // The trailing "@" of the accumulated text is cut, then "@" is put in front;
+            // with no rows the result is only "@".
+            b = "@" + (b.Length >= 1 ? b.Substring(0, b.Length - 1) : b);
             return b;
         }
 
