@@ -639,7 +639,10 @@ namespace InvoicePrinting
                 }
                 if ((info.FactorDebtor == 2) && (info.FactorDebtorLetter == 2))
                 {
-                    builder.Append(" " + ReceiptFormatter.FormatFontSpan(fontArray[3], DateFormatter.FixText(labels[17])) + "   " + DateFormatter.FixText(values[17]) + "\r\n\r\n");
+                    if (labels.Count > 17)
+                    {
+                        builder.Append(" " + ReceiptFormatter.FormatFontSpan(fontArray[3], DateFormatter.FixText(labels[17])) + "   " + DateFormatter.FixText(values[17]) + "\r\n\r\n");
+                    }
                 }
                 else if (info.FactorDebtorLetter == 2)
                 {
