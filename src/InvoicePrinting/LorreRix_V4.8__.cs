@@ -714,13 +714,12 @@ namespace InvoicePrinting
                 html.Append("<tr><td style='border-bottom:1px solid black;'>" +
                             Formatters.DateFormatter.ToPersianText(display.SignDescList[1].Desc.Replace("<p>", "")) + "</td></tr>");
             }
-            // values[15] only gates this row. Its content is not printed, only labels[15] and a
-            // fixed word.
+            // values[15] gates this row and is printed after labels[15].
             if (display.TpUID == 2 && values[15] != "")
             {
                 html.Append("<tr><td style='border-bottom:1px solid black;'>" +
                             PrintLayout.ReceiptFormatter.FormatFontSpan(fonts[3], Formatters.DateFormatter.ToPersianText(labels[15])) + ": " +
-                            Formatters.DateFormatter.ToPersianText("سال") + "</td></tr>");
+                            Formatters.DateFormatter.ToPersianText(values[15]) + "</td></tr>");
             }
             // SignCount selects one to four signature captions. Any other count prints no
             // signature row. The signature image, when enabled, always sits next to the first or
