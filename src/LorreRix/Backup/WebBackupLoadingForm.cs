@@ -240,6 +240,7 @@ namespace LorreRix.Backup
 			SmtpClient _client = new SmtpClient(smtpServer, port);
             _client.Credentials = new NetworkCredential(user, pass);
             _client.EnableSsl = ssl;
+            _client.SendCompleted += (s, a) => { _msg.Dispose(); _client.Dispose(); };
             _client.SendCompleted += _Mail_Sent;
             // Exceptions thrown before sending starts reach the catch in _Tmr_Tick. Errors during
             // sending arrive in e.Error in _Mail_Sent instead.
