@@ -187,9 +187,9 @@ namespace LorreRix.Factor
 
 
                                 // A status is shown when Received is positive or the DocState
-                                // column reads "1". Every other row takes its label from the
+                                // column is true. Every other row takes its label from the
                                 // Tarazkolli column instead.
-                                if (Received > 0 || Reader["DocState"].ToString() == "1")
+                                if (Received > 0 || Reader["DocState"].ToString() == "True")
                                 {
                                     ColumnTexts[i++] = FormatRowStatus(Received, Rahgiri, PayCash, ChequeState, ChequeDate);
                                 }
