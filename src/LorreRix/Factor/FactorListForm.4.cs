@@ -130,8 +130,7 @@ public partial class FactorListForm : LocalForm
 
     private void SendSms_Click(object sender, EventArgs e)
     {
-        // section may be null if no SMS section matches, and it is only read for rows that have a
-        // value in the checked column.
+        // section is null when no SMS section matches; every row then gets an empty text.
         SMSSection section = Array.Find(Config.AppSetup.SmsSections, MatchesDocumentType);
         smsMessages.Clear();
         string condition = Strings.StringTable.Get(428958990 ^ 428952914);
@@ -146,9 +145,9 @@ public partial class FactorListForm : LocalForm
         OleDbDataReader oleDbDataReader = new OleDbCommand(Strings.StringTable.Get(1919819027 ^ -1045401791 ^ -1278587220) + accessTag + Strings.StringTable.Get(-1951064867 ^ -1950949569) + accessTag + Strings.StringTable.Get(-1837229794 ^ -1837259698) + accessTag + Strings.StringTable.Get(-158507743 ^ -158875621) + accessTag + Strings.StringTable.Get(-1713910655 ^ -1713548849) + accessTag + Strings.StringTable.Get(-1980055168 ^ -1980736732) + accessTag + Strings.StringTable.Get(1984844393 ^ 1984219277) + condition, Common.DatabaseHelper.Connection).ExecuteReader();
         while (oleDbDataReader.Read())
         {
-            // Rows with an empty value in this column still produce an SMSMessage, but with empty
-            // text, so the sending form lists every selected invoice.
-            if (oleDbDataReader[Strings.StringTable.Get(1326547134 ^ 1326679448)].ToString() == "")
+            // Rows with an empty value in this column, or with no section, still produce an
+            // SMSMessage, but with empty text, so the sending form lists every selected invoice.
+            if (section == null || oleDbDataReader[Strings.StringTable.Get(1326547134 ^ 1326679448)].ToString() == "")
             {
                 smsMessages.Add(new SMSMessage(oleDbDataReader[Strings.StringTable.Get(1707867869 ^ 1707637085)].ToString().Trim(), oleDbDataReader[Strings.StringTable.Get(-1260522911 ^ -1260390585)].ToString(), ""));
                 continue;
