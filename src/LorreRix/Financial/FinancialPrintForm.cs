@@ -508,10 +508,10 @@ namespace LorreRix.Financial
                         var array = new string[checkCaptions.Count];
                         // Slot 0 holds the 1-based row number, so data columns start at slot 1.
                         array[0] = (i + 1).ToString();
-                        array[1] = checks[i].CheckID.ToString();
-                        array[2] = checks[i].CheckNumber;
-                        array[3] = checks[i].CheckTo;
-                        array[4] = DateFormatter.fhpHi6EvuG(checks[i].CheckDate);
+                        array[1] = checks[i].CheckNumber;
+                        array[2] = checks[i].CheckTo;
+                        array[3] = DateFormatter.fhpHi6EvuG(checks[i].CheckDate);
+                        array[4] = checks[i].CheckPrice.ToNumberString(true);
                         array[5] = checks[i].CheckPrice.ToNumberString(true);
                         list.Add(array);
                     }
