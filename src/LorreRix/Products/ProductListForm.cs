@@ -645,8 +645,9 @@ namespace LorreRix.Products
                     AppSetup.SelectedSoftware == Constants.Softwares.AS)
                     DatabaseHelper.Execute(StringTable.Get(-1695134223 ^ -1696326427) + prdId);
                 DatabaseHelper.Connection.Close();
-                // Only the visible item is removed. _allList still holds it until the next
-                // FillAll, so clearing the search box can bring the deleted row back.
+                // The item is removed from both _allList and the visible list, so a later
+                // search cannot bring the deleted row back.
+                _allList.Remove(eAll.SelectedItems[0]);
                 eAll.SelectedItems[0].Remove();
             }
         }
@@ -749,23 +750,31 @@ namespace LorreRix.Products
                     btnCopy_Click(sender, e);
                 else if (e.Control && e.KeyCode == Keys.J)
                 {
-                    if (AppSetup.SelectedSoftware != Constants.Softwares.Inventory)
+                    if (AppSetup.SelectedSoftware != Constants.Softwares.Inventory &&
+                        UserAccess.GetFromTag(StringTable.Get(-45228902 ^ -45105728)).HasAccess(
+                            AccessRules.View, false) &&
+                        UserAccess.GetFromTag(StringTable.Get(991556403 ^ -2117968393 ^ -1160130628)).HasAccess(
+                            AccessRules.View, false))
                         btnShowPrice_Click(sender, e);
                 }
                 else if (e.Control && e.KeyCode == Keys.V)
                 {
                     if (AppSetup.SelectedSoftware != Constants.Softwares.Inventory &&
-                        AppSetup.SelectedSoftware != Constants.Softwares.Taxpayer)
+                        AppSetup.SelectedSoftware != Constants.Softwares.Taxpayer &&
+                        UserAccess.GetFromTag(StringTable.Get(-525825885 ^ -525670179)).HasAccess(
+                            AccessRules.View, false))
                         btnProfitReport_Click(sender, e);
                 }
                 else if (e.Control && e.KeyCode == Keys.R)
                 {
-                    // The full report shortcut is allowed only for the variants listed,
-                    // independently of whether the button was hidden by permission.
-                    if (AppSetup.SelectedSoftware == Constants.Softwares.Factor ||
+                    // The full report shortcut is allowed only for the variants listed, and only
+                    // when the same view permission that shows the button is granted.
+                    if ((AppSetup.SelectedSoftware == Constants.Softwares.Factor ||
                         AppSetup.SelectedSoftware == Constants.Softwares.Accounting ||
                         AppSetup.SelectedSoftware == Constants.Softwares.Asset ||
-                        AppSetup.SelectedSoftware == Constants.Softwares.Taxpayer)
+                        AppSetup.SelectedSoftware == Constants.Softwares.Taxpayer) &&
+                        UserAccess.GetFromTag(StringTable.Get(unchecked(938169577 - 1329908945) ^ -390816664)).HasAccess(
+                            AccessRules.View, false))
                         btnFullReport_Click(sender, e);
                 }
             }
