@@ -54,7 +54,7 @@ namespace LorreRix.Report
                 try
                 {
                     CompanyItem pynElement = CompanyBox.SelectedItem as CompanyItem;
-                    filterString = " AND CUSTOMERS.id=" + pynElement.Key.ToString() + " AND ";
+                    filterString = " AND CUSTOMERS.id=" + pynElement.Key.ToString();
                     htmlFilterString = " <b>" + Resources.Customer + "</b> : " + pynElement.Text;
                 }
                 catch
@@ -68,7 +68,7 @@ namespace LorreRix.Report
                 try
                 {
                     CompanyItem pynElement = ClassFilterBox.SelectedItem as CompanyItem;
-                    str1 = " AND CATEGORY_PART1.id=" + pynElement.Key.ToString() + " AND ";
+                    str1 = " AND CATEGORY_PART1.id=" + pynElement.Key.ToString();
                     str2 = " <b>" + Resources.Group + "</b> : " + pynElement.Text;
                 }
                 catch
@@ -88,10 +88,10 @@ namespace LorreRix.Report
                 try
                 {
                     LookupItem obj = AccountCombo.SelectedItem as LookupItem;
-                    filterWareId = " AND WPART2.id=" + obj.Id.ToString() + " AND ";
-                    filterCreatorId = " AND USERS.id=" + obj.Id.ToString() + " AND ";
-                    filterWareOwnerId = " AND WPART2.id=" + obj.Id.ToString() + " AND ";
-                    filterPartOwnerId = " AND PERSONS.id=" + obj.Id.ToString() + " AND ";
+                    filterWareId = " AND WPART2.id=" + obj.Id.ToString();
+                    filterCreatorId = " AND USERS.id=" + obj.Id.ToString();
+                    filterWareOwnerId = " AND WPART2.id=" + obj.Id.ToString();
+                    filterPartOwnerId = " AND PERSONS.id=" + obj.Id.ToString();
                     filterRepairmanId = " AND USERS.id=" + obj.Id.ToString();
                     filterWareAndParts = " <b>" + Resources.Ware + "</b> : " + obj.Label;
                 }
@@ -111,7 +111,7 @@ namespace LorreRix.Report
                     try
                     {
                         LookupItem obj = LevelTwoBox.SelectedItem as LookupItem;
-                        filterInvoicePartnerId = " AND CLIENT_TEMP.id=" + obj.Id.ToString() + " AND ";
+                        filterInvoicePartnerId = " AND CLIENT_TEMP.id=" + obj.Id.ToString();
                         filterToInvoicePartnerId = " <b>" + Resources.Partner + "</b> : " + obj.Label;
                     }
                     catch
@@ -123,7 +123,7 @@ namespace LorreRix.Report
                     try
                     {
                         LookupItem obj = LevelOneBox.SelectedItem as LookupItem;
-                        filterInvoicePartnerId = " AND PERSONS.id=" + obj.Id.ToString() + " AND ";
+                        filterInvoicePartnerId = " AND PERSONS.id=" + obj.Id.ToString();
                         filterFactorPartnerId = " <b>" + Resources.Partner + "</b> : " + obj.Label;
                     }
                     catch
@@ -154,9 +154,9 @@ namespace LorreRix.Report
                     {
                         sellWayId = -1;
                     }
-                    // The three variants differ only in trailing text (" AND ", none, or a space),
+                    // The three variants differ at most in trailing text (none or a space),
                     // to suit the place each one is spliced into.
-                    str16 = " AND SELL_WAY.id=" + sellWayId.ToString() + " AND ";
+                    str16 = " AND SELL_WAY.id=" + sellWayId.ToString();
                     str17 = " AND SELL_WAY.id=" + sellWayId.ToString();
                     str18 = " AND SELL_WAY.id=" + sellWayId.ToString() + " ";
                 }
@@ -174,7 +174,7 @@ namespace LorreRix.Report
                     {
                         sellWayId = -1;
                     }
-                    str16 = " AND SELL_WAY.id=" + sellWayId.ToString() + " AND ";
+                    str16 = " AND SELL_WAY.id=" + sellWayId.ToString();
                     str17 = " AND SELL_WAY.id=" + sellWayId.ToString();
                     str18 = " AND SELL_WAY.id=" + sellWayId.ToString() + " ";
                 }
@@ -225,25 +225,22 @@ namespace LorreRix.Report
             if ((sellWayId != 0 && filterString == "" && str1 == "" && filterInvoicePartnerId == "" && IncludeBalanceCheck.Checked))
             {
                 double openingBalance = 0d;
-                // Without a start date the query text stays unterminated, because the closing
-                // parentheses and WHERE clause are added only in the dateTime branch.
+                // The closing parentheses and WHERE clause are always added; the start-date
+                // condition is added only when a start date is set.
                 cmdText = "SELECT  TOP 1 SUM(sn11)/2 AS sn FROM (( SELECT sn, ware1 FROM AncillaryFacts AS a1 WHERE (IsReal = 1) " + str17 + filterRepairmanId + ") UNION (SELECT Faviratitle AS sn, id  FROM  SELL_WAY WHERE (faviratitle LIKE N'%تعمير%') ";
-                if (dateTime.HasValue)
+                cmdText = string.Concat(new string[]
                 {
-                    cmdText = string.Concat(new string[]
-                    {
-                        cmdText,
-                        ") UNION (SELECT ReceiptWaysNames AS sn, id FROM IMPORTEDSALEFACTORSINFORMATIONS WHERE (1 = 1) ", str16, filterWareId,
-                        ") UNION (SELECT ReceiptWaysNames AS sn, id FROM ReceiptWaysName WHERE (1 = 1) ", str16, filterWareId,
-                        ") UNION (SELECT Title AS sn, id FROM ReceiptWay WHERE (1 = 1) ", str16, filterWareId,
-                        ")) AS ast INNER JOIN (SELECT SUM(COST) AS sn11, WAREID FROM (SELECT PURCHASEPRICE AS COST, ID AS WAREID FROM WPARTS WHERE  (templates4 = 1) ", str16, filterWareId,
-                        " UNION ALL SELECT ISNULL(PURCHASEPRICE, 0) AS COST, WAREID FROM STOCK WHERE  (STA = 1) AND (KIND = 0) ", str16, filterCreatorId,
-                        " UNION ALL SELECT  - ISNULL(PURCHASEPRICE, 0) AS Expr1, WAREID FROM STOCK AS STOCK_4 WHERE  (STA = 1) AND (KIND = 1) ", str16, filterWareOwnerId,
-                        " UNION ALL SELECT 0 AS COST, ID AS WAREID FROM WPARTS WHERE (templates4 = 0) ", str16, filterWareId,
-                        ") AS skrin1 GROUP BY WAREID) AS t1 ON ast.ware1 = t1.WAREID WHERE (1 = 1) ", str18, filterPartOwnerId,
-                        " AND (Calender >= ?) "
-                    });
-                }
+                    cmdText,
+                    ") UNION (SELECT ReceiptWaysNames AS sn, id FROM IMPORTEDSALEFACTORSINFORMATIONS WHERE (1 = 1) ", str16, filterWareId,
+                    ") UNION (SELECT ReceiptWaysNames AS sn, id FROM ReceiptWaysName WHERE (1 = 1) ", str16, filterWareId,
+                    ") UNION (SELECT Title AS sn, id FROM ReceiptWay WHERE (1 = 1) ", str16, filterWareId,
+                    ")) AS ast INNER JOIN (SELECT SUM(COST) AS sn11, WAREID FROM (SELECT PURCHASEPRICE AS COST, ID AS WAREID FROM WPARTS WHERE  (templates4 = 1) ", str16, filterWareId,
+                    " UNION ALL SELECT ISNULL(PURCHASEPRICE, 0) AS COST, WAREID FROM STOCK WHERE  (STA = 1) AND (KIND = 0) ", str16, filterCreatorId,
+                    " UNION ALL SELECT  - ISNULL(PURCHASEPRICE, 0) AS Expr1, WAREID FROM STOCK AS STOCK_4 WHERE  (STA = 1) AND (KIND = 1) ", str16, filterWareOwnerId,
+                    " UNION ALL SELECT 0 AS COST, ID AS WAREID FROM WPARTS WHERE (templates4 = 0) ", str16, filterWareId,
+                    ") AS skrin1 GROUP BY WAREID) AS t1 ON ast.ware1 = t1.WAREID WHERE (1 = 1) ", str18, filterPartOwnerId,
+                    dateTime.HasValue ? " AND (Calender >= ?) " : ""
+                });
                 // OleDb binds parameters by position, so the one "?" below receives the start
                 // date.
                 cmdText += "  ";
@@ -253,12 +250,15 @@ namespace LorreRix.Report
                     command1.Parameters.AddWithValue("calender1", dateTime.Value.Date);
                 }
                 OleDbDataReader reader1 = command1.ExecuteReader();
-                // HasRows is true even when the single SUM row is NULL. In that case ToString
-                // gives "" and double.Parse throws.
+                // HasRows is true even when the single SUM row is NULL. In that case the
+                // opening balance stays zero.
                 if (reader1.HasRows)
                 {
                     reader1.Read();
-                    openingBalance = double.Parse(reader1["sn"].ToString());
+                    if (!(reader1["sn"] is DBNull))
+                    {
+                        openingBalance = double.Parse(reader1["sn"].ToString());
+                    }
                 }
                 reader1.Close();
                 // The opening amount is shown only when the last two columns are checked and more
@@ -329,14 +329,14 @@ namespace LorreRix.Report
                 strArray3[num6++] = reader["ESAlTbdi"].ToString();
                 strArray3[num6++] = reader["ESAlEsmetefreqi"].ToString();
                 strArray3[num6++] = reader["RECEIPTWAY"].ToString();
-                strArray3[num6++] = DateFormatter.fhpHi6EvuG(DateTime.Parse(reader["CHECKDATE"].ToString()));
+                strArray3[num6++] = reader["CHECKDATE"].ToString() == "" ? "" : DateFormatter.fhpHi6EvuG(DateTime.Parse(reader["CHECKDATE"].ToString()));
                 strArray3[num6++] = DateFormatter.sELHqiZGKb(DateTime.Parse(reader["calender"].ToString()));
                 strArray3[num6++] = reader["SUMEE"].ToString();
                 // For the Inventory edition this slot is skipped, so every later value moves one
                 // index to the left relative to the column list.
                 if (AppSetup.SelectedSoftware != ValdaLor.Classes.Constants.Softwares.Inventory)
                 {
-                    if (int.Parse(reader["STA4Customer"].ToString()) > 0)
+                    if (reader["STA4Customer"].ToString() != "" && int.Parse(reader["STA4Customer"].ToString()) > 0)
                     {
                         strArray3[num6++] = reader["amalieshtar"].ToString();
                     }
@@ -355,8 +355,8 @@ namespace LorreRix.Report
                 strArray3[num6++] = ValdaLor.Classes.StringTools.AddHiddenChar(reader["checkNum"].ToString());
                 strArray3[num6++] = reader["KIND"].ToString();
                 strArray3[num6++] = reader["TEMPLATES"].ToString();
-                strArray3[num6++] = ValdaLor.Code.Utils.ToNumberString(double.Parse(reader["ENDDEC4Customer"].ToString()), false);
-                strArray3[num6++] = ValdaLor.Code.Utils.ToNumberString(double.Parse(reader["SORP4Customer"].ToString()), false);
+                strArray3[num6++] = reader["ENDDEC4Customer"].ToString() == "" ? "" : ValdaLor.Code.Utils.ToNumberString(double.Parse(reader["ENDDEC4Customer"].ToString()), false);
+                strArray3[num6++] = reader["SORP4Customer"].ToString() == "" ? "" : ValdaLor.Code.Utils.ToNumberString(double.Parse(reader["SORP4Customer"].ToString()), false);
                 num3 = num3 + double.Parse(reader["Deduction"].ToString());
                 num4 = num4 + double.Parse(reader["MTOER5"].ToString());
                 // Running balance = previous balance + ENDDEC − SUMEE. For example, 1000 + 500 −
