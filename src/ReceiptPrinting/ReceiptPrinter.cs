@@ -231,7 +231,7 @@ namespace ReceiptPrinting
                     if (displayInfo.FactorProductCode == YesOrNo.Yes)
                     {
                         builder.Append("<td style='border-top:1px dotted #000000' colspan=\"" + sptm + "\">" +
-                                       WithFont(fonts[3], Formatter.Localize(pdName)) + "</td></tr>");
+                                       WithFont(fonts[3], Formatter.Localize(pdName)) + "</td>");
                     }
 
                     continue;
@@ -303,7 +303,7 @@ namespace ReceiptPrinting
                         if (displayInfo.FactorProductCode == YesOrNo.Yes)
                         {
                             builder.Append("<td  align=left  colspan=\"" + sptm + "\">" + WithFont(fonts[4], Formatter.Localize(strRow[col]))
-                                            + "</td></tr>");
+                                            + "</td>");
                         }
                     }
                     else if (cname == "数量")
