@@ -606,7 +606,7 @@ namespace InvoicePrinting
 				if (display.SignDescList[1].SignDigitalEnable)
 				{
 					// The image is 40% of the usable width; a width of 74 gives "29.6".
-					qmewmwww = @"<IMG width=""" + (columnwidth * 0.4).ToString() + @""" src=""" + Config.AppSetup.InstallDirectory + @""" />";
+					qmewmwww = @"<IMG width=""" + (columnwidth * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + @""" src=""" + Config.AppSetup.InstallDirectory + @""" />";
 				}
 				// The title marker decides where the image cell sits. With the marker, it follows
 				// Sign1. Without it, it follows Sign2. For one signature, both layouts are the

@@ -931,9 +931,9 @@ namespace InvoicePrinting
                 string signContent = StringTable.Get(-1713910655 ^ -1714344377);
                 if (display.SignDescList[1].SignDigitalEnable)
                 {
-                    // The size is 40% of width, so 74 gives 29.6. double.ToString uses the current
-                    // culture, so the decimal separator follows the thread culture.
-                    signContent = StringTable.Get(175533786 ^ 175151856) + (width * 0.4).ToString() + StringTable.Get(1394004284 ^ 1393567064) + Config.AppSetup.InstallDirectory + StringTable.Get(unchecked(1316448684 + -2131816934) ^ -815757092);
+                    // The size is 40% of width, so 74 gives 29.6, written with the invariant
+                    // culture, so the decimal separator is always a dot.
+                    signContent = StringTable.Get(175533786 ^ 175151856) + (width * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable.Get(1394004284 ^ 1393567064) + Config.AppSetup.InstallDirectory + StringTable.Get(unchecked(1316448684 + -2131816934) ^ -815757092);
                 }
                 // When the title contains this text, the signature content goes after Sign1 in
                 // each layout. Otherwise it goes after Sign2 for two or more boxes.

@@ -648,9 +648,9 @@ namespace PrintTemplates
 				if (disDt.SignDescList[0].SignDigitalEnable)
 				{
 					// The signature image width is 40 percent of w. For example, w = 74 gives
-					// 29.6. That double is formatted with the current culture, so the decimal
-					// separator follows the system locale.
-					isDigital = Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313149808) + (w * 0.4).ToString() + Strings.StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542796228) + Config.AppSetup.InstallDirectory + Strings.StringTable.aoCfdEPgSSX(unchecked(992755728 - 2124515157) ^ -1131652153);
+					// 29.6. That double is formatted with the invariant culture, so the decimal
+					// separator is always a dot.
+					isDigital = Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313149808) + (w * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + Strings.StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542796228) + Config.AppSetup.InstallDirectory + Strings.StringTable.aoCfdEPgSSX(unchecked(992755728 - 2124515157) ^ -1131652153);
 				}
 				// The same two marker strings choose the signature layout as in the other
 				// builders.

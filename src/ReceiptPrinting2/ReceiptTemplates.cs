@@ -645,9 +645,9 @@ namespace ReceiptPrinting2
 				if (displayData.SignDescList[0].SignDigitalEnable)
 				{
 					// The image size is 40% of the reduced width. Example: width 74 gives 29.6.
-					// double.ToString uses the current culture, so some cultures write the decimal
-					// separator as a comma.
-					signImage = Resources.StringDecoder.Decode(unchecked(744403459 - -1727174601) ^ -1822982052) + (width * 0.4).ToString() + Resources.StringDecoder.Decode(unchecked(-(-892022373)) ^ 892200879) + Branding.BrandInfo.SignImage + Resources.StringDecoder.Decode(49582132 >> 1 ^ 24965368);
+					// The size is formatted with the invariant culture, so the decimal separator
+					// is always a dot.
+					signImage = Resources.StringDecoder.Decode(unchecked(744403459 - -1727174601) ^ -1822982052) + (width * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + Resources.StringDecoder.Decode(unchecked(-(-892022373)) ^ 892200879) + Branding.BrandInfo.SignImage + Resources.StringDecoder.Decode(49582132 >> 1 ^ 24965368);
 				}
 				// Same signature placement rule as the other builders. Counts outside 1 to 4 emit
 				// nothing.

@@ -292,8 +292,8 @@ namespace TicketPrinting
             if (displayInfo.SignDescList[2].SignEnable)
             {
                 // The stroke image width is 40% of the reduced paper width, formatted with the
-                // current culture, so some cultures write a decimal comma.
-                string digitalStrokeText = Strings.StringTable.Get(~-1621099282 ^ 1621549527); if (displayInfo.SignDescList[2].SignDigitalEnable) { digitalStrokeText = Strings.StringTable.Get(~-977369140 ^ 977767449) + (FishWidth * 0.4).ToString() + Strings.StringTable.Get(1558912090 ^ 1559095358) + AppSetup.InstallDirectory + Strings.StringTable.Get(-1966815236 ^ -1966867994); }
+                // invariant culture, so the decimal separator is always a dot.
+                string digitalStrokeText = Strings.StringTable.Get(~-1621099282 ^ 1621549527); if (displayInfo.SignDescList[2].SignDigitalEnable) { digitalStrokeText = Strings.StringTable.Get(~-977369140 ^ 977767449) + (FishWidth * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + Strings.StringTable.Get(1558912090 ^ 1559095358) + AppSetup.InstallDirectory + Strings.StringTable.Get(-1966815236 ^ -1966867994); }
                 // The title marker chooses between the two signature layouts, as in the wide
                 // invoice. SignCount outside 1 to 4 prints nothing.
                 if (Hos.Contains(Strings.StringTable.Get(-(-1834076297) ^ 1834415813)))
