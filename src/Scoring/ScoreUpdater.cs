@@ -104,7 +104,8 @@ namespace Scoring
                 ((DbDataReader)oleDbDataReader).Close();
                 // ExecuteScalar returns the first column of the first row. With DESC ordering,
                 // that is the highest existing level.
-                oleDbCommand = new OleDbCommand("SELECT ALLOW ExpireLevel FROM ExpiredStoreT WHERE ProductID=@ProductID ORDER BY ExpireLevel DESC", DatabaseHelper.Connection);
+                oleDbCommand = new OleDbCommand("SELECT ExpireLevel FROM ExpiredStoreT WHERE ProductID=@ProductID ORDER BY ExpireLevel DESC", DatabaseHelper.Connection);
+                oleDbCommand.Parameters.AddWithValue("@ProductID", (object)searchText);
                 int num = 0;
                 // A missing row returns null, and the (int) cast then throws. The catch covers
                 // that case and any other failure, leaving num at 0 so new levels start at 1.
