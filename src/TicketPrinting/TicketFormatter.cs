@@ -42,16 +42,16 @@ namespace TicketPrinting
             // fills the row. Example: FactorNumber hidden, so the date cell spans 4.
             str.Append(Strings.StringTable.Get(-1386716213 << 6 ^ 1444430990)); int factorCountTabIndex = 1; int factorServiceNameTabIndex = 2; if (displayInfo.FactorNumber != 2) { factorServiceNameTabIndex = 4; }
             if (displayInfo.FactorDate != 2) { factorCountTabIndex = 4; }
-            // The row is opened when at least one of number or date is hidden. The close on the
+            // The row is opened when at least one of number or date is shown. The close on the
             // matching condition below must keep the same test, or the markup becomes unbalanced.
-            if (displayInfo.FactorNumber != 2 || displayInfo.FactorDate != 2) { str.Append(Strings.StringTable.Get(-2135152149 ^ -2135121955)); }
+            if (displayInfo.FactorNumber == 2 || displayInfo.FactorDate == 2) { str.Append(Strings.StringTable.Get(-2135152149 ^ -2135121955)); }
             // InsertName[0] and InsertValue[0] always carry the invoice number pair. The value
             // cell uses factorCountTabIndex, which the date setting widens.
             if (displayInfo.FactorNumber == 2) { str.Append(Strings.StringTable.Get(unchecked(1481348200 + 1535474528) ^ -1277696654) + ReceiptFormatter.FormatFontSpan(fonts[3], Formatters.DateFormatter.Escape(InsertName[0])) + Strings.StringTable.Get(1558912090 ^ 1558948176)); str.Append(Strings.StringTable.Get(428958990 ^ 429366854) + factorCountTabIndex.ToString() + Strings.StringTable.Get(1984844393 ^ 1984473359) + Formatters.DateFormatter.Escape(InsertValue[0]) + Strings.StringTable.Get(1435207999 >> 5 ^ 44886339)); }
             // Index 1 is the date pair. Its value span comes from factorServiceNameTabIndex, which
             // the number setting widens, so the two cells together always fill the row.
             if (displayInfo.FactorDate == 2) { str.Append(Strings.StringTable.Get(-1106657527 ^ -1106291277) + ReceiptFormatter.FormatFontSpan(fonts[3], Formatters.DateFormatter.Escape(InsertName[1])) + Strings.StringTable.Get(1624127018 << 4 ^ 216258474)); str.Append(string.Concat(Strings.StringTable.Get(unchecked(1481348200 + 1535474528) ^ -1277692800), factorServiceNameTabIndex.ToString(), Strings.StringTable.Get(unchecked(1942411925 + -280641164) ^ 1661626223), Formatters.DateFormatter.Escape(InsertValue[1]), Strings.StringTable.Get(-555002266 ^ -554966164))); }
-            if (displayInfo.FactorNumber != 2 || displayInfo.FactorDate != 2) { str.Append(Strings.StringTable.Get(-1465365746 ^ -1465320128)); }
+            if (displayInfo.FactorNumber == 2 || displayInfo.FactorDate == 2) { str.Append(Strings.StringTable.Get(-1465365746 ^ -1465320128)); }
             // InsertName[2] decides the customer block. Any label other than the two compared here
             // prints a single name/value row. The table-style label takes the richer block below
             // instead.
@@ -360,7 +360,7 @@ namespace TicketPrinting
             int factorCountTabIndex = 1; int factorServiceNameTabIndex = 1; int factorServiceCountTabIndex = 1;
             if (displayInfo.FactorNumber != 2) { factorServiceNameTabIndex = 3; factorServiceCountTabIndex = 2; }
             if (displayInfo.FactorDate != 2) { factorCountTabIndex = 3; }
-            // Unlike BuildReceipt, this row opens when at least one field is shown. The close
+            // As in BuildReceipt, this row opens when at least one field is shown. The close
             // below must use the same test.
             if (displayInfo.FactorNumber == 2 || displayInfo.FactorDate == 2) { str.Append(Strings.StringTable.Get(unchecked(1316448684 + -2131816934) ^ -815349264)); }
             if (displayInfo.FactorNumber == 2)
