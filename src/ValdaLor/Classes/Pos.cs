@@ -727,13 +727,13 @@ namespace ValdaLor.Classes
             Thread th = new Thread(() =>
             {
                 string filename = "DT" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".txt";
-                // The watcher is registered before the file is written so a quick rewrite by the
-                // device program is not missed.
+                // The watcher is registered before the file is written and enabled once the file
+                // is closed, so only the device program's rewrite raises it.
                 fileSystemWatcher = new FileSystemWatcher
                 {
                     Path = commandFolder,
                     Filter = Path.GetFileName(filename),
-                    EnableRaisingEvents = true
+                    EnableRaisingEvents = false
                 };
                 fileSystemWatcher.Changed += new FileSystemEventHandler(watchPos_Changed);
 
@@ -761,6 +761,7 @@ namespace ValdaLor.Classes
                 StreamWriter s = new StreamWriter(outputFolder + "PosCommands\\" + filename);
                 s.Write(output);
                 s.Close();
+                fileSystemWatcher.EnableRaisingEvents = true;
             });
 
 
