@@ -16,6 +16,7 @@ using ValdaLor.Code;
 using System.Data.OleDb;
 using System.IO.Compression;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Drawing.Printing;
 using Microsoft.Win32;
 using ValdaLor.Classes;
@@ -452,10 +453,10 @@ namespace ValdaLor.Code
                 // The longer forms are removed first. Removing "://filter" on its own first would
                 // break the " WHERE ://filter)" and ":://filter" forms and leave fragments behind.
                 query = query.Replace(" WHERE ://filter", "");
-                query = query.Replace(" ://filter", "");
-                query = query.Replace("://filter", "");
                 query = query.Replace(" :://filter", "");
                 query = query.Replace(":://filter", "");
+                query = query.Replace(" ://filter", "");
+                query = query.Replace("://filter", "");
             }
 
             wep = wep.Replace("{0}", field);
@@ -519,7 +520,7 @@ namespace ValdaLor.Code
             }
 
             wep = wep.Replace("{0}", field);
-            query = query.Replace(":filter", wep);
+            query = Regex.Replace(query, ":filter(?!2)", m => wep);
 
 
             wep = "";
@@ -967,15 +968,16 @@ namespace ValdaLor.Code
             }
             dr.Close();
 
-            // Each repair runs only when its check count is 0. The checks and fixes are paired, so
+            // The serial repairs run when their check finds rows; the others run only when their
+            // check count is 0. The checks and fixes are paired, so
             // changing one means changing its partner.
-            if ((int)DatabaseHelper.ExecuteScalar("SELECT count(*) FROM AnbarSale WHERE isnull(SNSale) or SNSale = ''") == 0)
+            if ((int)DatabaseHelper.ExecuteScalar("SELECT count(*) FROM AnbarSale WHERE isnull(SNSale) or SNSale = ''") > 0)
                 DatabaseHelper.SendQuery("UPDATE AnbarSale SET SNSale = 'false' WHERE isnull(SNSale) or SNSale = ''");
-            if ((int)DatabaseHelper.ExecuteScalar("SELECT count(*) FROM AnbarRecive WHERE isnull(SNRecive) or SNRecive = ''") == 0)
+            if ((int)DatabaseHelper.ExecuteScalar("SELECT count(*) FROM AnbarRecive WHERE isnull(SNRecive) or SNRecive = ''") > 0)
                 DatabaseHelper.SendQuery("UPDATE AnbarRecive SET SNRecive = 'false' WHERE isnull(SNRecive) or SNRecive = ''");
-            if ((int)DatabaseHelper.ExecuteScalar("SELECT count(*) FROM AnbarFactorSaleHistory WHERE isnull(SNSale) or SNSale = ''") == 0)
+            if ((int)DatabaseHelper.ExecuteScalar("SELECT count(*) FROM AnbarFactorSaleHistory WHERE isnull(SNSale) or SNSale = ''") > 0)
                 DatabaseHelper.SendQuery("UPDATE AnbarFactorSaleHistory SET SNSale = 'false' WHERE isnull(SNSale) or SNSale = ''");
-            if ((int)DatabaseHelper.ExecuteScalar("SELECT count(*) FROM AnbarFactorReciveHistory WHERE isnull(SNRecive) or SNRecive = ''") == 0)
+            if ((int)DatabaseHelper.ExecuteScalar("SELECT count(*) FROM AnbarFactorReciveHistory WHERE isnull(SNRecive) or SNRecive = ''") > 0)
                 DatabaseHelper.SendQuery("UPDATE AnbarFactorReciveHistory SET SNRecive = 'false' WHERE isnull(SNRecive) or SNRecive = ''");
             if ((int)DatabaseHelper.ExecuteScalar("<check-query-1>") == 0)
                 DatabaseHelper.SendQuery("<fix-query-1>");
