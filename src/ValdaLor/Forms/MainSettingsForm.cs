@@ -308,12 +308,12 @@ namespace ValdaLor.Forms
                             s = this.itemTitleNotSave[i];
                             if (i == 1)
                             {
-                                d = Double.Parse(this.itemTitleNotSave[i]);
+                                d = Double.Parse(this.itemTitleNotSave[i], CultureInfo.InvariantCulture);
                                 s = GetEnNumberString(ValdaLor.Code.Utils.ToNumberString(d, false, this.Info));
                             }
                             else if (i == 2)
                             {
-                                d = Double.Parse(this.itemTitleNotSave[i]);
+                                d = Double.Parse(this.itemTitleNotSave[i], CultureInfo.InvariantCulture);
                                 s = GetEnNumberString(ValdaLor.Code.Utils.ToNumberString(d, true, this.Info));
                             }
                             doc.Append("<td align='center' style='border-bottom: 1px solid #000000; border-top: 1px solid #000000'>" + br + "</td><td align='center'>" + ReceiptFormatter.FormatFontSpan(titleFonts[3], this.GetNumberString(s)) + "</td>");
@@ -548,12 +548,12 @@ namespace ValdaLor.Forms
                             s = this.itemTitleNotSave[i];
                             if (i == 1)
                             {
-                                dd = Double.Parse(this.itemTitleNotSave[i]);
+                                dd = Double.Parse(this.itemTitleNotSave[i], CultureInfo.InvariantCulture);
                                 s = GetEnNumberString(Utils.ToNumberString(dd, false, this.Info));
                             }
                             else if (i == 2)
                             {
-                                dd = Double.Parse(this.itemTitleNotSave[i]);
+                                dd = Double.Parse(this.itemTitleNotSave[i], CultureInfo.InvariantCulture);
                                 s = GetEnNumberString(Utils.ToNumberString(dd, true, this.Info));
                             }
                             doc.Append("<td align='center' >" + br + "</td><td align='center'>" + ReceiptFormatter.FormatFontSpan(titleFonts[3], GetNumberString(s)) + "</td>");
