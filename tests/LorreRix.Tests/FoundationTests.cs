@@ -58,6 +58,24 @@ namespace LorreRix.Tests
         }
 
         [Fact]
+        public void TheStartFillsEmptySerialFieldsOfTheStoreTables()
+        {
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteCommand("INSERT INTO AnbarSale (SNSale) VALUES ('')");
+            DatabaseHelper.ExecuteCommand("INSERT INTO AnbarRecive (SNRecive) VALUES (NULL)");
+            DatabaseHelper.Connection.Close();
+
+            // The start's repairs go on to their hidden SQL, which fails in the stand-in.
+            Assert.ThrowsAny<Exception>(() => Utils.InitValues());
+            DatabaseHelper.Connection.Close();
+
+            Utils.OpenConnection();
+            Assert.Equal("false", DatabaseHelper.ExecuteScalar("SELECT SNSale FROM AnbarSale"));
+            Assert.Equal("false", DatabaseHelper.ExecuteScalar("SELECT SNRecive FROM AnbarRecive"));
+            DatabaseHelper.Connection.Close();
+        }
+
+        [Fact]
         public void DocumentNumbersFollowThePatternTheUserSaved()
         {
             Utils.OpenConnection();
