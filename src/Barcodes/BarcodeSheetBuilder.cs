@@ -138,8 +138,8 @@ namespace Barcodes
                     {
                         // Both BarCode and QRCode columns go through the same linear encoder
                         // chosen by barcodeType. Column names are compared after passing through
-                        // EZ1HAQEGyt.
-                        if (Formatters.DateFormatter.EZ1HAQEGyt(columns[i]) == "BarCode" || Formatters.DateFormatter.EZ1HAQEGyt(columns[i]) == "QRCode" )
+                        // FixText.
+                        if (Formatters.DateFormatter.FixText(columns[i]) == "BarCode" || Formatters.DateFormatter.FixText(columns[i]) == "QRCode" )
                         {
                             // A value that fails validation for this barcodeType is dropped
                             // without any placeholder, so the label simply lacks a barcode.
@@ -175,7 +175,7 @@ namespace Barcodes
                                 sb.Append("^\n");
                             }
                         }
-                        else if (Formatters.DateFormatter.EZ1HAQEGyt(columns[i]) == "Logo" )
+                        else if (Formatters.DateFormatter.FixText(columns[i]) == "Logo" )
                         {
                             string d1 = "";
                             if (showCaptions)
@@ -191,13 +191,13 @@ namespace Barcodes
                         else
                         {
                             // Ordinary fields print an optional caption taken from the column
-                            // name, then the value, both passed through EZ1HAQEGyt.
+                            // name, then the value, both passed through FixText.
                             sb.Append("）");
                             if (showCaptions)
                             {
-                                sb.Append("{" + Formatters.DateFormatter.EZ1HAQEGyt(columns[i]) + "{");
+                                sb.Append("{" + Formatters.DateFormatter.FixText(columns[i]) + "{");
                             }
-                            sb.Append("]:{" + Formatters.DateFormatter.EZ1HAQEGyt(dt[i]) + "]\n");
+                            sb.Append("]:{" + Formatters.DateFormatter.FixText(dt[i]) + "]\n");
                             sb.Append("_\n");
                         }
                     }
@@ -263,7 +263,7 @@ namespace Barcodes
                 {
                     if (dt[i] != "")
                     {
-                        if (Formatters.DateFormatter.EZ1HAQEGyt(columns[i]) == "BarCode" || Formatters.DateFormatter.EZ1HAQEGyt(columns[i]) == "QRCode" )
+                        if (Formatters.DateFormatter.FixText(columns[i]) == "BarCode" || Formatters.DateFormatter.FixText(columns[i]) == "QRCode" )
                         {
                             if (ValdaLor.Classes.Numeral.BarcodeValid(barcodeType, dt[i]))
                             {
@@ -295,7 +295,7 @@ namespace Barcodes
                                 sb.Append("^\n");
                             }
                         }
-                        else if (Formatters.DateFormatter.EZ1HAQEGyt(columns[i]) == "Logo" )
+                        else if (Formatters.DateFormatter.FixText(columns[i]) == "Logo" )
                         {
                             string d1 = "";
                             if (showCaptions)
@@ -311,9 +311,9 @@ namespace Barcodes
                             sb.Append("）");
                             if (showCaptions)
                             {
-                                sb.Append("{" + Formatters.DateFormatter.EZ1HAQEGyt(columns[i]) + "{");
+                                sb.Append("{" + Formatters.DateFormatter.FixText(columns[i]) + "{");
                             }
-                            sb.Append("]:{" + Formatters.DateFormatter.EZ1HAQEGyt(dt[i]) + "]\n");
+                            sb.Append("]:{" + Formatters.DateFormatter.FixText(dt[i]) + "]\n");
                             sb.Append("_\n");
                         }
                     }

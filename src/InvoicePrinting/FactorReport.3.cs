@@ -34,7 +34,7 @@ namespace InvoicePrinting
 			stringBuilder.Append(StringTable.aoCfdEPgSSX(1726716696 ^ 1726688916) + FontDescriptor(array[4]) + StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209710537));
 			stringBuilder.Append(StringTable.aoCfdEPgSSX(-1974471774 ^ -1974917496));
 			stringBuilder.Append(StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -222119974));
-			stringBuilder.Append(StringTable.aoCfdEPgSSX(-2060808429 ^ -2060684257) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(title)) + StringTable.aoCfdEPgSSX(-1369901769 ^ -1369948099));
+			stringBuilder.Append(StringTable.aoCfdEPgSSX(-2060808429 ^ -2060684257) + FormatFontSpan(array[3], DateFormatter.FixText(title)) + StringTable.aoCfdEPgSSX(-1369901769 ^ -1369948099));
 			stringBuilder.Append(StringTable.aoCfdEPgSSX(-1837229794 ^ -1837191344));
 			// Both branches emit the same seller block and the same labels[2] to labels[8] fields.
 			// This test only decides which comes first: invoice fields first when the title
@@ -42,146 +42,146 @@ namespace InvoicePrinting
 			if (title.Contains(StringTable.aoCfdEPgSSX(unchecked(-1284834497 - 135821930) ^ -1420525671)))
 			{
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648423019));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100499537) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(-2086315937 ^ -2086516085))) + StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -457125938));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100499537) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(-2086315937 ^ -2086516085))) + StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -457125938));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(1396272837 ^ 1396299915));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-93169709 ^ -93134363));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(60869803 + -2034337399) ^ -1973834610) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[2])) + StringTable.aoCfdEPgSSX(-1386716213 << 6 ^ 1444431818));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(1238078683 + -222499551) ^ 1016042248) + DateFormatter.EZ1HAQEGyt(values[2]) + StringTable.aoCfdEPgSSX(-1369901769 ^ -1369948099));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(-332884060)) ^ 332430082) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[3])) + StringTable.aoCfdEPgSSX(-1695134223 ^ -1695090437));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(1162679661)) ^ -1162479155) + DateFormatter.EZ1HAQEGyt(values[3]) + StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553807397));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-170350901 ^ -169888363) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[4])) + StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156223));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -456693350) + DateFormatter.EZ1HAQEGyt(values[4]) + StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 3138942));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(60869803 + -2034337399) ^ -1973834610) + FormatFontSpan(array[3], DateFormatter.FixText(labels[2])) + StringTable.aoCfdEPgSSX(-1386716213 << 6 ^ 1444431818));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(1238078683 + -222499551) ^ 1016042248) + DateFormatter.FixText(values[2]) + StringTable.aoCfdEPgSSX(-1369901769 ^ -1369948099));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(-332884060)) ^ 332430082) + FormatFontSpan(array[3], DateFormatter.FixText(labels[3])) + StringTable.aoCfdEPgSSX(-1695134223 ^ -1695090437));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(1162679661)) ^ -1162479155) + DateFormatter.FixText(values[3]) + StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553807397));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-170350901 ^ -169888363) + FormatFontSpan(array[3], DateFormatter.FixText(labels[4])) + StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156223));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -456693350) + DateFormatter.FixText(values[4]) + StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 3138942));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(84233201 ^ 84278719));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1106657527 ^ -1106704065));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-2135152149 ^ -2135243951) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[5])) + StringTable.aoCfdEPgSSX(310633201 ^ 310597627));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1148241575 ^ -1148703827) + DateFormatter.EZ1HAQEGyt(values[5]) + StringTable.aoCfdEPgSSX(unchecked(-1740300855 - 379479391) ^ -2119824032));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-999641371 >> 2 ^ -249710361) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[6])) + StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159128516));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(632280625)) ^ -631817583) + DateFormatter.EZ1HAQEGyt(values[6]) + StringTable.aoCfdEPgSSX(unchecked(-613732298 - 1630197757) ^ 2051075379));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-2086315937 ^ -2086515967) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[7])) + StringTable.aoCfdEPgSSX(1984844393 ^ 1984882531));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(1984844393 ^ 1984512311) + DateFormatter.EZ1HAQEGyt(values[7]) + StringTable.aoCfdEPgSSX(-1974471774 ^ -1974516056));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-2135152149 ^ -2135243951) + FormatFontSpan(array[3], DateFormatter.FixText(labels[5])) + StringTable.aoCfdEPgSSX(310633201 ^ 310597627));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1148241575 ^ -1148703827) + DateFormatter.FixText(values[5]) + StringTable.aoCfdEPgSSX(unchecked(-1740300855 - 379479391) ^ -2119824032));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-999641371 >> 2 ^ -249710361) + FormatFontSpan(array[3], DateFormatter.FixText(labels[6])) + StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159128516));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(632280625)) ^ -631817583) + DateFormatter.FixText(values[6]) + StringTable.aoCfdEPgSSX(unchecked(-613732298 - 1630197757) ^ 2051075379));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-2086315937 ^ -2086515967) + FormatFontSpan(array[3], DateFormatter.FixText(labels[7])) + StringTable.aoCfdEPgSSX(1984844393 ^ 1984882531));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(1984844393 ^ 1984512311) + DateFormatter.FixText(values[7]) + StringTable.aoCfdEPgSSX(-1974471774 ^ -1974516056));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188220263));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(378383533 ^ 378346139));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1170779692) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[8])) + StringTable.aoCfdEPgSSX(-173935699 ^ -173979993));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(1942411925 + -280641164) ^ 1661702073) + DateFormatter.EZ1HAQEGyt(values[8]) + StringTable.aoCfdEPgSSX(1091804875 ^ 1091775425));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1170779692) + FormatFontSpan(array[3], DateFormatter.FixText(labels[8])) + StringTable.aoCfdEPgSSX(-173935699 ^ -173979993));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(1942411925 + -280641164) ^ 1661702073) + DateFormatter.FixText(values[8]) + StringTable.aoCfdEPgSSX(1091804875 ^ 1091775425));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(1326547134 ^ 1326528240));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515468409));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1837229794 ^ -1837560954) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(-186331871 ^ -186394309))) + StringTable.aoCfdEPgSSX(-1917668705 ^ -1917712491));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1837229794 ^ -1837560954) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(-186331871 ^ -186394309))) + StringTable.aoCfdEPgSSX(-1917668705 ^ -1917712491));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1966815236 ^ -1966837326));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(1726716696 ^ 1726688558));
 				// The caption for SellerText depends on CompanyType matching this entry exactly.
 				// Any other value, including null, takes the else caption.
 				if (displayData.CompanyType == StringTable.aoCfdEPgSSX(-281025494 ^ -281045132))
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456761478) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(unchecked(-(750475257)) ^ -750535617))) + StringTable.aoCfdEPgSSX(394593515 << 1 ^ 789232860));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456761478) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(unchecked(-(750475257)) ^ -750535617))) + StringTable.aoCfdEPgSSX(394593515 << 1 ^ 789232860));
 				}
 				else
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(-860395824)) ^ 860779402) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(91772200 ^ 92225918))) + StringTable.aoCfdEPgSSX(-1400121827 ^ -1400151273));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(-860395824)) ^ 860779402) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(91772200 ^ 92225918))) + StringTable.aoCfdEPgSSX(-1400121827 ^ -1400151273));
 				}
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1400121827 ^ -1400060695) + DateFormatter.EZ1HAQEGyt(displayData.SellerText) + StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621145115));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1400121827 ^ -1400060695) + DateFormatter.FixText(displayData.SellerText) + StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621145115));
 				// labels[3], [6], [7] and [8] caption both the invoice fields and the seller's
 				// economic code, postal code, telephone and address. Renaming one changes both
 				// places.
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -221965646) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[3])) + StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188220451));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 3075317) + DateFormatter.EZ1HAQEGyt(displayData.EconomicalCodeText) + StringTable.aoCfdEPgSSX(1570277292 ^ 1570255526));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -221965646) + FormatFontSpan(array[3], DateFormatter.FixText(labels[3])) + StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188220451));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 3075317) + DateFormatter.FixText(displayData.EconomicalCodeText) + StringTable.aoCfdEPgSSX(1570277292 ^ 1570255526));
 				if (displayData.CompanyType == StringTable.aoCfdEPgSSX(-1917668705 ^ -1917664831))
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(139606148 << 5 ^ 171967454) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140070577))) + StringTable.aoCfdEPgSSX(-186331871 ^ -186353621));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(139606148 << 5 ^ 171967454) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140070577))) + StringTable.aoCfdEPgSSX(-186331871 ^ -186353621));
 				}
 				else
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(-43166158 ^ -43367060) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(-1106657527 ^ -1106334851))) + StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965799815));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(-43166158 ^ -43367060) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(-1106657527 ^ -1106334851))) + StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965799815));
 				}
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1740300855 - 379479391) ^ -2120111308) + DateFormatter.EZ1HAQEGyt(displayData.NationalCodeText) + StringTable.aoCfdEPgSSX(unchecked(-(1162679661)) ^ -1162715239));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1740300855 - 379479391) ^ -2120111308) + DateFormatter.FixText(displayData.NationalCodeText) + StringTable.aoCfdEPgSSX(unchecked(-(1162679661)) ^ -1162715239));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159127680));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1313072966 ^ -1313034612));
 				if (displayData.CompanyType == StringTable.aoCfdEPgSSX(unchecked(-1907073921 + -2048508688) ^ 339405361))
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(1091804875 ^ 1091925105) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 45038301))) + StringTable.aoCfdEPgSSX(-173935699 ^ -173979993));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(1091804875 ^ 1091925105) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 45038301))) + StringTable.aoCfdEPgSSX(-173935699 ^ -173979993));
 				}
 				else
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(-1951064867 ^ -1951140249) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(-1106657527 ^ -1106334845))) + StringTable.aoCfdEPgSSX(unchecked(-(632280625)) ^ -632251195));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(-1951064867 ^ -1951140249) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(-1106657527 ^ -1106334845))) + StringTable.aoCfdEPgSSX(unchecked(-(632280625)) ^ -632251195));
 				}
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1673945740) + DateFormatter.EZ1HAQEGyt(displayData.ShShText) + StringTable.aoCfdEPgSSX(423652133 ^ 423681583));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-455690993 ^ -456022447) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[6])) + StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277245608));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(428958990 ^ 429291088) + DateFormatter.EZ1HAQEGyt(displayData.PostalCodeText) + StringTable.aoCfdEPgSSX(378383533 ^ 378345895));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1284834497 - 135821930) ^ -1420455029) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[7])) + StringTable.aoCfdEPgSSX(unchecked(2060864798 + -2002766996) ^ 58078592));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(1707867869 ^ 1707928963) + DateFormatter.EZ1HAQEGyt(displayData.TelText) + StringTable.aoCfdEPgSSX(-525825885 ^ -525845079));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1673945740) + DateFormatter.FixText(displayData.ShShText) + StringTable.aoCfdEPgSSX(423652133 ^ 423681583));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-455690993 ^ -456022447) + FormatFontSpan(array[3], DateFormatter.FixText(labels[6])) + StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277245608));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(428958990 ^ 429291088) + DateFormatter.FixText(displayData.PostalCodeText) + StringTable.aoCfdEPgSSX(378383533 ^ 378345895));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1284834497 - 135821930) ^ -1420455029) + FormatFontSpan(array[3], DateFormatter.FixText(labels[7])) + StringTable.aoCfdEPgSSX(unchecked(2060864798 + -2002766996) ^ 58078592));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(1707867869 ^ 1707928963) + DateFormatter.FixText(displayData.TelText) + StringTable.aoCfdEPgSSX(-525825885 ^ -525845079));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-43166158 ^ -43130756));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648423019));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-2133133741 ^ -2133058327) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[8])) + StringTable.aoCfdEPgSSX(687437100 << 2 ^ -1545248326));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-222813465 ^ -222351017) + DateFormatter.EZ1HAQEGyt(displayData.AddressText) + StringTable.aoCfdEPgSSX(-1728573076 ^ -564923689 ^ 1185633969));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-2133133741 ^ -2133058327) + FormatFontSpan(array[3], DateFormatter.FixText(labels[8])) + StringTable.aoCfdEPgSSX(687437100 << 2 ^ -1545248326));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-222813465 ^ -222351017) + DateFormatter.FixText(displayData.AddressText) + StringTable.aoCfdEPgSSX(-1728573076 ^ -564923689 ^ 1185633969));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(237508305 - -1858200092) ^ 2095664803));
 			}
 			else
 			{
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-863996065 << 4 ^ -939015226));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 3075379) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(unchecked(-1284834497 - 135821930) ^ -1420455423))) + StringTable.aoCfdEPgSSX(unchecked(-1284834497 - 135821930) ^ -1420675617));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 3075379) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(unchecked(-1284834497 - 135821930) ^ -1420455423))) + StringTable.aoCfdEPgSSX(unchecked(-1284834497 - 135821930) ^ -1420675617));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(1037615636 ^ 1037595738));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1728016653));
 				if (displayData.CompanyType == StringTable.aoCfdEPgSSX(unchecked(1238078683 + -222499551) ^ 1015607970))
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(-418823352 ^ -418403854) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209210395))) + StringTable.aoCfdEPgSSX(~1747317020 ^ -1747272727));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(-418823352 ^ -418403854) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209210395))) + StringTable.aoCfdEPgSSX(~1747317020 ^ -1747272727));
 				}
 				else
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(-1139466716 >> 1 ^ -569612888) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(-2133133741 ^ -2132942331))) + StringTable.aoCfdEPgSSX(1352376039 >> 5 ^ 42232317));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(-1139466716 >> 1 ^ -569612888) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(-2133133741 ^ -2132942331))) + StringTable.aoCfdEPgSSX(1352376039 >> 5 ^ 42232317));
 				}
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -892028326) + DateFormatter.EZ1HAQEGyt(displayData.SellerText) + StringTable.aoCfdEPgSSX(1396272837 ^ 1396300751));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1966815236 ^ -1966877534) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[3])) + StringTable.aoCfdEPgSSX(unchecked(1238078683 + -222499551) ^ 1015559414));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(1091804875 ^ 1091866005) + DateFormatter.EZ1HAQEGyt(displayData.EconomicalCodeText) + StringTable.aoCfdEPgSSX(428958990 ^ 428986372));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -892028326) + DateFormatter.FixText(displayData.SellerText) + StringTable.aoCfdEPgSSX(1396272837 ^ 1396300751));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1966815236 ^ -1966877534) + FormatFontSpan(array[3], DateFormatter.FixText(labels[3])) + StringTable.aoCfdEPgSSX(unchecked(1238078683 + -222499551) ^ 1015559414));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(1091804875 ^ 1091866005) + DateFormatter.FixText(displayData.EconomicalCodeText) + StringTable.aoCfdEPgSSX(428958990 ^ 428986372));
 				if (displayData.CompanyType == StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 2723061))
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(91772200 ^ 92227190) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1171071510))) + StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277245608));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(91772200 ^ 92227190) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1171071510))) + StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277245608));
 				}
 				else
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(-1400121827 ^ -1400060605) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(1396680984 ^ 1396227436))) + StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105360511));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(-1400121827 ^ -1400060605) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(1396680984 ^ 1396227436))) + StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105360511));
 				}
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-653010601 ^ -652948983) + DateFormatter.EZ1HAQEGyt(displayData.NationalCodeText) + StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419791));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-653010601 ^ -652948983) + DateFormatter.FixText(displayData.NationalCodeText) + StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419791));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(1942411925 + -280641164) ^ 1661741639));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(1942411925 + -280641164) ^ 1661741631));
 				if (displayData.CompanyType == StringTable.aoCfdEPgSSX(-1523400581 ^ -1523403995))
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(-5283729 ^ -5666091) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(-2060808429 ^ -2060850809))) + StringTable.aoCfdEPgSSX(-2100402343 ^ -2100374957));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(-5283729 ^ -5666091) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(-2060808429 ^ -2060850809))) + StringTable.aoCfdEPgSSX(-2100402343 ^ -2100374957));
 				}
 				else
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1727606145) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(unchecked(760156804 + 2102929780) ^ -1432342670))) + StringTable.aoCfdEPgSSX(352596642 ^ 352618408));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1727606145) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(unchecked(760156804 + 2102929780) ^ -1432342670))) + StringTable.aoCfdEPgSSX(352596642 ^ 352618408));
 				}
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188391389) + DateFormatter.EZ1HAQEGyt(displayData.ShShText) + StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648423767));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-43166158 ^ -43367060) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[6])) + StringTable.aoCfdEPgSSX(-1260522911 ^ -1260566677));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(1091804875 ^ 1091866005) + DateFormatter.EZ1HAQEGyt(displayData.PostalCodeText) + StringTable.aoCfdEPgSSX(175533786 ^ 175561680));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1673945890) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[7])) + StringTable.aoCfdEPgSSX(259291438 ^ 259312676));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-2100402343 ^ -2100726777) + DateFormatter.EZ1HAQEGyt(displayData.TelText) + StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542910638));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188391389) + DateFormatter.FixText(displayData.ShShText) + StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648423767));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-43166158 ^ -43367060) + FormatFontSpan(array[3], DateFormatter.FixText(labels[6])) + StringTable.aoCfdEPgSSX(-1260522911 ^ -1260566677));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(1091804875 ^ 1091866005) + DateFormatter.FixText(displayData.PostalCodeText) + StringTable.aoCfdEPgSSX(175533786 ^ 175561680));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1673945890) + FormatFontSpan(array[3], DateFormatter.FixText(labels[7])) + StringTable.aoCfdEPgSSX(259291438 ^ 259312676));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-2100402343 ^ -2100726777) + DateFormatter.FixText(displayData.TelText) + StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542910638));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-898737382 ^ 1976526601 ^ -1079932323));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(1570277292 ^ 1570255258));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-281025494 ^ -281473392) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[8])) + StringTable.aoCfdEPgSSX(66220083 ^ 66241849));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(402901998 ^ 402970718) + DateFormatter.EZ1HAQEGyt(displayData.AddressText) + StringTable.aoCfdEPgSSX(-1506628674 ^ -1506664780));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-281025494 ^ -281473392) + FormatFontSpan(array[3], DateFormatter.FixText(labels[8])) + StringTable.aoCfdEPgSSX(66220083 ^ 66241849));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(402901998 ^ 402970718) + DateFormatter.FixText(displayData.AddressText) + StringTable.aoCfdEPgSSX(-1506628674 ^ -1506664780));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-64326699 - -1380052949) ^ 1315755492));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1681396397 << 4 ^ -1132567802));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1727583651) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1727583009))) + StringTable.aoCfdEPgSSX(~1747317020 ^ -1747272727));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1727583651) + FormatFontSpan(array[3], DateFormatter.FixText(StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1727583009))) + StringTable.aoCfdEPgSSX(~1747317020 ^ -1747272727));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(154543328 ^ 1201443555 ^ 1319764045));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150639900));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(~-1684291707 ^ 1684187840) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[2])) + StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150639136));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834408573) + DateFormatter.EZ1HAQEGyt(values[2]) + StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 312359658));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(378383533 ^ 378191859) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[3])) + StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172467594));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(139606148 << 5 ^ 171967454) + DateFormatter.EZ1HAQEGyt(values[3]) + StringTable.aoCfdEPgSSX(-1980055168 ^ -1980074870));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515819793) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[4])) + StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815349044));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150483060) + DateFormatter.EZ1HAQEGyt(values[4]) + StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553807397));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(~-1684291707 ^ 1684187840) + FormatFontSpan(array[3], DateFormatter.FixText(labels[2])) + StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150639136));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834408573) + DateFormatter.FixText(values[2]) + StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 312359658));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(378383533 ^ 378191859) + FormatFontSpan(array[3], DateFormatter.FixText(labels[3])) + StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172467594));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(139606148 << 5 ^ 171967454) + DateFormatter.FixText(values[3]) + StringTable.aoCfdEPgSSX(-1980055168 ^ -1980074870));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515819793) + FormatFontSpan(array[3], DateFormatter.FixText(labels[4])) + StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815349044));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150483060) + DateFormatter.FixText(values[4]) + StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553807397));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(1326547134 ^ 1326528240));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542911378));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(~-1684291707 ^ 1684187840) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[5])) + StringTable.aoCfdEPgSSX(unchecked(127475729 + 2094531037) ^ -2072931100));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(1629788559 ^ 1629719419) + DateFormatter.EZ1HAQEGyt(values[5]) + StringTable.aoCfdEPgSSX(-1728573076 ^ -564923689 ^ 1185633969));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(-332884060)) ^ 332430082) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[6])) + StringTable.aoCfdEPgSSX(-2135152149 ^ -2135122719));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456837474) + DateFormatter.EZ1HAQEGyt(values[6]) + StringTable.aoCfdEPgSSX(-418823352 ^ -418777534));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392062138) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[7])) + StringTable.aoCfdEPgSSX(1984844393 ^ 1984882531));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1980055168 ^ -1979854114) + DateFormatter.EZ1HAQEGyt(values[7]) + StringTable.aoCfdEPgSSX(-378817279 ^ -378863605));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(~-1684291707 ^ 1684187840) + FormatFontSpan(array[3], DateFormatter.FixText(labels[5])) + StringTable.aoCfdEPgSSX(unchecked(127475729 + 2094531037) ^ -2072931100));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(1629788559 ^ 1629719419) + DateFormatter.FixText(values[5]) + StringTable.aoCfdEPgSSX(-1728573076 ^ -564923689 ^ 1185633969));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(-332884060)) ^ 332430082) + FormatFontSpan(array[3], DateFormatter.FixText(labels[6])) + StringTable.aoCfdEPgSSX(-2135152149 ^ -2135122719));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456837474) + DateFormatter.FixText(values[6]) + StringTable.aoCfdEPgSSX(-418823352 ^ -418777534));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392062138) + FormatFontSpan(array[3], DateFormatter.FixText(labels[7])) + StringTable.aoCfdEPgSSX(1984844393 ^ 1984882531));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1980055168 ^ -1979854114) + DateFormatter.FixText(values[7]) + StringTable.aoCfdEPgSSX(-378817279 ^ -378863605));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188220263));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(378383533 ^ 378346139));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1400121827 ^ -1400030041) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[8])) + StringTable.aoCfdEPgSSX(-1837229794 ^ -1837192172));
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-2100402343 ^ -2100726551) + DateFormatter.EZ1HAQEGyt(values[8]) + StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1728016945));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1400121827 ^ -1400030041) + FormatFontSpan(array[3], DateFormatter.FixText(labels[8])) + StringTable.aoCfdEPgSSX(-1837229794 ^ -1837192172));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-2100402343 ^ -2100726551) + DateFormatter.FixText(values[8]) + StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1728016945));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1148241575 ^ -1148219625));
 			}
 			// num is 1 plus the number of table columns this method leaves out: one for each of
@@ -249,48 +249,48 @@ namespace InvoicePrinting
 				{
 					if (displayData.FactorRow == 2)
 					{
-						stringBuilder.Append(StringTable.aoCfdEPgSSX(925632844 ^ 925563594) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(-255955149 ^ -255927751));
+						stringBuilder.Append(StringTable.aoCfdEPgSSX(925632844 ^ 925563594) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(-255955149 ^ -255927751));
 					}
 				}
 				else if (item == StringTable.aoCfdEPgSSX(-1139466716 >> 1 ^ -569723024))
 				{
 					if (displayData.FactorProductCode == 2)
 					{
-						stringBuilder.Append(StringTable.aoCfdEPgSSX(1482652636 ^ 1482262558) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456616758));
+						stringBuilder.Append(StringTable.aoCfdEPgSSX(1482652636 ^ 1482262558) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456616758));
 					}
 				}
 				else if (item == StringTable.aoCfdEPgSSX(1629788559 ^ 1629790649) || item == StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073417143) || item == StringTable.aoCfdEPgSSX(-1506628674 ^ -1506676258) || item == StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 312390794))
 				{
 					// These four names are always emitted, and num is inserted into their markup.
 					// If columns holds more than one of them, each copy carries the full count.
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172092360) + num.ToString() + StringTable.aoCfdEPgSSX(-170350901 ^ -169970871) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(1396272837 ^ 1396300751));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172092360) + num.ToString() + StringTable.aoCfdEPgSSX(-170350901 ^ -169970871) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(1396272837 ^ 1396300751));
 				}
 				else if (item == StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515498555) || item == StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -222152068))
 				{
 					if (displayData.FactorCount == 2)
 					{
-						stringBuilder.Append(StringTable.aoCfdEPgSSX(-455690993 ^ -456105933) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44886339));
+						stringBuilder.Append(StringTable.aoCfdEPgSSX(-455690993 ^ -456105933) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44886339));
 					}
 				}
 				else if (item == StringTable.aoCfdEPgSSX(-1681396397 << 4 ^ -1132532302))
 				{
 					if (displayData.FactorUnit == 2)
 					{
-						stringBuilder.Append(StringTable.aoCfdEPgSSX(-173935699 ^ -173594991) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(-418823352 ^ -418777534));
+						stringBuilder.Append(StringTable.aoCfdEPgSSX(-173935699 ^ -173594991) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(-418823352 ^ -418777534));
 					}
 				}
 				else if (item == StringTable.aoCfdEPgSSX(-1400121827 ^ -1400115565))
 				{
 					if (displayData.FactorAmountFi == 2)
 					{
-						stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(760156804 + 2102929780) ^ -1432228156) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(-186331871 ^ -186353621));
+						stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(760156804 + 2102929780) ^ -1432228156) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(-186331871 ^ -186353621));
 					}
 				}
 				else if (item == StringTable.aoCfdEPgSSX(1352376039 >> 5 ^ 42263599))
 				{
 					if (displayData.FactorStartTime == 2)
 					{
-						stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1907073921 + -2048508688) ^ 339496019) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(-418823352 ^ -418777534));
+						stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1907073921 + -2048508688) ^ 339496019) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(-418823352 ^ -418777534));
 					}
 				}
 				else
@@ -308,7 +308,7 @@ namespace InvoicePrinting
 								// let a later check emit it.
 								continue;
 							}
-							stringBuilder.Append(StringTable.aoCfdEPgSSX(~-977369140 ^ 977775887) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515469125));
+							stringBuilder.Append(StringTable.aoCfdEPgSSX(~-977369140 ^ 977775887) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515469125));
 							continue;
 						}
 					}
@@ -316,14 +316,14 @@ namespace InvoicePrinting
 					{
 						if (displayData.DiscountUnit == 2)
 						{
-							stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1674028356) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(~-1684291707 ^ 1684338032));
+							stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1674028356) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(~-1684291707 ^ 1684338032));
 						}
 					}
 					else if (item == StringTable.aoCfdEPgSSX(1326547134 ^ 1326561282) && Utils.DisplayData.FactorRasmi == 7)
 					{
 						if (displayData.ShopPrice == 2)
 						{
-							stringBuilder.Append(StringTable.aoCfdEPgSSX(428958990 ^ 429371442) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(-1106657527 ^ -1106703869));
+							stringBuilder.Append(StringTable.aoCfdEPgSSX(428958990 ^ 429371442) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(-1106657527 ^ -1106703869));
 						}
 					}
 					else if (item == StringTable.aoCfdEPgSSX(unchecked(-(-488126055)) ^ 488115871))
@@ -332,31 +332,31 @@ namespace InvoicePrinting
 						{
 							if (displayData.FactorEndTime == 2)
 							{
-								stringBuilder.Append(StringTable.aoCfdEPgSSX(154543328 ^ 1201443555 ^ 1319920447) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188220451));
+								stringBuilder.Append(StringTable.aoCfdEPgSSX(154543328 ^ 1201443555 ^ 1319920447) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188220451));
 							}
 						}
 						else if (Utils.DisplayData.FactorRasmi == 6)
 						{
 							if (displayData.DiscountUnit == 2)
 							{
-								stringBuilder.Append(StringTable.aoCfdEPgSSX(-255955149 ^ -256329201) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(-378817279 ^ -378863605));
+								stringBuilder.Append(StringTable.aoCfdEPgSSX(-255955149 ^ -256329201) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(-378817279 ^ -378863605));
 							}
 						}
 						else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice == 2)
 						{
-							stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(2052491022 - -537596832) ^ -1704505454) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100280259));
+							stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(2052491022 - -537596832) ^ -1704505454) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100280259));
 						}
 					}
 					else if (item == Utils.DisplayData.TaxText)
 					{
 						if (displayData.FactorServiceFi == 2)
 						{
-							stringBuilder.Append(StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456755968) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(-222813465 ^ -222783507));
+							stringBuilder.Append(StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456755968) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(-222813465 ^ -222783507));
 						}
 					}
 					else if (item == StringTable.aoCfdEPgSSX(735312517 ^ 735298457) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.aoCfdEPgSSX(394593515 << 1 ^ 789200456))
 					{
-						stringBuilder.Append(StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 3091095) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(item)) + StringTable.aoCfdEPgSSX(-170350901 ^ -170388543));
+						stringBuilder.Append(StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 3091095) + FormatFontSpan(array[3], DateFormatter.FixText(item)) + StringTable.aoCfdEPgSSX(-170350901 ^ -170388543));
 					}
 				}
 			}
@@ -377,46 +377,46 @@ namespace InvoicePrinting
 					{
 						if (displayData.FactorRow == 2)
 						{
-							stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1674029934) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(unchecked(992755728 - 2124515157) ^ -1131803215));
+							stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1674029934) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(unchecked(992755728 - 2124515157) ^ -1131803215));
 						}
 					}
 					else if (columns[j] == StringTable.aoCfdEPgSSX(1326547134 ^ 1326561500))
 					{
 						if (displayData.FactorProductCode == 2)
 						{
-							stringBuilder.Append(StringTable.aoCfdEPgSSX(1707867869 ^ 1707943375) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(-2133133741 ^ -2133179559));
+							stringBuilder.Append(StringTable.aoCfdEPgSSX(1707867869 ^ 1707943375) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(-2133133741 ^ -2133179559));
 						}
 					}
 					else if (columns[j] == StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1728053005) || columns[j] == StringTable.aoCfdEPgSSX(unchecked(2052491022 - -537596832) ^ -1704499570) || columns[j] == StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1451686049) || columns[j] == StringTable.aoCfdEPgSSX(-43166158 ^ -43160232))
 					{
-						stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(632280625)) ^ -631844217) + num.ToString() + StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542910596) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(-525825885 ^ -525845079));
+						stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(632280625)) ^ -631844217) + num.ToString() + StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542910596) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(-525825885 ^ -525845079));
 					}
 					else if (columns[j] == StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140120129) || columns[j] == StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621112961))
 					{
 						if (displayData.FactorCount == 2)
 						{
-							stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188339771) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419791));
+							stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188339771) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419791));
 						}
 					}
 					else if (columns[j] == StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815378620))
 					{
 						if (displayData.FactorUnit == 2)
 						{
-							stringBuilder.Append(StringTable.aoCfdEPgSSX(-1974471774 ^ -1974916944) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(925632844 ^ 925678662));
+							stringBuilder.Append(StringTable.aoCfdEPgSSX(-1974471774 ^ -1974916944) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(925632844 ^ 925678662));
 						}
 					}
 					else if (columns[j] == StringTable.aoCfdEPgSSX(-1400121827 ^ -1400115565))
 					{
 						if (displayData.FactorAmountFi == 2)
 						{
-							stringBuilder.Append(StringTable.aoCfdEPgSSX(1091804875 ^ 1091913177) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(352596642 ^ 352618408));
+							stringBuilder.Append(StringTable.aoCfdEPgSSX(1091804875 ^ 1091913177) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(352596642 ^ 352618408));
 						}
 					}
 					else if (columns[j] == StringTable.aoCfdEPgSSX(-2133133741 ^ -2133143925))
 					{
 						if (displayData.FactorStartTime == 2)
 						{
-							stringBuilder.Append(StringTable.aoCfdEPgSSX(-5283729 ^ -5653635) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(1629788559 ^ 1629760645));
+							stringBuilder.Append(StringTable.aoCfdEPgSSX(-5283729 ^ -5653635) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(1629788559 ^ 1629760645));
 						}
 					}
 					else
@@ -431,7 +431,7 @@ namespace InvoicePrinting
 								{
 									continue;
 								}
-								stringBuilder.Append(StringTable.aoCfdEPgSSX(-2135152149 ^ -2135231751) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(-378817279 ^ -378863605));
+								stringBuilder.Append(StringTable.aoCfdEPgSSX(-2135152149 ^ -2135231751) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(-378817279 ^ -378863605));
 								continue;
 							}
 						}
@@ -439,14 +439,14 @@ namespace InvoicePrinting
 						{
 							if (displayData.DiscountUnit == 2)
 							{
-								stringBuilder.Append(StringTable.aoCfdEPgSSX(-1313072966 ^ -1313160280) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(-1951064867 ^ -1951028777));
+								stringBuilder.Append(StringTable.aoCfdEPgSSX(-1313072966 ^ -1313160280) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(-1951064867 ^ -1951028777));
 							}
 						}
 						else if (columns[j] == StringTable.aoCfdEPgSSX(unchecked(123939433 - -1607469971) ^ 1731398976) && Utils.DisplayData.FactorRasmi == 7)
 						{
 							if (displayData.ShopPrice == 2)
 							{
-								stringBuilder.Append(StringTable.aoCfdEPgSSX(-1369901769 ^ -1369559515) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621145115));
+								stringBuilder.Append(StringTable.aoCfdEPgSSX(-1369901769 ^ -1369559515) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621145115));
 							}
 						}
 						else if (columns[j] == StringTable.aoCfdEPgSSX(unchecked(1238078683 + -222499551) ^ 1015593220))
@@ -455,31 +455,31 @@ namespace InvoicePrinting
 							{
 								if (displayData.FactorEndTime == 2)
 								{
-									stringBuilder.Append(StringTable.aoCfdEPgSSX(1731653178 ^ 1731212584) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815349044));
+									stringBuilder.Append(StringTable.aoCfdEPgSSX(1731653178 ^ 1731212584) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815349044));
 								}
 							}
 							else if (Utils.DisplayData.FactorRasmi == 6)
 							{
 								if (displayData.DiscountUnit == 2)
 								{
-									stringBuilder.Append(StringTable.aoCfdEPgSSX(-525825885 ^ -525446223) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(1570277292 ^ 1570255526));
+									stringBuilder.Append(StringTable.aoCfdEPgSSX(-525825885 ^ -525446223) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(1570277292 ^ 1570255526));
 								}
 							}
 							else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice == 2)
 							{
-								stringBuilder.Append(StringTable.aoCfdEPgSSX(~1685544826 ^ -1685161065) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(-418823352 ^ -418777534));
+								stringBuilder.Append(StringTable.aoCfdEPgSSX(~1685544826 ^ -1685161065) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(-418823352 ^ -418777534));
 							}
 						}
 						else if (columns[j] == Utils.DisplayData.TaxText)
 						{
 							if (displayData.FactorServiceFi == 2)
 							{
-								stringBuilder.Append(StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073424517) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100280259));
+								stringBuilder.Append(StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073424517) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100280259));
 							}
 						}
 						else if (columns[j] == StringTable.aoCfdEPgSSX(1623489700 ^ 1623475640) + ValdaLor.Controls.CurrencyLabel.Currency + StringTable.aoCfdEPgSSX(1629788559 ^ 1629793809))
 						{
-							stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(1481348200 + 1535474528) ^ -1277700902) + FormatFontSpan(array[4], DateFormatter.EZ1HAQEGyt(rows[i][j])) + StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156223));
+							stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(1481348200 + 1535474528) ^ -1277700902) + FormatFontSpan(array[4], DateFormatter.FixText(rows[i][j])) + StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156223));
 						}
 					}
 				}
@@ -488,11 +488,11 @@ namespace InvoicePrinting
 			// The totals row is built when any of these checks holds. The values[10] and
 			// values[11] checks match the conditions used for their own lines below.
 			flag = false;
-			if (!DateFormatter.eZUJRgQsI1(values[10]))
+			if (!DateFormatter.IsZeroOrEmpty(values[10]))
 			{
 				flag = true;
 			}
-			if (!DateFormatter.eZUJRgQsI1(values[11]))
+			if (!DateFormatter.IsZeroOrEmpty(values[11]))
 			{
 				flag = true;
 			}
@@ -602,7 +602,7 @@ namespace InvoicePrinting
 				// the first two settings.
 				if (displayData.FactorCount == 2 && displayData.FactorDuration == 2)
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(1623489700 ^ 1623370136) + FormatFontSpan(array[3], DateFormatter.bq8HjhIso1(values[15])) + StringTable.aoCfdEPgSSX(-2135152149 ^ -2135122719));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(1623489700 ^ 1623370136) + FormatFontSpan(array[3], DateFormatter.FormatAmount(values[15])) + StringTable.aoCfdEPgSSX(-2135152149 ^ -2135122719));
 					if (Utils.DisplayData.FactorRasmi == 5)
 					{
 						if (displayData.FactorUnit == 2 && displayData.FactorAmountFi == 2)
@@ -647,7 +647,7 @@ namespace InvoicePrinting
 				}
 				if (displayData.FactorStartTime == 2)
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159022066) + FormatFontSpan(array[3], DateFormatter.bq8HjhIso1(values[16])) + StringTable.aoCfdEPgSSX(1570277292 ^ 1570255526));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159022066) + FormatFontSpan(array[3], DateFormatter.FormatAmount(values[16])) + StringTable.aoCfdEPgSSX(1570277292 ^ 1570255526));
 				}
 				// FactorRasmi 5 with FactorEndTime 2 adds two totals cells, values[17] and
 				// values[19]. Values 6 and 7 add only values[19].
@@ -655,48 +655,48 @@ namespace InvoicePrinting
 				{
 					if (displayData.FactorEndTime == 2)
 					{
-						stringBuilder.Append(StringTable.aoCfdEPgSSX(735312517 ^ 735391673) + FormatFontSpan(array[3], DateFormatter.bq8HjhIso1(values[17])) + StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58637809));
-						stringBuilder.Append(StringTable.aoCfdEPgSSX(84233201 ^ 84123341) + FormatFontSpan(array[3], DateFormatter.bq8HjhIso1(values[19])) + StringTable.aoCfdEPgSSX(-1837229794 ^ -1837192172));
+						stringBuilder.Append(StringTable.aoCfdEPgSSX(735312517 ^ 735391673) + FormatFontSpan(array[3], DateFormatter.FormatAmount(values[17])) + StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58637809));
+						stringBuilder.Append(StringTable.aoCfdEPgSSX(84233201 ^ 84123341) + FormatFontSpan(array[3], DateFormatter.FormatAmount(values[19])) + StringTable.aoCfdEPgSSX(-1837229794 ^ -1837192172));
 					}
 				}
 				else if (Utils.DisplayData.FactorRasmi == 6)
 				{
 					if (displayData.DiscountUnit == 2)
 					{
-						stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392143580) + FormatFontSpan(array[3], DateFormatter.bq8HjhIso1(values[19])) + StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58637809));
+						stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392143580) + FormatFontSpan(array[3], DateFormatter.FormatAmount(values[19])) + StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58637809));
 					}
 				}
 				else if (Utils.DisplayData.FactorRasmi == 7 && displayData.ShopPrice == 2)
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(1623489700 ^ 1623370136) + FormatFontSpan(array[3], DateFormatter.bq8HjhIso1(values[19])) + StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834057091));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(1623489700 ^ 1623370136) + FormatFontSpan(array[3], DateFormatter.FormatAmount(values[19])) + StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834057091));
 				}
 				if (displayData.FactorServiceFi == 2)
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(-2100402343 ^ -2100776347) + FormatFontSpan(array[3], DateFormatter.bq8HjhIso1(values[20])) + StringTable.aoCfdEPgSSX(-1148241575 ^ -1148220333));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(-2100402343 ^ -2100776347) + FormatFontSpan(array[3], DateFormatter.FormatAmount(values[20])) + StringTable.aoCfdEPgSSX(-1148241575 ^ -1148220333));
 				}
 				// values[9] always closes the totals row, whatever the settings.
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(154543328 ^ 1201443555 ^ 1319920447) + FormatFontSpan(array[3], DateFormatter.bq8HjhIso1(values[9])) + StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156223));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(154543328 ^ 1201443555 ^ 1319920447) + FormatFontSpan(array[3], DateFormatter.FormatAmount(values[9])) + StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156223));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419595));
 			}
-			if (!DateFormatter.eZUJRgQsI1(values[10]))
+			if (!DateFormatter.IsZeroOrEmpty(values[10]))
 			{
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188333535) + FormatFontSpan(array[3], DateFormatter.bq8HjhIso1(labels[10])) + StringTable.aoCfdEPgSSX(-1837229794 ^ -1837570914) + DateFormatter.bq8HjhIso1(values[10]) + StringTable.aoCfdEPgSSX(-863996065 << 4 ^ -939015186));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188333535) + FormatFontSpan(array[3], DateFormatter.FormatAmount(labels[10])) + StringTable.aoCfdEPgSSX(-1837229794 ^ -1837570914) + DateFormatter.FormatAmount(values[10]) + StringTable.aoCfdEPgSSX(-863996065 << 4 ^ -939015186));
 			}
-			if (!DateFormatter.eZUJRgQsI1(values[11]))
+			if (!DateFormatter.IsZeroOrEmpty(values[11]))
 			{
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515843769) + FormatFontSpan(array[3], DateFormatter.bq8HjhIso1(labels[11])) + StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553920175) + DateFormatter.bq8HjhIso1(values[11]) + StringTable.aoCfdEPgSSX(-1713910655 ^ -1713931617));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515843769) + FormatFontSpan(array[3], DateFormatter.FormatAmount(labels[11])) + StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553920175) + DateFormatter.FormatAmount(values[11]) + StringTable.aoCfdEPgSSX(-1713910655 ^ -1713931617));
 			}
 			// labels[12] and values[12] are always written, whatever the display settings.
-			stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -891988644) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[12])) + StringTable.aoCfdEPgSSX(428958990 ^ 429366072) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(values[12])) + StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150639924));
+			stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -891988644) + FormatFontSpan(array[3], DateFormatter.FixText(labels[12])) + StringTable.aoCfdEPgSSX(428958990 ^ 429366072) + FormatFontSpan(array[3], DateFormatter.FixText(values[12])) + StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150639924));
 			if (displayData.FactorAmountLetter == 2)
 			{
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(259291438 ^ 259163980) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[13])) + StringTable.aoCfdEPgSSX(~-977369140 ^ 977358959) + DateFormatter.EZ1HAQEGyt(values[13]) + StringTable.aoCfdEPgSSX(1623489700 ^ 1623509690));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(259291438 ^ 259163980) + FormatFontSpan(array[3], DateFormatter.FixText(labels[13])) + StringTable.aoCfdEPgSSX(~-977369140 ^ 977358959) + DateFormatter.FixText(values[13]) + StringTable.aoCfdEPgSSX(1623489700 ^ 1623509690));
 			}
-			if (displayData.ShowYourProfit == 2 && !DateFormatter.eZUJRgQsI1(values[18]))
+			if (displayData.ShowYourProfit == 2 && !DateFormatter.IsZeroOrEmpty(values[18]))
 			{
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(-2086315937 ^ -2086427479) + FormatFontSpan(array[3], DateFormatter.bq8HjhIso1(labels[18])) + StringTable.aoCfdEPgSSX(-1106657527 ^ -1106296183) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(values[18])) + StringTable.aoCfdEPgSSX(1707867869 ^ 1707821251));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(-2086315937 ^ -2086427479) + FormatFontSpan(array[3], DateFormatter.FormatAmount(labels[18])) + StringTable.aoCfdEPgSSX(-1106657527 ^ -1106296183) + FormatFontSpan(array[3], DateFormatter.FixText(values[18])) + StringTable.aoCfdEPgSSX(1707867869 ^ 1707821251));
 			}
-			// extraHtml is appended as given, without EZ1HAQEGyt, between the amount lines and the
+			// extraHtml is appended as given, without FixText, between the amount lines and the
 			// debt lines. A null value appends nothing.
 			stringBuilder.Append(extraHtml);
 			// The debt lines read index 22 and 23 of both lists. The guard tests only labels, so
@@ -705,36 +705,36 @@ namespace InvoicePrinting
 			{
 				if (displayData.FactorDebtor == 2)
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(-1837229794 ^ -1837570836) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[22])) + StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -891988328) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(values[22])) + StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44886615));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(-1837229794 ^ -1837570836) + FormatFontSpan(array[3], DateFormatter.FixText(labels[22])) + StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -891988328) + FormatFontSpan(array[3], DateFormatter.FixText(values[22])) + StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44886615));
 				}
 				// When only FactorDebtorLetter is 2, the letter line falls back to the index 22
 				// pair instead of index 23.
 				if (displayData.FactorDebtor == 2 && displayData.FactorDebtorLetter == 2)
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1674022430) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[23])) + StringTable.aoCfdEPgSSX(-1313072966 ^ -1313066778) + DateFormatter.EZ1HAQEGyt(values[23]) + StringTable.aoCfdEPgSSX(735312517 ^ 735267995));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1674022430) + FormatFontSpan(array[3], DateFormatter.FixText(labels[23])) + StringTable.aoCfdEPgSSX(-1313072966 ^ -1313066778) + DateFormatter.FixText(values[23]) + StringTable.aoCfdEPgSSX(735312517 ^ 735267995));
 				}
 				else if (displayData.FactorDebtorLetter == 2)
 				{
-					stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392137094) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[22])) + StringTable.aoCfdEPgSSX(428958990 ^ 428952914) + DateFormatter.EZ1HAQEGyt(values[22]) + StringTable.aoCfdEPgSSX(-2086315937 ^ -2086277567));
+					stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392137094) + FormatFontSpan(array[3], DateFormatter.FixText(labels[22])) + StringTable.aoCfdEPgSSX(428958990 ^ 428952914) + DateFormatter.FixText(values[22]) + StringTable.aoCfdEPgSSX(-2086315937 ^ -2086277567));
 				}
 			}
-			// The Replace runs before EZ1HAQEGyt, so the substituted text also passes through it.
+			// The Replace runs before FixText, so the substituted text also passes through it.
 			// values[14] must not be null here, because null passes the != "" test and Replace
 			// would throw.
 			if (displayData.FactorDesc == 2 && values[14] != "")
 			{
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140301971) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[14])) + StringTable.aoCfdEPgSSX(-2135152149 ^ -2135162441) + DateFormatter.EZ1HAQEGyt(values[14].Replace(StringTable.aoCfdEPgSSX(-1260522911 ^ -1260549265), StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553807487))) + StringTable.aoCfdEPgSSX(-1506628674 ^ -1506665056));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140301971) + FormatFontSpan(array[3], DateFormatter.FixText(labels[14])) + StringTable.aoCfdEPgSSX(-2135152149 ^ -2135162441) + DateFormatter.FixText(values[14].Replace(StringTable.aoCfdEPgSSX(-1260522911 ^ -1260549265), StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553807487))) + StringTable.aoCfdEPgSSX(-1506628674 ^ -1506665056));
 			}
 			// SignDescList needs at least two entries, since index 1 is used throughout. A null
 			// Desc passes the != "" test and Replace would throw.
 			if (displayData.SignDescList[1].DescEnable && displayData.SignDescList[1].Desc != "")
 			{
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-64326699 - -1380052949) ^ 1315609868) + DateFormatter.EZ1HAQEGyt(displayData.SignDescList[1].Desc.Replace(StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100330439), StringTable.aoCfdEPgSSX(-1148241575 ^ -1148220407))) + StringTable.aoCfdEPgSSX(-45228902 ^ -45258108));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-64326699 - -1380052949) ^ 1315609868) + DateFormatter.FixText(displayData.SignDescList[1].Desc.Replace(StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100330439), StringTable.aoCfdEPgSSX(-1148241575 ^ -1148220407))) + StringTable.aoCfdEPgSSX(-45228902 ^ -45258108));
 			}
 			// The && keeps values[21] from being read unless TpUID is 2.
 			if (displayData.TpUID == 2 && values[21] != "")
 			{
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(~416100451 ^ -416009926) + FormatFontSpan(array[3], DateFormatter.EZ1HAQEGyt(labels[21])) + StringTable.aoCfdEPgSSX(1025689694 ^ 1025695746) + DateFormatter.EZ1HAQEGyt(values[21]) + StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073272201));
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(~416100451 ^ -416009926) + FormatFontSpan(array[3], DateFormatter.FixText(labels[21])) + StringTable.aoCfdEPgSSX(1025689694 ^ 1025695746) + DateFormatter.FixText(values[21]) + StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073272201));
 			}
 			// text2 holds the default entry unless the digital signature is enabled. In that case
 			// its markup is built around Config.AppSetup.InstallDirectory.
@@ -799,7 +799,7 @@ namespace InvoicePrinting
 				string text3 = "";
 				if (displayData.Tel == 3)
 				{
-					text3 += FormatFontSpan(array[1], DateFormatter.EZ1HAQEGyt(displayData.TelText)) + StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1728017003);
+					text3 += FormatFontSpan(array[1], DateFormatter.FixText(displayData.TelText)) + StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1728017003);
 				}
 				if (displayData.Address == 3)
 				{
@@ -823,8 +823,8 @@ namespace InvoicePrinting
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834409001) + text4 + StringTable.aoCfdEPgSSX(unchecked(-1907073921 + -2048508688) ^ 339355415) + text + StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648425161));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-1728573076 ^ -564923689 ^ 1185740543));
 				// The time uses a format string from the string table. The date comes from
-				// fhpHi6EvuG applied to DateTime.Today, so it is the day of printing.
-				stringBuilder.Append(StringTable.aoCfdEPgSSX(1482652636 ^ 1482671262) + DateFormatter.EZ1HAQEGyt(DateTime.Now.ToString(StringTable.aoCfdEPgSSX(929966722 ^ 929996770))) + StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621146713) + DateFormatter.EZ1HAQEGyt(DateFormatter.fhpHi6EvuG(DateTime.Today)));
+				// ToPersianDate applied to DateTime.Today, so it is the day of printing.
+				stringBuilder.Append(StringTable.aoCfdEPgSSX(1482652636 ^ 1482671262) + DateFormatter.FixText(DateTime.Now.ToString(StringTable.aoCfdEPgSSX(929966722 ^ 929996770))) + StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621146713) + DateFormatter.FixText(DateFormatter.ToPersianDate(DateTime.Today)));
 				stringBuilder.Append(StringTable.aoCfdEPgSSX(-898737382 ^ 1976526601 ^ -1079924711));
 			}
 			// The footer also receives text, so it must come after every body step. The final

@@ -39,24 +39,24 @@ namespace InvoicePrinting
 			sb.Append(BuildFishHeader(out fonts, out fenge));
 			sb.Append(@"<TABLE width=""" + columnwidth + @""" border=""0"" cellspacing=""0"" cellpadding=""0"">" + BuildFontSpecWithIndex(fonts[4], columnwidth) + @"<TR><TD align=""center""><TABLE width=""90%"" border=""0"" cellspacing=""0"" cellpadding=""0"">");
 			sb.Append(@"<TR>");
-			sb.Append(@"<TD align=""center"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(title)) + @"</TD>");//店铺名称
+			sb.Append(@"<TD align=""center"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(title)) + @"</TD>");//店铺名称
 			sb.Append(@"</TR>");
 			sb.Append(@"<TR>");
 			if (display.FactorNumber == 2)
 			{
 				sb.Append(@"<TR>");
-				sb.Append(@"<TD>" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(labels[0])) + Formatters.DateFormatter.EZ1HAQEGyt(values[0]) + "</TD>");//流水号
+				sb.Append(@"<TD>" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(labels[0])) + Formatters.DateFormatter.FixText(values[0]) + "</TD>");//流水号
 				sb.Append(@"</TR>");
 			}
 			if (display.FactorDate == 2)
 			{
 				sb.Append(@"<TR>");
-				sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(labels[1])) + Formatters.DateFormatter.EZ1HAQEGyt(values[1]) + "</TD>");//销售时间
+				sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(labels[1])) + Formatters.DateFormatter.FixText(values[1]) + "</TD>");//销售时间
 				sb.Append(@"</TR>");
 			}
 			sb.Append(@"</TR>");
 			sb.Append(@"<TR>");
-			sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(labels[2])) + Formatters.DateFormatter.EZ1HAQEGyt(values[2]) + "</TD>");
+			sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(labels[2])) + Formatters.DateFormatter.FixText(values[2]) + "</TD>");
 			sb.Append(@"</TR>");
 			// Colspan for the always-printed wide column. It starts at 1 and gains one for each
 			// optional column that is hidden, so every row keeps the same total width. With all
@@ -82,11 +82,11 @@ namespace InvoicePrinting
 			{
 				columncount2++;
 			}
-			if (display.FactorStartTime != 2 || (Formatters.DateFormatter.eZUJRgQsI1(values[11]) && Formatters.DateFormatter.eZUJRgQsI1(values[14])))
+			if (display.FactorStartTime != 2 || (Formatters.DateFormatter.IsZeroOrEmpty(values[11]) && Formatters.DateFormatter.IsZeroOrEmpty(values[14])))
 			{
 				columncount2++;
 			}
-			if (display.FactorServiceFi != 2 || Formatters.DateFormatter.eZUJRgQsI1(values[14]))
+			if (display.FactorServiceFi != 2 || Formatters.DateFormatter.IsZeroOrEmpty(values[14]))
 			{
 				columncount2++;
 			}
@@ -95,21 +95,21 @@ namespace InvoicePrinting
 			// mode 7 dianjia.
 			if (Utils.DisplayData.FactorRoll == 5)
 			{
-				if (display.FactorEndTime != 2 || Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+				if (display.FactorEndTime != 2 || Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 				{
 					columncount2 += 2;
 				}
 			}
 			else if (Utils.DisplayData.FactorRoll == 6)
 			{
-				if (display.DiscountUnit != 2 || Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+				if (display.DiscountUnit != 2 || Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 				{
 					columncount2 += 2;
 				}
 			}
 			else if (Utils.DisplayData.FactorRoll == 7)
 			{
-				if (display.ShopPrice != 2 || Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+				if (display.ShopPrice != 2 || Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 				{
 					columncount2 += 2;
 				}
@@ -124,105 +124,105 @@ namespace InvoicePrinting
 				{
 					if (display.FactorRow == 2)
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 					}
 				}
 				else if (column == Utils.DisplayData.lihuoText)
 				{
 					if (display.FactorProductCode == 2)
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 					}
 				}
 				else if (column == Utils.DisplayData.shuliangText || column == Utils.DisplayData.fuwufangshiText || column == Utils.DisplayData.guigeText)
 				{
 					// The shuliang, fuwufangshi and guige columns are always printed, and they
 					// absorb the width of the hidden columns through columncount2.
-					sb.Append(@"<TD colspan=""" + columncount2 + @""" align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+					sb.Append(@"<TD colspan=""" + columncount2 + @""" align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 				}
 				else if (column == Utils.DisplayData.shuliang2Text)
 				{
 					if (display.FactorCount == 2)
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 					}
 				}
 				else if (column == Utils.DisplayData.jiliangText)
 				{
 					if (display.FactorUnit == 2)
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 					}
 				}
 				else if (column == Utils.DisplayData.jineText)
 				{
 					if (display.FactorAmountFi == 2)
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 					}
 				}
 				else if (column == Utils.DisplayData.shangpinText)
 				{
-					if (display.FactorStartTime == 2 && (!Formatters.DateFormatter.eZUJRgQsI1(values[11]) || !Formatters.DateFormatter.eZUJRgQsI1(values[14])))
+					if (display.FactorStartTime == 2 && (!Formatters.DateFormatter.IsZeroOrEmpty(values[11]) || !Formatters.DateFormatter.IsZeroOrEmpty(values[14])))
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 					}
 				}
 				else if (column == Utils.DisplayData.fuwufeiText && Utils.DisplayData.FactorRoll == 5)
 				{
-					if (display.FactorEndTime == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+					if (display.FactorEndTime == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 					}
 				}
 				else if (column == Utils.DisplayData.zhekouText && Utils.DisplayData.FactorRoll == 6)
 				{
-					if (display.DiscountUnit == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+					if (display.DiscountUnit == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 					}
 				}
 				else if (column == Utils.DisplayData.dianjiaText && Utils.DisplayData.FactorRoll == 7)
 				{
-					if (display.ShopPrice == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+					if (display.ShopPrice == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 					}
 				}
 				else if (column == Utils.DisplayData.ZengsongText)
 				{
 					if (Utils.DisplayData.FactorRoll == 5)
 					{
-						if (display.FactorEndTime == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+						if (display.FactorEndTime == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 						}
 					}
 					else if (Utils.DisplayData.FactorRoll == 6)
 					{
-						if (display.DiscountUnit == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+						if (display.DiscountUnit == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 						}
 					}
 					else if (Utils.DisplayData.FactorRoll == 7)
 					{
-						if (display.ShopPrice == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+						if (display.ShopPrice == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 						}
 					}
 				}
 				else if (column == Utils.DisplayData.TaxText)
 				{
-					if (display.FactorServiceFi == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[14]))
+					if (display.FactorServiceFi == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[14]))
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 					}
 				}
 				else if (column == Utils.DisplayData.shijianText)
 				{
-					sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(column)) + @"</TD>");
+					sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(column)) + @"</TD>");
 				}
 			}
 			sb.Append("</TR>");
@@ -238,141 +238,141 @@ namespace InvoicePrinting
 					{
 						if (display.FactorRow == 2)
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 						}
 					}
 					else if (columns[j] == Utils.DisplayData.lihuoText)
 					{
 						if (display.FactorProductCode == 2)
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 						}
 					}
 					else if (columns[j] == Utils.DisplayData.shuliangText || columns[j] == Utils.DisplayData.fuwufangshiText || columns[j] == Utils.DisplayData.guigeText)
 					{
-						sb.Append(@"<TD colspan=""" + columncount2 + @""" align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+						sb.Append(@"<TD colspan=""" + columncount2 + @""" align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 					}
 					else if (columns[j] == Utils.DisplayData.shuliang2Text)
 					{
 						if (display.FactorCount == 2)
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 						}
 					}
 					else if (columns[j] == Utils.DisplayData.jiliangText)
 					{
 						if (display.FactorUnit == 2)
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 						}
 					}
 					else if (columns[j] == Utils.DisplayData.jineText)
 					{
 						if (display.FactorAmountFi == 2)
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 						}
 					}
 					else if (columns[j] == Utils.DisplayData.shangpinText)
 					{
-						if (display.FactorStartTime == 2 && (!Formatters.DateFormatter.eZUJRgQsI1(values[11]) || !Formatters.DateFormatter.eZUJRgQsI1(values[14])))
+						if (display.FactorStartTime == 2 && (!Formatters.DateFormatter.IsZeroOrEmpty(values[11]) || !Formatters.DateFormatter.IsZeroOrEmpty(values[14])))
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 						}
 					}
 					else if (columns[j] == Utils.DisplayData.fuwufeiText && Utils.DisplayData.FactorRoll == 5)
 					{
-						if (display.FactorEndTime == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+						if (display.FactorEndTime == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 						}
 					}
 					else if (columns[j] == Utils.DisplayData.zhekouText && Utils.DisplayData.FactorRoll == 6)
 					{
-						if (display.DiscountUnit == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+						if (display.DiscountUnit == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 						}
 					}
 					else if (columns[j] == Utils.DisplayData.dianjiaText && Utils.DisplayData.FactorRoll == 7)
 					{
-						if (display.ShopPrice == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+						if (display.ShopPrice == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 						}
 					}
 					else if (columns[j] == Utils.DisplayData.ZengsongText)
 					{
 						if (Utils.DisplayData.FactorRoll == 5)
 						{
-							if (display.FactorEndTime == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+							if (display.FactorEndTime == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 							{
-								sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+								sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 							}
 						}
 						else if (Utils.DisplayData.FactorRoll == 6)
 						{
-							if (display.DiscountUnit == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+							if (display.DiscountUnit == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 							{
-								sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+								sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 							}
 						}
 						else if (Utils.DisplayData.FactorRoll == 7)
 						{
-							if (display.ShopPrice == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+							if (display.ShopPrice == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 							{
-								sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+								sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 							}
 						}
 					}
 					else if (columns[j] == Utils.DisplayData.TaxText)
 					{
-						if (display.FactorServiceFi == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[14]))
+						if (display.FactorServiceFi == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[14]))
 						{
-							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+							sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 						}
 					}
 					else if (columns[j] == Utils.DisplayData.shijianText)
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(rows[i][j])) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(rows[i][j])) + @"</TD>");
 					}
 				}
 				sb.Append("</TR>");
 			}
 			bool flag = false;
-			if (!Formatters.DateFormatter.eZUJRgQsI1(values[4]))
+			if (!Formatters.DateFormatter.IsZeroOrEmpty(values[4]))
 			{
 				flag = true;
 			}
-			if (!Formatters.DateFormatter.eZUJRgQsI1(values[5]))
+			if (!Formatters.DateFormatter.IsZeroOrEmpty(values[5]))
 			{
 				flag = true;
 			}
-			if (display.FactorCount == 2 && display.FactorDuration == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[9]))
+			if (display.FactorCount == 2 && display.FactorDuration == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[9]))
 			{
 				flag = true;
 			}
-			if (display.FactorServiceFi == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[14]))
+			if (display.FactorServiceFi == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[14]))
 			{
 				flag = true;
 			}
 			if (Utils.DisplayData.FactorRoll == 5)
 			{
-				if (display.FactorEndTime == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+				if (display.FactorEndTime == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 				{
 					flag = true;
 				}
 			}
 			else if (Utils.DisplayData.FactorRoll == 6)
 			{
-				if (display.DiscountUnit == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+				if (display.DiscountUnit == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 				{
 					flag = true;
 				}
 			}
 			else if (Utils.DisplayData.FactorRoll == 7)
 			{
-				if (display.ShopPrice == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+				if (display.ShopPrice == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 				{
 					flag = true;
 				}
@@ -384,7 +384,7 @@ namespace InvoicePrinting
 				// in roll mode 5 and 4 in modes 6 and 7. Otherwise it gains one for each hidden
 				// unit, amount or roll-mode column.
 				int columncount = 3;
-				if (display.FactorCount != 2 || display.FactorDuration != 2 || Formatters.DateFormatter.eZUJRgQsI1(values[9]))
+				if (display.FactorCount != 2 || display.FactorDuration != 2 || Formatters.DateFormatter.IsZeroOrEmpty(values[9]))
 				{
 					if (Utils.DisplayData.FactorRoll == 5)
 					{
@@ -411,24 +411,24 @@ namespace InvoicePrinting
 					}
 					if (Utils.DisplayData.FactorRoll == 6)
 					{
-						if (display.DiscountUnit != 2 || Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+						if (display.DiscountUnit != 2 || Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 						{
 							columncount++;
 						}
 					}
 					else if (Utils.DisplayData.FactorRoll == 7)
 					{
-						if (display.ShopPrice != 2 || Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+						if (display.ShopPrice != 2 || Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 						{
 							columncount++;
 						}
 					}
 				}
-				if (display.FactorStartTime != 2 || (Formatters.DateFormatter.eZUJRgQsI1(values[11]) && Formatters.DateFormatter.eZUJRgQsI1(values[14])))
+				if (display.FactorStartTime != 2 || (Formatters.DateFormatter.IsZeroOrEmpty(values[11]) && Formatters.DateFormatter.IsZeroOrEmpty(values[14])))
 				{
 					columncount++;
 				}
-				if (display.FactorServiceFi != 2 || Formatters.DateFormatter.eZUJRgQsI1(values[14]))
+				if (display.FactorServiceFi != 2 || Formatters.DateFormatter.IsZeroOrEmpty(values[14]))
 				{
 					columncount++;
 				}
@@ -436,31 +436,31 @@ namespace InvoicePrinting
 				// values[13]). Modes 6 and 7 print only one.
 				if (Utils.DisplayData.FactorRoll == 5)
 				{
-					if (display.FactorEndTime != 2 || Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+					if (display.FactorEndTime != 2 || Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 					{
 						columncount += 2;
 					}
 				}
 				else if (Utils.DisplayData.FactorRoll == 6)
 				{
-					if (display.DiscountUnit != 2 || Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+					if (display.DiscountUnit != 2 || Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 					{
 						columncount++;
 					}
 				}
 				else if (Utils.DisplayData.FactorRoll == 7)
 				{
-					if (display.ShopPrice != 2 || Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+					if (display.ShopPrice != 2 || Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 					{
 						columncount++;
 					}
 				}
 				sb.Append(@"<TR>");
-				// labels[3] is passed to FormatFontSpan directly, without EZ1HAQEGyt.
+				// labels[3] is passed to FormatFontSpan directly, without FixText.
 				sb.Append(@"<TD colspan=""" + columncount + @""" align=""left"">" + FormatFontSpan(fonts[3], labels[3]) + @"</TD>");
-				if (display.FactorCount == 2 && display.FactorDuration == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[9]))
+				if (display.FactorCount == 2 && display.FactorDuration == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[9]))
 				{
-					sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.bq8HjhIso1(values[9])) + @"</TD>");
+					sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FormatAmount(values[9])) + @"</TD>");
 					if (Utils.DisplayData.FactorRoll == 5)
 					{
 						if (display.FactorUnit == 2 && display.FactorAmountFi == 2)
@@ -474,11 +474,11 @@ namespace InvoicePrinting
 					}
 					else if (Utils.DisplayData.FactorRoll == 6)
 					{
-						if (display.FactorUnit == 2 && display.FactorAmountFi == 2 && display.DiscountUnit == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+						if (display.FactorUnit == 2 && display.FactorAmountFi == 2 && display.DiscountUnit == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 						{
 							sb.Append(@"<TD>");
 						}
-						else if (display.FactorUnit == 2 && display.FactorAmountFi == 2 || display.FactorUnit == 2 && display.DiscountUnit == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]) || display.FactorAmountFi == 2 && display.DiscountUnit == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+						else if (display.FactorUnit == 2 && display.FactorAmountFi == 2 || display.FactorUnit == 2 && display.DiscountUnit == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]) || display.FactorAmountFi == 2 && display.DiscountUnit == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 						{
 							sb.Append(@"<TD>");
 						}
@@ -489,11 +489,11 @@ namespace InvoicePrinting
 					}
 					else if (Utils.DisplayData.FactorRoll == 7)
 					{
-						if (display.FactorUnit == 2 && display.FactorAmountFi == 2 && display.ShopPrice == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+						if (display.FactorUnit == 2 && display.FactorAmountFi == 2 && display.ShopPrice == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 						{
 							sb.Append(@"<TD>");
 						}
-						else if (display.FactorUnit == 2 && display.FactorAmountFi == 2 || display.FactorUnit == 2 && display.ShopPrice == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]) || display.FactorAmountFi == 2 && display.ShopPrice == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+						else if (display.FactorUnit == 2 && display.FactorAmountFi == 2 || display.FactorUnit == 2 && display.ShopPrice == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]) || display.FactorAmountFi == 2 && display.ShopPrice == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 						{
 							sb.Append(@"<TD>");
 						}
@@ -505,63 +505,63 @@ namespace InvoicePrinting
 				}
 				if (display.FactorStartTime == 2)
 				{
-					if (!Formatters.DateFormatter.eZUJRgQsI1(values[11]) || !Formatters.DateFormatter.eZUJRgQsI1(values[14]))
+					if (!Formatters.DateFormatter.IsZeroOrEmpty(values[11]) || !Formatters.DateFormatter.IsZeroOrEmpty(values[14]))
 					{
-						sb.Append(@"<TD>" + FormatFontSpan(fonts[3], Formatters.DateFormatter.bq8HjhIso1(values[10])) + @"</TD>");
+						sb.Append(@"<TD>" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FormatAmount(values[10])) + @"</TD>");
 					}
 				}
 				// These cells follow the roll-mode column conditions from the header. In mode 5,
 				// values[11] and values[13] fill the fuwufei and ZengsongText columns.
 				if (Utils.DisplayData.FactorRoll == 5)
 				{
-					if (display.FactorEndTime == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+					if (display.FactorEndTime == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.bq8HjhIso1(values[11])) + @"</TD>");
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.bq8HjhIso1(values[13])) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FormatAmount(values[11])) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FormatAmount(values[13])) + @"</TD>");
 					}
 				}
 				else if (Utils.DisplayData.FactorRoll == 6)
 				{
-					if (display.DiscountUnit == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+					if (display.DiscountUnit == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.bq8HjhIso1(values[13])) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FormatAmount(values[13])) + @"</TD>");
 					}
 				}
 				else if (Utils.DisplayData.FactorRoll == 7)
 				{
-					if (display.ShopPrice == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[11]))
+					if (display.ShopPrice == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[11]))
 					{
-						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.bq8HjhIso1(values[13])) + @"</TD>");
+						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FormatAmount(values[13])) + @"</TD>");
 					}
 				}
 				// The values[14] cell uses the same condition as the TaxText column.
-				if (display.FactorServiceFi == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[14]))
+				if (display.FactorServiceFi == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[14]))
 				{
-					sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.bq8HjhIso1(values[14])) + @"</TD>");
+					sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FormatAmount(values[14])) + @"</TD>");
 				}
 				// values[3] always closes the summary row, right-aligned.
-				sb.Append(@"<TD align=""right"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.bq8HjhIso1(values[3])) + @"</TD>");
+				sb.Append(@"<TD align=""right"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FormatAmount(values[3])) + @"</TD>");
 				sb.Append(@"</TR>");
 			}
-			if (!Formatters.DateFormatter.eZUJRgQsI1(values[4]))
+			if (!Formatters.DateFormatter.IsZeroOrEmpty(values[4]))
 			{
-				sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.bq8HjhIso1(labels[4])) + @"</TD><TD align=""left"">" + Formatters.DateFormatter.bq8HjhIso1(values[4]) + @"</TD></TR>");
+				sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FormatAmount(labels[4])) + @"</TD><TD align=""left"">" + Formatters.DateFormatter.FormatAmount(values[4]) + @"</TD></TR>");
 			}
-			if (!Formatters.DateFormatter.eZUJRgQsI1(values[5]))
+			if (!Formatters.DateFormatter.IsZeroOrEmpty(values[5]))
 			{
-				sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.bq8HjhIso1(labels[5])) + @"</TD><TD align=""left"">" + Formatters.DateFormatter.bq8HjhIso1(values[5]) + @"</TD></TR>");
+				sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FormatAmount(labels[5])) + @"</TD><TD align=""left"">" + Formatters.DateFormatter.FormatAmount(values[5]) + @"</TD></TR>");
 			}
 			// labels[6] and values[6] are printed on every receipt, with no setting check.
-			sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(labels[6])) + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(values[6])) + @"</TD></TR>");
+			sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(labels[6])) + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(values[6])) + @"</TD></TR>");
 			//添加货币金额大写
 			if (display.FactorAmountLetter == 2)
 			{
-				sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(labels[7])) + "</TD><TD>" + Formatters.DateFormatter.EZ1HAQEGyt(values[7]) + "</TD></TR>");
+				sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(labels[7])) + "</TD><TD>" + Formatters.DateFormatter.FixText(values[7]) + "</TD></TR>");
 			}
 			//添加本单优惠金额
-			if (display.ShowYourProfit == 2 && !Formatters.DateFormatter.eZUJRgQsI1(values[12]))
+			if (display.ShowYourProfit == 2 && !Formatters.DateFormatter.IsZeroOrEmpty(values[12]))
 			{
-				sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.bq8HjhIso1(labels[12])) + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(values[12])) + "</TD></TR>");
+				sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FormatAmount(labels[12])) + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(values[12])) + "</TD></TR>");
 			}
 			// footer is appended as-is inside the inner table, so it must already be complete row
 			// markup.
@@ -572,32 +572,32 @@ namespace InvoicePrinting
 			{
 				if (display.FactorDebtor == 2)
 				{
-					sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(labels[16])) + @"</TD><TD align=""right"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(values[16])) + "</TD></TR>");
+					sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(labels[16])) + @"</TD><TD align=""right"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(values[16])) + "</TD></TR>");
 				}
 				if (display.FactorDebtor == 2 && display.FactorDebtorLetter == 2)
 				{
-					sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(labels[17])) + "</TD><TD>" + Formatters.DateFormatter.EZ1HAQEGyt(values[17]) + "</TD></TR>");
+					sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(labels[17])) + "</TD><TD>" + Formatters.DateFormatter.FixText(values[17]) + "</TD></TR>");
 				}
 				else if (display.FactorDebtorLetter == 2)
 				{
-					sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(labels[16])) + "</TD><TD>" + Formatters.DateFormatter.EZ1HAQEGyt(values[16]) + "</TD></TR>");
+					sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(labels[16])) + "</TD><TD>" + Formatters.DateFormatter.FixText(values[16]) + "</TD></TR>");
 				}
 			}
 			//本单备注
 			if (display.FactorDesc == 2 && values[8] != "")
 			{
 				// Only "\r\n" pairs are removed, so a lone "\n" inside the note is kept.
-				sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(labels[8])) + "</TD><TD>" + Formatters.DateFormatter.EZ1HAQEGyt(values[8].Replace("\r\n", "")) + "</TD></TR>");
+				sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(labels[8])) + "</TD><TD>" + Formatters.DateFormatter.FixText(values[8].Replace("\r\n", "")) + "</TD></TR>");
 			}
 			//添加附加信息
 			if (display.SignDescList[1].DescEnable && display.SignDescList[1].Desc != "")
 			{
-				sb.Append(@"<TR><TD>" + Formatters.DateFormatter.EZ1HAQEGyt(display.SignDescList[1].Desc.Replace("\r\n", "")) + "</TD></TR>");
+				sb.Append(@"<TR><TD>" + Formatters.DateFormatter.FixText(display.SignDescList[1].Desc.Replace("\r\n", "")) + "</TD></TR>");
 			}
 			//添加会员信息
 			if (display.TpUID == 2 && values[15] != "")
 			{
-				sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(labels[15])) + "</TD><TD>" + Formatters.DateFormatter.EZ1HAQEGyt(values[15]) + "</TD></TR>");
+				sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(labels[15])) + "</TD><TD>" + Formatters.DateFormatter.FixText(values[15]) + "</TD></TR>");
 			}
 			//添加二维码、签字
 			if (display.SignDescList[1].SignEnable)
@@ -664,7 +664,7 @@ namespace InvoicePrinting
 				string tms = "";
 				if (display.Tel == 3)
 				{
-					tms = tms + FormatFontSpan(fonts[1], Formatters.DateFormatter.EZ1HAQEGyt(display.TelText)) + "&nbsp;";
+					tms = tms + FormatFontSpan(fonts[1], Formatters.DateFormatter.FixText(display.TelText)) + "&nbsp;";
 				}
 				if (display.Address == 3)
 				{
@@ -687,7 +687,7 @@ namespace InvoicePrinting
 				sb.Append(@"</TD></TR>");
 				// The time comes from DateTime.Now and the date from DateTime.Today. They are two
 				// separate clock reads.
-				sb.Append(@"<TR><TD align=""center"">" + Formatters.DateFormatter.EZ1HAQEGyt(DateTime.Now.ToString("HH:mm:ss")) + "&nbsp;" + Formatters.DateFormatter.EZ1HAQEGyt(Formatters.DateFormatter.fhpHi6EvuG(DateTime.Today)));
+				sb.Append(@"<TR><TD align=""center"">" + Formatters.DateFormatter.FixText(DateTime.Now.ToString("HH:mm:ss")) + "&nbsp;" + Formatters.DateFormatter.FixText(Formatters.DateFormatter.ToPersianDate(DateTime.Today)));
 				sb.Append(@"</TD></TR>");
 			}
 			// This separator and the line after it are printed on every receipt, whatever the

@@ -429,7 +429,7 @@ namespace PrintLayout
             // and the current clock time at build time.
             if (displayData.PrintDate == 2)
             {
-                builder.Append(Strings.StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648423793) + Formatters.DateFormatter.EZ1HAQEGyt(Formatters.DateFormatter.fhpHi6EvuG(DateTime.Today)) + Strings.StringTable.aoCfdEPgSSX(~1685544826 ^ -1685580331) + Formatters.DateFormatter.EZ1HAQEGyt(DateTime.Now.ToString(Strings.StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621145201))));
+                builder.Append(Strings.StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648423793) + Formatters.DateFormatter.FixText(Formatters.DateFormatter.ToPersianDate(DateTime.Today)) + Strings.StringTable.aoCfdEPgSSX(~1685544826 ^ -1685580331) + Formatters.DateFormatter.FixText(DateTime.Now.ToString(Strings.StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621145201))));
             }
             builder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1740300855 - 379479391) ^ -2119824032));
             builder.Append(Strings.StringTable.aoCfdEPgSSX(84233201 ^ 84278943));
@@ -497,7 +497,7 @@ namespace PrintLayout
             builder.Append(Strings.StringTable.aoCfdEPgSSX(-863996065 << 4 ^ -939014508) + backColorOdd + Strings.StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277247188) + backColorEven + Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118647168) + s + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-332884060)) ^ 332914040));
             if (displayData.PrintDate == 2)
             {
-                builder.Append(Strings.StringTable.aoCfdEPgSSX(1396680984 ^ 1396191372) + Formatters.DateFormatter.EZ1HAQEGyt(Formatters.DateFormatter.fhpHi6EvuG(DateTime.Today)) + Strings.StringTable.aoCfdEPgSSX(unchecked(1942411925 + -280641164) ^ 1661741401) + Formatters.DateFormatter.EZ1HAQEGyt(DateTime.Now.ToString(Strings.StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100280233))));
+                builder.Append(Strings.StringTable.aoCfdEPgSSX(1396680984 ^ 1396191372) + Formatters.DateFormatter.FixText(Formatters.DateFormatter.ToPersianDate(DateTime.Today)) + Strings.StringTable.aoCfdEPgSSX(unchecked(1942411925 + -280641164) ^ 1661741401) + Formatters.DateFormatter.FixText(DateTime.Now.ToString(Strings.StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100280233))));
             }
             builder.Append(Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515469125));
             builder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-488126055)) ^ 488145673));
@@ -564,11 +564,11 @@ namespace PrintLayout
             // With neither set, the cell is left empty.
             if (displayData.FactorNumber == 2)
             {
-                builder.Append(Formatters.DateFormatter.EZ1HAQEGyt(factorNumberTitle) + Strings.StringTable.aoCfdEPgSSX(-898737382 ^ 1976526601 ^ -1079597655) + Formatters.DateFormatter.EZ1HAQEGyt(factorNumber) + Strings.StringTable.aoCfdEPgSSX(1396680984 ^ 1396644936));
+                builder.Append(Formatters.DateFormatter.FixText(factorNumberTitle) + Strings.StringTable.aoCfdEPgSSX(-898737382 ^ 1976526601 ^ -1079597655) + Formatters.DateFormatter.FixText(factorNumber) + Strings.StringTable.aoCfdEPgSSX(1396680984 ^ 1396644936));
             }
             if (displayData.FactorDate == 2)
             {
-                builder.Append(Formatters.DateFormatter.EZ1HAQEGyt(factorDateTitle) + Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313111808) + Formatters.DateFormatter.EZ1HAQEGyt(factorDate));
+                builder.Append(Formatters.DateFormatter.FixText(factorDateTitle) + Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313111808) + Formatters.DateFormatter.FixText(factorDate));
             }
             builder.Append(Strings.StringTable.aoCfdEPgSSX(~-1684291707 ^ 1684338032));
             builder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58637717));
@@ -645,12 +645,12 @@ namespace PrintLayout
                 switch (displayData.Logo)
                 {
                     case 1:
-                        // Address text is inserted without the EZ1HAQEGyt pass that name and phone
+                        // Address text is inserted without the FixText pass that name and phone
                         // get.
-                        fonTtitle = fonTtitle + FormatFontSpan(font[0], Formatters.DateFormatter.EZ1HAQEGyt(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(66220083 ^ 66241891);
+                        fonTtitle = fonTtitle + FormatFontSpan(font[0], Formatters.DateFormatter.FixText(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(66220083 ^ 66241891);
                         if (displayData.Tel == 2)
                         {
-                            fonTtitle = fonTtitle + FormatFontSpan(font[1], Formatters.DateFormatter.EZ1HAQEGyt(displayData.TelText)) + Strings.StringTable.aoCfdEPgSSX(-525825885 ^ -525845005);
+                            fonTtitle = fonTtitle + FormatFontSpan(font[1], Formatters.DateFormatter.FixText(displayData.TelText)) + Strings.StringTable.aoCfdEPgSSX(-525825885 ^ -525845005);
                         }
                         if (displayData.Address != 2)
                         {
@@ -660,10 +660,10 @@ namespace PrintLayout
 
                     case 2:
                         fonTtitle = fonTtitle + Strings.StringTable.aoCfdEPgSSX(1624127018 << 4 ^ 216258006) + logoSizeA4 + Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515468765) + Config.AppSetup.InstallDirectory + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834057505);
-                        fonTtitle = fonTtitle + FormatFontSpan(font[0], Formatters.DateFormatter.EZ1HAQEGyt(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1451562897);
+                        fonTtitle = fonTtitle + FormatFontSpan(font[0], Formatters.DateFormatter.FixText(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1451562897);
                         if (displayData.Tel == 2)
                         {
-                            fonTtitle = fonTtitle + FormatFontSpan(font[1], Formatters.DateFormatter.EZ1HAQEGyt(displayData.TelText)) + Strings.StringTable.aoCfdEPgSSX(2075488206 ^ 2075515550);
+                            fonTtitle = fonTtitle + FormatFontSpan(font[1], Formatters.DateFormatter.FixText(displayData.TelText)) + Strings.StringTable.aoCfdEPgSSX(2075488206 ^ 2075515550);
                         }
                         if (displayData.Address != 2)
                         {
@@ -672,11 +672,11 @@ namespace PrintLayout
                         return (fonTtitle + FormatFontSpan(font[2], displayData.AddressText) + Strings.StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156261));
 
                     case 3:
-                        fonTtitle = fonTtitle + FormatFontSpan(font[0], Formatters.DateFormatter.EZ1HAQEGyt(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-860395824)) ^ 860367968);
+                        fonTtitle = fonTtitle + FormatFontSpan(font[0], Formatters.DateFormatter.FixText(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-860395824)) ^ 860367968);
                         fonTtitle = fonTtitle + Strings.StringTable.aoCfdEPgSSX(-1139466716 >> 1 ^ -569755548) + logoSizeA4 + Strings.StringTable.aoCfdEPgSSX(991556403 ^ -2117968393 ^ -1160046250) + Config.AppSetup.InstallDirectory + Strings.StringTable.aoCfdEPgSSX(1025689694 ^ 1025671158);
                         if (displayData.Tel == 2)
                         {
-                            fonTtitle = fonTtitle + FormatFontSpan(font[1], Formatters.DateFormatter.EZ1HAQEGyt(displayData.TelText)) + Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929996754);
+                            fonTtitle = fonTtitle + FormatFontSpan(font[1], Formatters.DateFormatter.FixText(displayData.TelText)) + Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929996754);
                         }
                         if (displayData.Address != 2)
                         {
@@ -688,7 +688,7 @@ namespace PrintLayout
                         // Cases 4 and 5 open a layout table that must be closed at the end of the
                         // case, so every early return stays below the closing append.
                         fonTtitle = fonTtitle + Strings.StringTable.aoCfdEPgSSX(428958990 ^ 428987100);
-                        fonTtitle = fonTtitle + Strings.StringTable.aoCfdEPgSSX(unchecked(-(632280625)) ^ -632254011) + FormatFontSpan(font[0], Formatters.DateFormatter.EZ1HAQEGyt(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974516056);
+                        fonTtitle = fonTtitle + Strings.StringTable.aoCfdEPgSSX(unchecked(-(632280625)) ^ -632254011) + FormatFontSpan(font[0], Formatters.DateFormatter.FixText(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974516056);
                         fonTtitle = fonTtitle + Strings.StringTable.aoCfdEPgSSX(1543867839 ^ 1543845155) + logoSizeA4 + Strings.StringTable.aoCfdEPgSSX(1731653178 ^ 1731615144) + Config.AppSetup.InstallDirectory + Strings.StringTable.aoCfdEPgSSX(-2135152149 ^ -2135125853);
                         fonTtitle += Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929995980);
                         if (displayData.Tel == 2 || displayData.Address == 2)
@@ -696,7 +696,7 @@ namespace PrintLayout
                             fonTtitle += Strings.StringTable.aoCfdEPgSSX(-2133133741 ^ -2133176541);
                             if (displayData.Tel == 2)
                             {
-                                fonTtitle += FormatFontSpan(font[1], Formatters.DateFormatter.EZ1HAQEGyt(displayData.TelText));
+                                fonTtitle += FormatFontSpan(font[1], Formatters.DateFormatter.FixText(displayData.TelText));
                             }
                             // The separator between phone and address is written only when both
                             // are shown.
@@ -716,14 +716,14 @@ namespace PrintLayout
                     case 5:
                         fonTtitle += Strings.StringTable.aoCfdEPgSSX(-1386716213 << 6 ^ 1444431122);
                         fonTtitle = fonTtitle + Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313037668) + logoSizeA4 + Strings.StringTable.aoCfdEPgSSX(992755728 - 2124515157 ^ -1131802839) + Config.AppSetup.InstallDirectory + Strings.StringTable.aoCfdEPgSSX(-120133218 - -2085888751 ^ 1965798853);
-                        fonTtitle = fonTtitle + Strings.StringTable.aoCfdEPgSSX(154543328 ^ 1201443555 ^ 1319767251) + FormatFontSpan(font[0], Formatters.DateFormatter.EZ1HAQEGyt(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1171190172);
+                        fonTtitle = fonTtitle + Strings.StringTable.aoCfdEPgSSX(154543328 ^ 1201443555 ^ 1319767251) + FormatFontSpan(font[0], Formatters.DateFormatter.FixText(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1171190172);
                         fonTtitle += Strings.StringTable.aoCfdEPgSSX(unchecked(-613732298 - 1630197757) ^ 2051075703);
                         if (displayData.Tel == 2 || displayData.Address == 2)
                         {
                             fonTtitle += Strings.StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553804383);
                             if (displayData.Tel == 2)
                             {
-                                fonTtitle += FormatFontSpan(font[1], Formatters.DateFormatter.EZ1HAQEGyt(displayData.TelText));
+                                fonTtitle += FormatFontSpan(font[1], Formatters.DateFormatter.FixText(displayData.TelText));
                             }
                             if ((displayData.Tel == 2) && (displayData.Address == 2))
                             {
@@ -748,7 +748,7 @@ namespace PrintLayout
             }
             if (displayData.Tel == 2)
             {
-                fonTtitle = fonTtitle + FormatFontSpan(font[1], Formatters.DateFormatter.EZ1HAQEGyt(displayData.TelText)) + Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105360421);
+                fonTtitle = fonTtitle + FormatFontSpan(font[1], Formatters.DateFormatter.FixText(displayData.TelText)) + Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105360421);
             }
             if (displayData.Address == 2)
             {
@@ -770,21 +770,21 @@ namespace PrintLayout
                 switch (displayData.Logo)
                 {
                     case 1:
-                        str = str + FormatFontSpan(font[0], Formatters.DateFormatter.EZ1HAQEGyt(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(11050499 ^ 11021139);
+                        str = str + FormatFontSpan(font[0], Formatters.DateFormatter.FixText(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(11050499 ^ 11021139);
                         return str;
 
                     case 2:
                         str = str + Strings.StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965800443) + logoSizeA4 + Strings.StringTable.aoCfdEPgSSX(1745883330 << 5 ^ 33730514) + Config.AppSetup.InstallDirectory + Strings.StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188220033);
-                        return (str + FormatFontSpan(font[0], Formatters.DateFormatter.EZ1HAQEGyt(displayData.NameText)));
+                        return (str + FormatFontSpan(font[0], Formatters.DateFormatter.FixText(displayData.NameText)));
 
                     case 3:
-                        str = str + FormatFontSpan(font[0], Formatters.DateFormatter.EZ1HAQEGyt(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159128478);
+                        str = str + FormatFontSpan(font[0], Formatters.DateFormatter.FixText(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159128478);
                         str = str + Strings.StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58638221) + logoSizeA4 + Strings.StringTable.aoCfdEPgSSX(-2100402343 ^ -2100375349) + Config.AppSetup.InstallDirectory + Strings.StringTable.aoCfdEPgSSX(154543328 ^ 1201443555 ^ 1319972143);
                         return str;
 
                     case 4:
                         str += Strings.StringTable.aoCfdEPgSSX(900815776 ^ 1655684855 ^ 1461604997);
-                        str = str + Strings.StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 3139710) + FormatFontSpan(font[0], Formatters.DateFormatter.EZ1HAQEGyt(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -892133980);
+                        str = str + Strings.StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 3139710) + FormatFontSpan(font[0], Formatters.DateFormatter.FixText(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -892133980);
                         str = str + Strings.StringTable.aoCfdEPgSSX(-999641371 >> 2 ^ -249949403) + logoSizeA4 + Strings.StringTable.aoCfdEPgSSX(~416100451 ^ -416122866) + Config.AppSetup.InstallDirectory + Strings.StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1728020083);
                         str += Strings.StringTable.aoCfdEPgSSX(1352376039 >> 5 ^ 42232217);
                         return str;
@@ -792,7 +792,7 @@ namespace PrintLayout
                     case 5:
                         str += Strings.StringTable.aoCfdEPgSSX(-999641371 >> 2 ^ -249947029);
                         str = str + Strings.StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 3140178) + logoSizeA4 + Strings.StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621144707) + Config.AppSetup.InstallDirectory + Strings.StringTable.aoCfdEPgSSX(1091804875 ^ 1091774339);
-                        str = str + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834054233) + FormatFontSpan(font[0], Formatters.DateFormatter.EZ1HAQEGyt(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(-455690993 ^ -455737339);
+                        str = str + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834054233) + FormatFontSpan(font[0], Formatters.DateFormatter.FixText(displayData.NameText)) + Strings.StringTable.aoCfdEPgSSX(-455690993 ^ -455737339);
                         str += Strings.StringTable.aoCfdEPgSSX(1731653178 ^ 1731615572);
                         return str;
                 }
@@ -829,11 +829,11 @@ namespace PrintLayout
             // fontArray[4] is used only for the table-level descriptor here.
             builder.Append(Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -457126072) + FontDescriptor(fontArray[4]) + Strings.StringTable.aoCfdEPgSSX(-255955149 ^ -255927591));
             builder.Append(Strings.StringTable.aoCfdEPgSSX(1394004284 ^ 1393558550));
-            builder.Append(string.Concat(new object[] { Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834057081), count.ToString(), Strings.StringTable.aoCfdEPgSSX(~1685544826 ^ -1685162615), FormatFontSpan(fontArray[3], Formatters.DateFormatter.EZ1HAQEGyt(title)), Strings.StringTable.aoCfdEPgSSX(unchecked(-(750475257)) ^ -750510567) }));
+            builder.Append(string.Concat(new object[] { Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834057081), count.ToString(), Strings.StringTable.aoCfdEPgSSX(~1685544826 ^ -1685162615), FormatFontSpan(fontArray[3], Formatters.DateFormatter.FixText(title)), Strings.StringTable.aoCfdEPgSSX(unchecked(-(750475257)) ^ -750510567) }));
             builder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1907073921 + -2048508688) ^ 339357529));
             foreach (string lineTitle in lineTitles)
             {
-                builder.Append(Strings.StringTable.aoCfdEPgSSX(-1506628674 ^ -1506509182) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.EZ1HAQEGyt(lineTitle)) + Strings.StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815349044));
+                builder.Append(Strings.StringTable.aoCfdEPgSSX(-1506628674 ^ -1506509182) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.FixText(lineTitle)) + Strings.StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815349044));
             }
             builder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834057415));
             builder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-332884060)) ^ 332512514));
@@ -845,10 +845,10 @@ namespace PrintLayout
                 int num6 = lineMemo.Length - 1;
                 if ((count - num6) > 0)
                 {
-                    builder.Append(Strings.StringTable.aoCfdEPgSSX(-555002266 ^ -554966122) + (count - num6).ToString() + Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 3090985) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.EZ1HAQEGyt(lineMemo[0])) + Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159128516));
+                    builder.Append(Strings.StringTable.aoCfdEPgSSX(-555002266 ^ -554966122) + (count - num6).ToString() + Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 3090985) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.FixText(lineMemo[0])) + Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159128516));
                     for (int e = 1; e < lineMemo.Length; e++)
                     {
-                        builder.Append(Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -456740872) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.EZ1HAQEGyt(lineMemo[e])) + Strings.StringTable.aoCfdEPgSSX(1623489700 ^ 1623509422));
+                        builder.Append(Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -456740872) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.FixText(lineMemo[e])) + Strings.StringTable.aoCfdEPgSSX(1623489700 ^ 1623509422));
                     }
                     builder.Append(Strings.StringTable.aoCfdEPgSSX(-281025494 ^ -281062812));
                 }
@@ -861,7 +861,7 @@ namespace PrintLayout
                 // touched.
                 for (int i = 0; i < lines[0].Length; i++)
                 {
-                    // Cells containing the marker are appended raw, without EZ1HAQEGyt, so they
+                    // Cells containing the marker are appended raw, without FixText, so they
                     // can carry their own markup.
                     if ((strArray2[i] != null) && strArray2[i].Contains(Strings.StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58252681)))
                     {
@@ -869,7 +869,7 @@ namespace PrintLayout
                     }
                     else
                     {
-                        builder.Append(Strings.StringTable.aoCfdEPgSSX(84233201 ^ 84278701) + Formatters.DateFormatter.EZ1HAQEGyt(strArray2[i]) + Strings.StringTable.aoCfdEPgSSX(~1685544826 ^ -1685580401));
+                        builder.Append(Strings.StringTable.aoCfdEPgSSX(84233201 ^ 84278701) + Formatters.DateFormatter.FixText(strArray2[i]) + Strings.StringTable.aoCfdEPgSSX(~1685544826 ^ -1685580401));
                     }
                 }
                 builder.Append(Strings.StringTable.aoCfdEPgSSX(925632844 ^ 925679362));
@@ -888,12 +888,12 @@ namespace PrintLayout
                 }
                 if ((count - num3) > 0)
                 {
-                    builder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(127475729 + 2094531037) ^ -2072931298) + (count - num3).ToString() + Strings.StringTable.aoCfdEPgSSX(1482652636 ^ 1482272350) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.EZ1HAQEGyt(lineSum[0])) + Strings.StringTable.aoCfdEPgSSX(-1951064867 ^ -1951028777));
+                    builder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(127475729 + 2094531037) ^ -2072931298) + (count - num3).ToString() + Strings.StringTable.aoCfdEPgSSX(1482652636 ^ 1482272350) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.FixText(lineSum[0])) + Strings.StringTable.aoCfdEPgSSX(-1951064867 ^ -1951028777));
                     for (int num5 = 1; num5 < lineSum.Length; num5++)
                     {
                         if (lineSum[num5] != "")
                         {
-                            builder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(992755728 - 2124515157) ^ -1131647609) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.EZ1HAQEGyt(lineSum[num5])) + Strings.StringTable.aoCfdEPgSSX(-173935699 ^ -173979993));
+                            builder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(992755728 - 2124515157) ^ -1131647609) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.FixText(lineSum[num5])) + Strings.StringTable.aoCfdEPgSSX(-173935699 ^ -173979993));
                         }
                     }
                     builder.Append(Strings.StringTable.aoCfdEPgSSX(352596642 ^ 352617708));
@@ -905,10 +905,10 @@ namespace PrintLayout
                 int num7 = lineMemo1.Length - 1;
                 if ((count - num7) > 0)
                 {
-                    builder.Append(Strings.StringTable.aoCfdEPgSSX(423652133 ^ 423681749) + (count - num7).ToString() + Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974934166) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.EZ1HAQEGyt(lineMemo1[0])) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-860395824)) ^ 860367930));
+                    builder.Append(Strings.StringTable.aoCfdEPgSSX(423652133 ^ 423681749) + (count - num7).ToString() + Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974934166) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.FixText(lineMemo1[0])) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-860395824)) ^ 860367930));
                     for (int num9 = 1; num9 < lineMemo1.Length; num9++)
                     {
-                        builder.Append(Strings.StringTable.aoCfdEPgSSX(1624127018 << 4 ^ 216381874) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.EZ1HAQEGyt(lineMemo1[num9])) + Strings.StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44886339));
+                        builder.Append(Strings.StringTable.aoCfdEPgSSX(1624127018 << 4 ^ 216381874) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.FixText(lineMemo1[num9])) + Strings.StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44886339));
                     }
                     builder.Append(Strings.StringTable.aoCfdEPgSSX(-1980055168 ^ -1980074034));
                 }
@@ -918,10 +918,10 @@ namespace PrintLayout
                 int num7 = lineMemo2.Length - 1;
                 if ((count - num7) > 0)
                 {
-                    builder.Append(Strings.StringTable.aoCfdEPgSSX(-999641371 >> 2 ^ -249946551) + (count - num7).ToString() + Strings.StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172082434) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.EZ1HAQEGyt(lineMemo2[0])) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 312359658));
+                    builder.Append(Strings.StringTable.aoCfdEPgSSX(-999641371 >> 2 ^ -249946551) + (count - num7).ToString() + Strings.StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172082434) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.FixText(lineMemo2[0])) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 312359658));
                     for (int num8 = 1; num8 < lineMemo2.Length; num8++)
                     {
-                        builder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965939121) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.EZ1HAQEGyt(lineMemo2[num8])) + Strings.StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277245608));
+                        builder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965939121) + FormatFontSpan(fontArray[3], Formatters.DateFormatter.FixText(lineMemo2[num8])) + Strings.StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277245608));
                     }
                     builder.Append(Strings.StringTable.aoCfdEPgSSX(~1747317020 ^ -1747273555));
                 }
@@ -931,7 +931,7 @@ namespace PrintLayout
             // five entries.
             if (displayData.SignDescList[4].DescEnable && displayData.SignDescList[4].Desc != "")
             {
-                builder.Append(string.Concat(new object[] { Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629760639), columnCount.ToString(), Strings.StringTable.aoCfdEPgSSX(-120133218 - -2085888751 ^ 1965946859), Formatters.DateFormatter.gVMH2VvoPe(displayData.SignDescList[4].Desc.Replace(Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -457178166), Strings.StringTable.aoCfdEPgSSX(-(1188199209) ^ -1188220537))), Strings.StringTable.aoCfdEPgSSX(991556403 ^ -2117968393 ^ -1160046374) }));
+                builder.Append(string.Concat(new object[] { Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629760639), columnCount.ToString(), Strings.StringTable.aoCfdEPgSSX(-120133218 - -2085888751 ^ 1965946859), Formatters.DateFormatter.ToLocalDigits(displayData.SignDescList[4].Desc.Replace(Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -457178166), Strings.StringTable.aoCfdEPgSSX(-(1188199209) ^ -1188220537))), Strings.StringTable.aoCfdEPgSSX(991556403 ^ -2117968393 ^ -1160046374) }));
             }
             if (displayData.SignDescList[4].SignEnable)
             {
@@ -976,7 +976,7 @@ namespace PrintLayout
                 string badgeAddress = "";
                 if (displayData.Tel == 3)
                 {
-                    badgeAddress = badgeAddress + FormatFontSpan(fontArray[1], Formatters.DateFormatter.EZ1HAQEGyt(displayData.TelText)) + Strings.StringTable.aoCfdEPgSSX(-1980055168 ^ -1980074800);
+                    badgeAddress = badgeAddress + FormatFontSpan(fontArray[1], Formatters.DateFormatter.FixText(displayData.TelText)) + Strings.StringTable.aoCfdEPgSSX(-1980055168 ^ -1980074800);
                 }
                 if (displayData.Address == 3)
                 {

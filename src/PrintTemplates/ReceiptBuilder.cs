@@ -34,16 +34,16 @@ namespace PrintTemplates
 			// wrapped in fontArr[3] instead.
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 3139064) + PrintLayout.ReceiptFormatter.FontDescriptor(fontArr[4]) + Strings.StringTable.aoCfdEPgSSX(-1728573076 ^ -564923689 ^ 1185633873));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515837797));
-			// The receipt number is passed through EZ1HAQEGyt before it is wrapped in a span.
+			// The receipt number is passed through FixText before it is wrapped in a span.
 			// Every user-supplied text in this file goes through that call before it is inserted,
 			// except the address text.
-			printData.Append(Strings.StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419765) + catNum.ToString() + Strings.StringTable.aoCfdEPgSSX(unchecked(-(750475257)) ^ -750617333) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(number)) + Strings.StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156459));
+			printData.Append(Strings.StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419765) + catNum.ToString() + Strings.StringTable.aoCfdEPgSSX(unchecked(-(750475257)) ^ -750617333) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(number)) + Strings.StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156459));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(1624127018 << 4 ^ 216257686));
 			// Writes one heading cell per category, in list order. An empty catArr gives an empty
 			// heading row and a zero-column title span.
 			foreach (string clist in catArr)
 			{
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(-1440235460 ^ -1440672512) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(clist)) + Strings.StringTable.aoCfdEPgSSX(-1386716213 << 6 ^ 1444431818));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(-1440235460 ^ -1440672512) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(clist)) + Strings.StringTable.aoCfdEPgSSX(-1386716213 << 6 ^ 1444431818));
 			}
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1907073921 + -2048508688) ^ 339357473));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392143546));
@@ -55,7 +55,7 @@ namespace PrintTemplates
 				// throws IndexOutOfRangeException. Extra cells in a longer row are dropped.
 				for (int i1 = 0; i1 < itemArr[0].Length; i1++)
 				{
-					printData.Append(Strings.StringTable.aoCfdEPgSSX(-2100402343 ^ -2100375291) + Formatters.DateFormatter.EZ1HAQEGyt(itemarr[i1]) + Strings.StringTable.aoCfdEPgSSX(352596642 ^ 352618408));
+					printData.Append(Strings.StringTable.aoCfdEPgSSX(-2100402343 ^ -2100375291) + Formatters.DateFormatter.FixText(itemarr[i1]) + Strings.StringTable.aoCfdEPgSSX(352596642 ^ 352618408));
 				}
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1171190496));
 			}
@@ -77,14 +77,14 @@ namespace PrintTemplates
 				// left out, label included, so the row never gets a span of zero or less.
 				if (catNum - discount > 0)
 				{
-					printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1761608187 + -1480506042) ^ 281146033) + (catNum - discount).ToString() + Strings.StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 2721270) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(totalArr[0])) + Strings.StringTable.aoCfdEPgSSX(-653010601 ^ -653038499));
+					printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1761608187 + -1480506042) ^ 281146033) + (catNum - discount).ToString() + Strings.StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 2721270) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(totalArr[0])) + Strings.StringTable.aoCfdEPgSSX(-653010601 ^ -653038499));
 					for (int i3 = 1; i3 < totalArr.Length; i3++)
 					{
 						// Empty total entries write no cell. Skipping them here is what keeps the
 						// row width equal to catNum, matching the count above.
 						if (totalArr[i3] != "")
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974917474) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(totalArr[i3])) + Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105360511));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974917474) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(totalArr[i3])) + Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105360511));
 						}
 					}
 					printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188220263));
@@ -94,8 +94,8 @@ namespace PrintTemplates
 			{
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(1482652636 ^ 1482673642));
 				// The link text has one substring replaced before it is encoded. The replacement
-				// runs on the raw link, so it sees the text before EZ1HAQEGyt changes it.
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 2732584) + Formatters.DateFormatter.EZ1HAQEGyt(payLink.Replace(Strings.StringTable.aoCfdEPgSSX(-378817279 ^ -378811377), Strings.StringTable.aoCfdEPgSSX(91772200 ^ 91807864))) + Strings.StringTable.aoCfdEPgSSX(-1260522911 ^ -1260566677));
+				// runs on the raw link, so it sees the text before FixText changes it.
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 2732584) + Formatters.DateFormatter.FixText(payLink.Replace(Strings.StringTable.aoCfdEPgSSX(-378817279 ^ -378811377), Strings.StringTable.aoCfdEPgSSX(91772200 ^ 91807864))) + Strings.StringTable.aoCfdEPgSSX(-1260522911 ^ -1260566677));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(~1747317020 ^ -1747273555));
 			}
 			// Only SignDescList[0] is read, so the list must have at least one entry. A SignCount
@@ -174,11 +174,11 @@ namespace PrintTemplates
 				{
 					// The phone uses fontArr[1] and the address uses fontArr[2], each followed by
 					// its own separator, with the phone first when both are shown.
-					telandAdd = telandAdd + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[1], Formatters.DateFormatter.EZ1HAQEGyt(disDt.TelText)) + Strings.StringTable.aoCfdEPgSSX(~1747317020 ^ -1747272781);
+					telandAdd = telandAdd + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[1], Formatters.DateFormatter.FixText(disDt.TelText)) + Strings.StringTable.aoCfdEPgSSX(~1747317020 ^ -1747272781);
 				}
 				if (disDt.Address == 3)
 				{
-					// AddressText is inserted as stored, without passing through EZ1HAQEGyt.
+					// AddressText is inserted as stored, without passing through FixText.
 					telandAdd = telandAdd + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[2], disDt.AddressText) + Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -391758520);
 				}
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-860395824)) ^ 860368716));
@@ -209,22 +209,22 @@ namespace PrintTemplates
 			printData.Append(PrintLayout.ReceiptFormatter.BuildPrintDocument(isMaster, out fontArr, out endinfo));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -892134110) + PrintLayout.ReceiptFormatter.FontDescriptor(fontArr[4]) + Strings.StringTable.aoCfdEPgSSX(428958990 ^ 428986596));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974516332));
-			printData.Append(Strings.StringTable.aoCfdEPgSSX(-222813465 ^ -222377881) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strfish)) + Strings.StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419791));
+			printData.Append(Strings.StringTable.aoCfdEPgSSX(-222813465 ^ -222377881) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strfish)) + Strings.StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419791));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974516244));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(1726716696 ^ 1726688558));
 			// When topArr[0] is filled, both pairs 1 and 0 print on one row, with 1 first.
 			// Otherwise only pair 1 prints.
 			if (topArr[0] != "")
 			{
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542799646) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[1])) + Strings.StringTable.aoCfdEPgSSX(394593515 << 1 ^ 789232860));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(1543867839 ^ 1543726853) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[1]) + Strings.StringTable.aoCfdEPgSSX(-2060808429 ^ -2060830183));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1451444347) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[0])) + Strings.StringTable.aoCfdEPgSSX(-378817279 ^ -378863605));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392142174) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[0]) + Strings.StringTable.aoCfdEPgSSX(1025689694 ^ 1025670484));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542799646) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[1])) + Strings.StringTable.aoCfdEPgSSX(394593515 << 1 ^ 789232860));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(1543867839 ^ 1543726853) + Formatters.DateFormatter.FixText(topArr[1]) + Strings.StringTable.aoCfdEPgSSX(-2060808429 ^ -2060830183));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1451444347) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[0])) + Strings.StringTable.aoCfdEPgSSX(-378817279 ^ -378863605));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392142174) + Formatters.DateFormatter.FixText(topArr[0]) + Strings.StringTable.aoCfdEPgSSX(1025689694 ^ 1025670484));
 			}
 			else
 			{
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -221975722) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[1])) + Strings.StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100280259));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(-1681396397 << 4 ^ -1132972180) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[1]) + Strings.StringTable.aoCfdEPgSSX(-1440235460 ^ -1440254666));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -221975722) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[1])) + Strings.StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100280259));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(-1681396397 << 4 ^ -1132972180) + Formatters.DateFormatter.FixText(topArr[1]) + Strings.StringTable.aoCfdEPgSSX(-1440235460 ^ -1440254666));
 			}
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313034508));
 			// This row needs indexes 8 and 9, so it is gated on Count > 9. catArr must then have
@@ -236,23 +236,23 @@ namespace PrintTemplates
 				// alone, even when topArr[8] is empty.
 				if (topArr[9] != "")
 				{
-					printData.Append(Strings.StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100431987) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[8])) + Strings.StringTable.aoCfdEPgSSX(-2086315937 ^ -2086277803));
-					printData.Append(Strings.StringTable.aoCfdEPgSSX(1543867839 ^ 1543726853) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[8]) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-332884060)) ^ 332914006));
-					printData.Append(Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515846389) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[9])) + Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515469125));
-					printData.Append(Strings.StringTable.aoCfdEPgSSX(-1966815236 ^ -1966985914) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[9]) + Strings.StringTable.aoCfdEPgSSX(unchecked(-1907073921 + -2048508688) ^ 339356773));
+					printData.Append(Strings.StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100431987) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[8])) + Strings.StringTable.aoCfdEPgSSX(-2086315937 ^ -2086277803));
+					printData.Append(Strings.StringTable.aoCfdEPgSSX(1543867839 ^ 1543726853) + Formatters.DateFormatter.FixText(topArr[8]) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-332884060)) ^ 332914006));
+					printData.Append(Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515846389) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[9])) + Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515469125));
+					printData.Append(Strings.StringTable.aoCfdEPgSSX(-1966815236 ^ -1966985914) + Formatters.DateFormatter.FixText(topArr[9]) + Strings.StringTable.aoCfdEPgSSX(unchecked(-1907073921 + -2048508688) ^ 339356773));
 				}
 				else
 				{
-					printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815751812) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[8])) + Strings.StringTable.aoCfdEPgSSX(-281025494 ^ -281063136));
-					printData.Append(Strings.StringTable.aoCfdEPgSSX(2075488206 ^ 2075364754) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[8]) + Strings.StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58637809));
+					printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815751812) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[8])) + Strings.StringTable.aoCfdEPgSSX(-281025494 ^ -281063136));
+					printData.Append(Strings.StringTable.aoCfdEPgSSX(2075488206 ^ 2075364754) + Formatters.DateFormatter.FixText(topArr[8]) + Strings.StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58637809));
 				}
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(91772200 ^ 91808614));
 			}
 			if (topArr[2] != "")
 			{
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(66220083 ^ 66242053));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629647669) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[2])) + Strings.StringTable.aoCfdEPgSSX(-158507743 ^ -158472149));
-				printData.Append(unchecked(Strings.StringTable.aoCfdEPgSSX(-(1162679661) ^ -1162606385) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[2]) + Strings.StringTable.aoCfdEPgSSX(-1907073921 + -2048508688 ^ 339356773)));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629647669) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[2])) + Strings.StringTable.aoCfdEPgSSX(-158507743 ^ -158472149));
+				printData.Append(unchecked(Strings.StringTable.aoCfdEPgSSX(-(1162679661) ^ -1162606385) + Formatters.DateFormatter.FixText(topArr[2]) + Strings.StringTable.aoCfdEPgSSX(-1907073921 + -2048508688 ^ 339356773)));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(-93169709 ^ -93134435));
 			}
 			// topArr[3] alone decides whether pairs 3 and 4 print. topArr[4] is printed even when
@@ -260,10 +260,10 @@ namespace PrintTemplates
 			if (topArr[3] != "")
 			{
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(-1728573076 ^ -564923689 ^ 1185633677));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105471951) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[3])) + Strings.StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156223));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(-1440235460 ^ -1440667002) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[3]) + Strings.StringTable.aoCfdEPgSSX(1726716696 ^ 1726688786));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(2060864798 + -2002766996) ^ 57698864) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[4])) + Strings.StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44886339));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837567068) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[4]) + Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -222120730));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105471951) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[3])) + Strings.StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156223));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(-1440235460 ^ -1440667002) + Formatters.DateFormatter.FixText(topArr[3]) + Strings.StringTable.aoCfdEPgSSX(1726716696 ^ 1726688786));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(2060864798 + -2002766996) ^ 57698864) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[4])) + Strings.StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44886339));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837567068) + Formatters.DateFormatter.FixText(topArr[4]) + Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -222120730));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159127680));
 			}
 			// Count is checked before topArr[10] is read, so lists of 8 to 10 entries skip this
@@ -271,25 +271,25 @@ namespace PrintTemplates
 			if (topArr.Count > 10 && topArr[10] != "")
 			{
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(175533786 ^ 175560940));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105471951) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[10])) + Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -457125938));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378228465) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[10]) + Strings.StringTable.aoCfdEPgSSX(1326547134 ^ 1326527924));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105471951) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[10])) + Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -457125938));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378228465) + Formatters.DateFormatter.FixText(topArr[10]) + Strings.StringTable.aoCfdEPgSSX(1326547134 ^ 1326527924));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(760530101 ^ 760509179));
 			}
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(11050499 ^ 11020341));
 			// Pairs 5 and 6 always print. Unlike the other values, topArr[5] is wrapped in the
 			// fontArr[3] span.
-			printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1238078683 + -222499551) ^ 1015966424) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[5])) + Strings.StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150639136));
-			printData.Append(Strings.StringTable.aoCfdEPgSSX(-170350901 ^ -169980523) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(topArr[5])) + Strings.StringTable.aoCfdEPgSSX(unchecked(-64326699 - -1380052949) ^ 1315755680));
+			printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1238078683 + -222499551) ^ 1015966424) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[5])) + Strings.StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150639136));
+			printData.Append(Strings.StringTable.aoCfdEPgSSX(-170350901 ^ -169980523) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(topArr[5])) + Strings.StringTable.aoCfdEPgSSX(unchecked(-64326699 - -1380052949) ^ 1315755680));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(-1695134223 ^ -1695089729));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(-1681396397 << 4 ^ -1132567802));
-			printData.Append(string.Concat(unchecked(new string[]{Strings.StringTable.aoCfdEPgSSX(-(750475257) ^ -750632033), PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[6])), Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118682820), Formatters.DateFormatter.EZ1HAQEGyt(topArr[6]), Strings.StringTable.aoCfdEPgSSX(-613732298 - 1630197757 ^ 2051075379)})));
+			printData.Append(string.Concat(unchecked(new string[]{Strings.StringTable.aoCfdEPgSSX(-(750475257) ^ -750632033), PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[6])), Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118682820), Formatters.DateFormatter.FixText(topArr[6]), Strings.StringTable.aoCfdEPgSSX(-613732298 - 1630197757 ^ 2051075379)})));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(-158507743 ^ -158471313));
 			// The pair 7 value has one substring replaced before it is encoded, the same rule used
 			// for pair 8 below.
 			if (topArr[7] != "")
 			{
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(402901998 ^ 402882008));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118765386) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[7])) + Strings.StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073231819) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[7].Replace(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834070407), Strings.StringTable.aoCfdEPgSSX(-1106657527 ^ -1106703783))) + Strings.StringTable.aoCfdEPgSSX(991556403 ^ -2117968393 ^ -1160045618));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118765386) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[7])) + Strings.StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073231819) + Formatters.DateFormatter.FixText(topArr[7].Replace(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834070407), Strings.StringTable.aoCfdEPgSSX(-1106657527 ^ -1106703783))) + Strings.StringTable.aoCfdEPgSSX(991556403 ^ -2117968393 ^ -1160045618));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(1394004284 ^ 1393977202));
 			}
 			// Pair 8 can appear twice: once in the gated row above when Count > 9, and again here
@@ -297,7 +297,7 @@ namespace PrintTemplates
 			if (topArr.Count > 8 && topArr[8] != "")
 			{
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(91772200 ^ 91808542));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(66220083 ^ 66362337) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catArr[8])) + Strings.StringTable.aoCfdEPgSSX(1352376039 >> 5 ^ 42267819) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[8].Replace(Strings.StringTable.aoCfdEPgSSX(unchecked(992755728 - 2124515157) ^ -1131757131), Strings.StringTable.aoCfdEPgSSX(-1440235460 ^ -1440254612))) + Strings.StringTable.aoCfdEPgSSX(-1966815236 ^ -1966837002));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(66220083 ^ 66362337) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catArr[8])) + Strings.StringTable.aoCfdEPgSSX(1352376039 >> 5 ^ 42267819) + Formatters.DateFormatter.FixText(topArr[8].Replace(Strings.StringTable.aoCfdEPgSSX(unchecked(992755728 - 2124515157) ^ -1131757131), Strings.StringTable.aoCfdEPgSSX(-1440235460 ^ -1440254612))) + Strings.StringTable.aoCfdEPgSSX(-1966815236 ^ -1966837002));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(423652133 ^ 423681387));
 			}
 			// With totalArr null, both the column headings and every item row are left out, not
@@ -313,27 +313,27 @@ namespace PrintTemplates
 				{
 					if (catStr == Strings.StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277277692))
 					{
-						printData.Append(Strings.StringTable.aoCfdEPgSSX(760530101 ^ 760353161) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catStr)) + Strings.StringTable.aoCfdEPgSSX(-418823352 ^ -418777534));
+						printData.Append(Strings.StringTable.aoCfdEPgSSX(760530101 ^ 760353161) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catStr)) + Strings.StringTable.aoCfdEPgSSX(-418823352 ^ -418777534));
 					}
 					else if (catStr == Strings.StringTable.aoCfdEPgSSX(-418823352 ^ -418408190))
 					{
-						printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1727599111) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catStr)) + Strings.StringTable.aoCfdEPgSSX(-1713910655 ^ -1713931893));
+						printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1727599111) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catStr)) + Strings.StringTable.aoCfdEPgSSX(-1713910655 ^ -1713931893));
 					}
 					else if (catStr == Strings.StringTable.aoCfdEPgSSX(unchecked(-613732298 - 1630197757) ^ 2051441249))
 					{
-						printData.Append(Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629637811) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catStr)) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 312359658));
+						printData.Append(Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629637811) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catStr)) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 312359658));
 					}
 					else if (catStr == Strings.StringTable.aoCfdEPgSSX(760530101 ^ 760356569))
 					{
-						printData.Append(Strings.StringTable.aoCfdEPgSSX(423652133 ^ 424066585) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catStr)) + Strings.StringTable.aoCfdEPgSSX(1731653178 ^ 1731615536));
+						printData.Append(Strings.StringTable.aoCfdEPgSSX(423652133 ^ 424066585) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catStr)) + Strings.StringTable.aoCfdEPgSSX(1731653178 ^ 1731615536));
 					}
 					else if (catStr == Strings.StringTable.aoCfdEPgSSX(-255955149 ^ -255956093))
 					{
-						printData.Append(Strings.StringTable.aoCfdEPgSSX(-2100402343 ^ -2100776347) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catStr)) + Strings.StringTable.aoCfdEPgSSX(-186331871 ^ -186353621));
+						printData.Append(Strings.StringTable.aoCfdEPgSSX(-2100402343 ^ -2100776347) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catStr)) + Strings.StringTable.aoCfdEPgSSX(-186331871 ^ -186353621));
 					}
 					else if (catStr == unchecked(Strings.StringTable.aoCfdEPgSSX(938169577 - 1329908945 ^ -391764300) + ValdaLor.Controls.CurrencyLabel.Currency + Strings.StringTable.aoCfdEPgSSX(123939433 - -1607469971 ^ 1731396194)))
 					{
-						printData.Append(Strings.StringTable.aoCfdEPgSSX(1482652636 ^ 1482270616) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(catStr)) + Strings.StringTable.aoCfdEPgSSX(-2060808429 ^ -2060830183));
+						printData.Append(Strings.StringTable.aoCfdEPgSSX(1482652636 ^ 1482270616) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(catStr)) + Strings.StringTable.aoCfdEPgSSX(-2060808429 ^ -2060830183));
 					}
 				}
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(-999641371 >> 2 ^ -249946633));
@@ -349,27 +349,27 @@ namespace PrintTemplates
 						if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(175533786 ^ 175527564))
 						{
 							// Item cells use fontArr[4], while heading cells above use fontArr[3].
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105467495) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(423652133 ^ 423681583));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105467495) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(423652133 ^ 423681583));
 						}
 						else if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929624264))
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(991556403 ^ -2117968393 ^ -1159891498) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(11050499 ^ 11021065));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(991556403 ^ -2117968393 ^ -1159891498) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(11050499 ^ 11021065));
 						}
 						else if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(154543328 ^ 1201443555 ^ 1319922779))
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209290033) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(-281025494 ^ -281063136));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209290033) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(-281025494 ^ -281063136));
 						}
 						else if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(423652133 ^ 424063305))
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(-281025494 ^ -281460936) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(-186331871 ^ -186353621));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(-281025494 ^ -281460936) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(-186331871 ^ -186353621));
 						}
 						else if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(-1966815236 ^ -1966816436))
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392146166) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(-863996065 << 4 ^ -939015942));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392146166) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(-863996065 << 4 ^ -939015942));
 						}
 						else if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(~-977369140 ^ 977393311) + ValdaLor.Controls.CurrencyLabel.Currency + Strings.StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140124075))
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(1352376039 >> 5 ^ 42074117) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(-1695134223 ^ -1695090437));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(1352376039 >> 5 ^ 42074117) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(-1695134223 ^ -1695090437));
 						}
 					}
 					printData.Append(Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -457126774));
@@ -379,7 +379,7 @@ namespace PrintTemplates
 			// replaced before encoding.
 			if (disDt.SignDescList[0].DescEnable && disDt.SignDescList[0].Desc != "")
 			{
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(1396680984 ^ 1396262180) + Formatters.DateFormatter.EZ1HAQEGyt(disDt.SignDescList[0].Desc.Replace(Strings.StringTable.aoCfdEPgSSX(84233201 ^ 84226815), Strings.StringTable.aoCfdEPgSSX(-1106657527 ^ -1106703783))) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(1162679661)) ^ -1162716019));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(1396680984 ^ 1396262180) + Formatters.DateFormatter.FixText(disDt.SignDescList[0].Desc.Replace(Strings.StringTable.aoCfdEPgSSX(84233201 ^ 84226815), Strings.StringTable.aoCfdEPgSSX(-1106657527 ^ -1106703783))) + Strings.StringTable.aoCfdEPgSSX(unchecked(-(1162679661)) ^ -1162716019));
 			}
 			if (disDt.SignDescList[0].SignEnable)
 			{
@@ -441,7 +441,7 @@ namespace PrintTemplates
 				string telandAdd = "";
 				if (disDt.Tel == 3)
 				{
-					telandAdd = telandAdd + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[1], Formatters.DateFormatter.EZ1HAQEGyt(disDt.TelText)) + Strings.StringTable.aoCfdEPgSSX(1037615636 ^ 1037596484);
+					telandAdd = telandAdd + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[1], Formatters.DateFormatter.FixText(disDt.TelText)) + Strings.StringTable.aoCfdEPgSSX(1037615636 ^ 1037596484);
 				}
 				if (disDt.Address == 3)
 				{
@@ -481,20 +481,20 @@ namespace PrintTemplates
 			// stay in step.
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(352596642 ^ 352620338) + w.ToString() + Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974514158) + PrintLayout.ReceiptFormatter.BuildFontSpecWithIndex(fontArr[4], w) + Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105360543));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1451562231));
-			printData.Append(Strings.StringTable.aoCfdEPgSSX(-1440235460 ^ -1440666948) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strfish)) + Strings.StringTable.aoCfdEPgSSX(-1465365746 ^ -1465319932));
+			printData.Append(Strings.StringTable.aoCfdEPgSSX(-1440235460 ^ -1440666948) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strfish)) + Strings.StringTable.aoCfdEPgSSX(-1465365746 ^ -1465319932));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(-5283729 ^ -5253599));
 			// Pair 0 gets its own row here, ahead of the always-printed pair 1, unlike the shared
 			// row in BuildDetailedReceipt.
 			if (topArr[0] != "")
 			{
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(310633201 ^ 310596807));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392135934) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strList[0])) + Strings.StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419791));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(-863996065 << 4 ^ -939424050) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[0]) + Strings.StringTable.aoCfdEPgSSX(900815776 ^ 1655684855 ^ 1461604445));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392135934) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strList[0])) + Strings.StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419791));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(-863996065 << 4 ^ -939424050) + Formatters.DateFormatter.FixText(topArr[0]) + Strings.StringTable.aoCfdEPgSSX(900815776 ^ 1655684855 ^ 1461604445));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(428958990 ^ 428987200));
 			}
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1481348200 + 1535474528) ^ -1278100994));
-			printData.Append(Strings.StringTable.aoCfdEPgSSX(-170350901 ^ -169978415) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strList[1])) + Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -222120730));
-			printData.Append(Strings.StringTable.aoCfdEPgSSX(687437100 << 2 ^ -1545394290) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[1]) + Strings.StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965799815));
+			printData.Append(Strings.StringTable.aoCfdEPgSSX(-170350901 ^ -169978415) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strList[1])) + Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -222120730));
+			printData.Append(Strings.StringTable.aoCfdEPgSSX(687437100 << 2 ^ -1545394290) + Formatters.DateFormatter.FixText(topArr[1]) + Strings.StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965799815));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(-555002266 ^ -554967000));
 			// Gated on Count > 9, but pairs 8 and 9 are each printed on their own row only when
 			// filled.
@@ -503,15 +503,15 @@ namespace PrintTemplates
 				if (topArr[8] != "")
 				{
 					printData.Append(Strings.StringTable.aoCfdEPgSSX(-1951064867 ^ -1951028501));
-					printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1674019686) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strList[8])) + Strings.StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648423767));
-					printData.Append(Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378232723) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[8]) + Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629760645));
+					printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1674019686) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strList[8])) + Strings.StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648423767));
+					printData.Append(Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378232723) + Formatters.DateFormatter.FixText(topArr[8]) + Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629760645));
 					printData.Append(Strings.StringTable.aoCfdEPgSSX(-1966815236 ^ -1966837326));
 				}
 				if (topArr[9] != "")
 				{
 					printData.Append(Strings.StringTable.aoCfdEPgSSX(-455690993 ^ -455736519));
-					printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834433427) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strList[9])) + Strings.StringTable.aoCfdEPgSSX(925632844 ^ 925678662));
-					printData.Append(Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837569504) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[9]) + Strings.StringTable.aoCfdEPgSSX(1726716696 ^ 1726688786));
+					printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834433427) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strList[9])) + Strings.StringTable.aoCfdEPgSSX(925632844 ^ 925678662));
+					printData.Append(Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837569504) + Formatters.DateFormatter.FixText(topArr[9]) + Strings.StringTable.aoCfdEPgSSX(1726716696 ^ 1726688786));
 					printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58638005));
 				}
 			}
@@ -520,38 +520,38 @@ namespace PrintTemplates
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(-653010601 ^ -653037727));
 				// Label 2 and its value go into a single cell with no separator markup between
 				// them.
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(1091804875 ^ 1091923369) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strList[2])) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[2]) + Strings.StringTable.aoCfdEPgSSX(unchecked(123939433 - -1607469971) ^ 1731428598));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(1091804875 ^ 1091923369) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strList[2])) + Formatters.DateFormatter.FixText(topArr[2]) + Strings.StringTable.aoCfdEPgSSX(unchecked(123939433 - -1607469971) ^ 1731428598));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(-1917668705 ^ -1917713199));
 			}
 			if (topArr[3] != "")
 			{
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542911378));
-				printData.Append(unchecked(Strings.StringTable.aoCfdEPgSSX(-(632280625) ^ -631842091) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strList[3])) + Strings.StringTable.aoCfdEPgSSX(-(-1834076297) ^ 1834057091)));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(-2060808429 ^ -2060682195) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[3]) + Strings.StringTable.aoCfdEPgSSX(-2135152149 ^ -2135122719));
+				printData.Append(unchecked(Strings.StringTable.aoCfdEPgSSX(-(632280625) ^ -631842091) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strList[3])) + Strings.StringTable.aoCfdEPgSSX(-(-1834076297) ^ 1834057091)));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(-2060808429 ^ -2060682195) + Formatters.DateFormatter.FixText(topArr[3]) + Strings.StringTable.aoCfdEPgSSX(-2135152149 ^ -2135122719));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100279431));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1171190440));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(-378817279 ^ -378714597) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strList[4])) + Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -457125938));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392135898) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[4]) + Strings.StringTable.aoCfdEPgSSX(-281025494 ^ -281063136));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(-378817279 ^ -378714597) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strList[4])) + Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -457125938));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392135898) + Formatters.DateFormatter.FixText(topArr[4]) + Strings.StringTable.aoCfdEPgSSX(-281025494 ^ -281063136));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965800131));
 			}
 			if (topArr.Count > 10 && topArr[10] != "")
 			{
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172467894));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(-898737382 ^ 1976526601 ^ -1079519575) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strList[10])) + Strings.StringTable.aoCfdEPgSSX(-2060808429 ^ -2060830183));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -456746856) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[10]) + Strings.StringTable.aoCfdEPgSSX(1091804875 ^ 1091775425));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(-898737382 ^ 1976526601 ^ -1079519575) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strList[10])) + Strings.StringTable.aoCfdEPgSSX(-2060808429 ^ -2060830183));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -456746856) + Formatters.DateFormatter.FixText(topArr[10]) + Strings.StringTable.aoCfdEPgSSX(1091804875 ^ 1091775425));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(91772200 ^ 91808614));
 			}
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(310633201 ^ 310596807));
-			printData.Append(Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118765510) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strList[5])) + Strings.StringTable.aoCfdEPgSSX(687437100 << 2 ^ -1545248326));
-			printData.Append(Strings.StringTable.aoCfdEPgSSX(-555002266 ^ -554844862) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(topArr[5])) + Strings.StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156223));
+			printData.Append(Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118765510) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strList[5])) + Strings.StringTable.aoCfdEPgSSX(687437100 << 2 ^ -1545248326));
+			printData.Append(Strings.StringTable.aoCfdEPgSSX(-555002266 ^ -554844862) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(topArr[5])) + Strings.StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156223));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -222120030));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965800123));
-			printData.Append(Strings.StringTable.aoCfdEPgSSX(84233201 ^ 84123753) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strList[6])) + Strings.StringTable.aoCfdEPgSSX(unchecked(-1740300855 - 379479391) ^ -2119790538) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[6]) + Strings.StringTable.aoCfdEPgSSX(259291438 ^ 259312676));
+			printData.Append(Strings.StringTable.aoCfdEPgSSX(84233201 ^ 84123753) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strList[6])) + Strings.StringTable.aoCfdEPgSSX(unchecked(-1740300855 - 379479391) ^ -2119790538) + Formatters.DateFormatter.FixText(topArr[6]) + Strings.StringTable.aoCfdEPgSSX(259291438 ^ 259312676));
 			printData.Append(Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929995980));
 			if (topArr[7] != "")
 			{
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(1162679661)) ^ -1162715995));
-				printData.Append(string.Concat(unchecked(new string[]{Strings.StringTable.aoCfdEPgSSX(-(1188199209) ^ -1188333643), PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strList[7])), Strings.StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209678463), Formatters.DateFormatter.EZ1HAQEGyt(topArr[7].Replace(Strings.StringTable.aoCfdEPgSSX(426916896 + -980752207 ^ -553820705), Strings.StringTable.aoCfdEPgSSX(1238078683 + -222499551 ^ 1015559340))), Strings.StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419791)})));
+				printData.Append(string.Concat(unchecked(new string[]{Strings.StringTable.aoCfdEPgSSX(-(1188199209) ^ -1188333643), PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strList[7])), Strings.StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209678463), Formatters.DateFormatter.FixText(topArr[7].Replace(Strings.StringTable.aoCfdEPgSSX(426916896 + -980752207 ^ -553820705), Strings.StringTable.aoCfdEPgSSX(1238078683 + -222499551 ^ 1015559340))), Strings.StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419791)})));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1728016757));
 			}
 			// Pair 8 can print twice, as in BuildDetailedReceipt: once in the gated block above
@@ -559,7 +559,7 @@ namespace PrintTemplates
 			if (topArr.Count > 8 && topArr[8] != "")
 			{
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815349264));
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(-158507743 ^ -158618045) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(strList[8])) + Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629794771) + Formatters.DateFormatter.EZ1HAQEGyt(topArr[8].Replace(Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974498644), Strings.StringTable.aoCfdEPgSSX(1623489700 ^ 1623509492))) + Strings.StringTable.aoCfdEPgSSX(unchecked(2052491022 - -537596832) ^ -1704906844));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(-158507743 ^ -158618045) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(strList[8])) + Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629794771) + Formatters.DateFormatter.FixText(topArr[8].Replace(Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974498644), Strings.StringTable.aoCfdEPgSSX(1623489700 ^ 1623509492))) + Strings.StringTable.aoCfdEPgSSX(unchecked(2052491022 - -537596832) ^ -1704906844));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(-2135152149 ^ -2135122011));
 			}
 			if (totalArr != null)
@@ -571,31 +571,31 @@ namespace PrintTemplates
 					// rather than the heading itself. The others print totalStr.
 					if (totalStr == Strings.StringTable.aoCfdEPgSSX(~-1684291707 ^ 1684305964))
 					{
-						printData.Append(unchecked(Strings.StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172090118) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(Strings.StringTable.aoCfdEPgSSX(-(1188199209) ^ -1188190271))) + Strings.StringTable.aoCfdEPgSSX(992755728 - 2124515157 ^ -1131803215)));
+						printData.Append(unchecked(Strings.StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172090118) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(Strings.StringTable.aoCfdEPgSSX(-(1188199209) ^ -1188190271))) + Strings.StringTable.aoCfdEPgSSX(992755728 - 2124515157 ^ -1131803215)));
 					}
 					else if (totalStr == Strings.StringTable.aoCfdEPgSSX(925632844 ^ 925553414))
 					{
-						printData.Append(Strings.StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277656688) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(Strings.StringTable.aoCfdEPgSSX(-186331871 ^ -186320953))) + Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 2706081));
+						printData.Append(Strings.StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277656688) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(Strings.StringTable.aoCfdEPgSSX(-186331871 ^ -186320953))) + Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 2706081));
 					}
 					else if (totalStr == Strings.StringTable.aoCfdEPgSSX(1396272837 ^ 1396683933))
 					{
-						printData.Append(Strings.StringTable.aoCfdEPgSSX(-1917668705 ^ -1917556829) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837227302))) + Strings.StringTable.aoCfdEPgSSX(-1139466716 >> 1 ^ -569755112));
+						printData.Append(Strings.StringTable.aoCfdEPgSSX(-1917668705 ^ -1917556829) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837227302))) + Strings.StringTable.aoCfdEPgSSX(-1139466716 >> 1 ^ -569755112));
 					}
 					else if (totalStr == Strings.StringTable.aoCfdEPgSSX(unchecked(127475729 + 2094531037) ^ -2072511614))
 					{
-						printData.Append(unchecked(Strings.StringTable.aoCfdEPgSSX(852692946 + 252687267 ^ 1105466953) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(totalStr)) + Strings.StringTable.aoCfdEPgSSX(852692946 + 252687267 ^ 1105360511)));
+						printData.Append(unchecked(Strings.StringTable.aoCfdEPgSSX(852692946 + 252687267 ^ 1105466953) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(totalStr)) + Strings.StringTable.aoCfdEPgSSX(852692946 + 252687267 ^ 1105360511)));
 					}
 					else if (totalStr == Strings.StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1727889487))
 					{
-						printData.Append(Strings.StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209292575) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(totalStr)) + Strings.StringTable.aoCfdEPgSSX(1984844393 ^ 1984882531));
+						printData.Append(Strings.StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209292575) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(totalStr)) + Strings.StringTable.aoCfdEPgSSX(1984844393 ^ 1984882531));
 					}
 					else if (totalStr == Strings.StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100308601))
 					{
-						printData.Append(unchecked(Strings.StringTable.aoCfdEPgSSX(-1284834497 - 135821930 ^ -1420536343) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(totalStr)) + Strings.StringTable.aoCfdEPgSSX(760156804 + 2102929780 ^ -1431859470)));
+						printData.Append(unchecked(Strings.StringTable.aoCfdEPgSSX(-1284834497 - 135821930 ^ -1420536343) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(totalStr)) + Strings.StringTable.aoCfdEPgSSX(760156804 + 2102929780 ^ -1431859470)));
 					}
 					else if (totalStr == Strings.StringTable.aoCfdEPgSSX(1745883330 << 5 ^ 33732332) + ValdaLor.Controls.CurrencyLabel.Currency + Strings.StringTable.aoCfdEPgSSX(1025689694 ^ 1025703872))
 					{
-						printData.Append(Strings.StringTable.aoCfdEPgSSX(-1681396397 << 4 ^ -1132982560) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.EZ1HAQEGyt(totalStr)) + Strings.StringTable.aoCfdEPgSSX(428958990 ^ 428986372));
+						printData.Append(Strings.StringTable.aoCfdEPgSSX(-1681396397 << 4 ^ -1132982560) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[3], Formatters.DateFormatter.FixText(totalStr)) + Strings.StringTable.aoCfdEPgSSX(428958990 ^ 428986372));
 					}
 				}
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(-898737382 ^ 1976526601 ^ -1079932323));
@@ -608,31 +608,31 @@ namespace PrintTemplates
 					{
 						if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378377467))
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(60869803 + -2034337399) ^ -1973838554) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(428958990 ^ 428986372));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(60869803 + -2034337399) ^ -1973838554) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(428958990 ^ 428986372));
 						}
 						else if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118752978))
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629635229) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(352596642 ^ 352618408));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629635229) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(352596642 ^ 352618408));
 						}
 						else if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 3089907))
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974916944) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073271453));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974916944) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073271453));
 						}
 						else if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(154543328 ^ 1201443555 ^ 1319922799))
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(175533786 ^ 175158728) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(-1713910655 ^ -1713931893));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(175533786 ^ 175158728) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(-1713910655 ^ -1713931893));
 						}
 						else if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974618922))
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -456744490) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515469125));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -456744490) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515469125));
 						}
 						else if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(-1506628674 ^ -1506627826))
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(394593515 << 1 ^ 789369540) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1728016945));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(394593515 << 1 ^ 789369540) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1728016945));
 						}
 						else if (totalArr[i2] == Strings.StringTable.aoCfdEPgSSX(259291438 ^ 259315586) + ValdaLor.Controls.CurrencyLabel.Currency + Strings.StringTable.aoCfdEPgSSX(-1713910655 ^ -1713898721))
 						{
-							printData.Append(Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837579764) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.EZ1HAQEGyt(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(1352376039 >> 5 ^ 42232317));
+							printData.Append(Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837579764) + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[4], Formatters.DateFormatter.FixText(itemArr[i1][i2])) + Strings.StringTable.aoCfdEPgSSX(1352376039 >> 5 ^ 42232317));
 						}
 					}
 					printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1451562127));
@@ -640,7 +640,7 @@ namespace PrintTemplates
 			}
 			if (disDt.SignDescList[0].DescEnable && disDt.SignDescList[0].Desc != "")
 			{
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(310633201 ^ 310710543) + Formatters.DateFormatter.EZ1HAQEGyt(unchecked(disDt.SignDescList[0].Desc.Replace(Strings.StringTable.aoCfdEPgSSX(-831817832 + 990983990 ^ 159176640), Strings.StringTable.aoCfdEPgSSX(-(632280625) ^ -632251233)))) + Strings.StringTable.aoCfdEPgSSX(-173935699 ^ -173980237));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(310633201 ^ 310710543) + Formatters.DateFormatter.FixText(unchecked(disDt.SignDescList[0].Desc.Replace(Strings.StringTable.aoCfdEPgSSX(-831817832 + 990983990 ^ 159176640), Strings.StringTable.aoCfdEPgSSX(-(632280625) ^ -632251233)))) + Strings.StringTable.aoCfdEPgSSX(-173935699 ^ -173980237));
 			}
 			if (disDt.SignDescList[0].SignEnable)
 			{
@@ -700,7 +700,7 @@ namespace PrintTemplates
 				string telandAdd = "";
 				if (disDt.Tel == 3)
 				{
-					telandAdd = telandAdd + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[1], Formatters.DateFormatter.EZ1HAQEGyt(disDt.TelText)) + Strings.StringTable.aoCfdEPgSSX(-2100402343 ^ -2100375031);
+					telandAdd = telandAdd + PrintLayout.ReceiptFormatter.FormatFontSpan(fontArr[1], Formatters.DateFormatter.FixText(disDt.TelText)) + Strings.StringTable.aoCfdEPgSSX(-2100402343 ^ -2100375031);
 				}
 				if (disDt.Address == 3)
 				{
@@ -722,9 +722,9 @@ namespace PrintTemplates
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105362587) + color + Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837193370) + endinfo + Strings.StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648425161));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(-898737382 ^ 1976526601 ^ -1079934279));
 				// The time is formatted from DateTime.Now and the date separately from
-				// DateTime.Today through fhpHi6EvuG. Around midnight the two reads can fall on
+				// DateTime.Today through ToPersianDate. Around midnight the two reads can fall on
 				// different days.
-				printData.Append(Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515466509) + Formatters.DateFormatter.EZ1HAQEGyt(System.DateTime.Now.ToString(Strings.StringTable.aoCfdEPgSSX(1037615636 ^ 1037596532))) + Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837193642) + Formatters.DateFormatter.EZ1HAQEGyt(Formatters.DateFormatter.fhpHi6EvuG(System.DateTime.Today)));
+				printData.Append(Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515466509) + Formatters.DateFormatter.FixText(System.DateTime.Now.ToString(Strings.StringTable.aoCfdEPgSSX(1037615636 ^ 1037596532))) + Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837193642) + Formatters.DateFormatter.FixText(Formatters.DateFormatter.ToPersianDate(System.DateTime.Today)));
 				printData.Append(Strings.StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456608310));
 			}
 			// This variant closes the document with its own endinfo markup and the DecodedValue04

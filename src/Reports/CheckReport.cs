@@ -11,7 +11,7 @@ namespace Reports
     /// Static builders for the cheque and receipt fragments of printed reports. Every method
     /// returns a string, and the string is empty when there is nothing to print, so results can be
     /// concatenated directly. All labels and markup come from Strings.StringTable. Amounts are
-    /// formatted with Utils.ToNumberString and dates with DateFormatter.fhpHi6EvuG.
+    /// formatted with Utils.ToNumberString and dates with DateFormatter.ToPersianDate.
     /// </summary>
     internal class CheckReport : ReceiptFormatter
     {
@@ -71,7 +71,7 @@ namespace Reports
                 array2[1] = array[i].CheckID.ToString();
                 array2[2] = array[i].CheckNumber;
                 array2[3] = array[i].CheckTo;
-                array2[4] = Formatters.DateFormatter.fhpHi6EvuG(array[i].CheckDate);
+                array2[4] = Formatters.DateFormatter.ToPersianDate(array[i].CheckDate);
                 array2[5] = Utils.ToNumberString(array[i].CheckPrice, true);
                 list2.Add(array2);
             }
@@ -87,38 +87,38 @@ namespace Reports
                     if (item == Strings.StringTable.aoCfdEPgSSX(-1917668705 ^ -1917678903))
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-863996065 << 4 ^ -939413790)
-                            + Formatters.DateFormatter.EZ1HAQEGyt(item)
+                            + Formatters.DateFormatter.FixText(item)
                             + Strings.StringTable.aoCfdEPgSSX(1037615636 ^ 1037596446));
                     }
                     else if (item == Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159020164))
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-860395824)) ^ 860766754)
-                            + Formatters.DateFormatter.EZ1HAQEGyt(item)
+                            + Formatters.DateFormatter.FixText(item)
                             + Strings.StringTable.aoCfdEPgSSX(-1386716213 << 6 ^ 1444431818));
                     }
                     else if (item == Strings.StringTable.aoCfdEPgSSX(423652133 ^ 424063357))
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1440235460 ^ -1440670930)
-                            + Formatters.DateFormatter.EZ1HAQEGyt(item)
+                            + Formatters.DateFormatter.FixText(item)
                             + Strings.StringTable.aoCfdEPgSSX(-455690993 ^ -455737339));
                     }
                     else if (item == Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929624302))
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(900815776 ^ 1655684855 ^ 1461206597)
-                            + Formatters.DateFormatter.EZ1HAQEGyt(item)
+                            + Formatters.DateFormatter.FixText(item)
                             + Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313034832));
                     }
                     else if (item == Strings.StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1451599473))
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-255955149 ^ -256330719)
-                            + Formatters.DateFormatter.EZ1HAQEGyt(item)
+                            + Formatters.DateFormatter.FixText(item)
                             + Strings.StringTable.aoCfdEPgSSX(unchecked(1761608187 + -1480506042) ^ 281145931));
                     }
                     else if (item == Strings.StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -892140030) + ValdaLor.Controls.CurrencyLabel.Currency
                         + Strings.StringTable.aoCfdEPgSSX(-1728573076 ^ -564923689 ^ 1185666085))
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-2086315937 ^ -2086436019)
-                            + Formatters.DateFormatter.EZ1HAQEGyt(item)
+                            + Formatters.DateFormatter.FixText(item)
                             + Strings.StringTable.aoCfdEPgSSX(-43166158 ^ -43130056));
                     }
                 }
@@ -140,31 +140,31 @@ namespace Reports
                         if (list[k] == Strings.StringTable.aoCfdEPgSSX(-1148241575 ^ -1148255985))
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-525825885 ^ -525446223)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[j][k])
+                                + Formatters.DateFormatter.FixText(list2[j][k])
                                 + Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515469125));
                         }
                         else if (list[k] == Strings.StringTable.aoCfdEPgSSX(unchecked(760156804 + 2102929780) ^ -1432231502))
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1713910655 ^ -1714350189)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[j][k])
+                                + Formatters.DateFormatter.FixText(list2[j][k])
                                 + Strings.StringTable.aoCfdEPgSSX(unchecked(-126813308 - -1854852023) ^ 1728016945));
                         }
                         else if (list[k] == Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929624282))
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(687437100 << 2 ^ -1545400414)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[j][k])
+                                + Formatters.DateFormatter.FixText(list2[j][k])
                                 + Strings.StringTable.aoCfdEPgSSX(-2133133741 ^ -2133179559));
                         }
                         else if (list[k] == Strings.StringTable.aoCfdEPgSSX(1731653178 ^ 1731212374))
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1451456979)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[j][k])
+                                + Formatters.DateFormatter.FixText(list2[j][k])
                                 + Strings.StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156223));
                         }
                         else if (list[k] == Strings.StringTable.aoCfdEPgSSX(1091804875 ^ 1091803771))
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 311973106)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[j][k])
+                                + Formatters.DateFormatter.FixText(list2[j][k])
                                 + Strings.StringTable.aoCfdEPgSSX(-455690993 ^ -455737339));
                         }
                         else if (list[k] == Strings.StringTable.aoCfdEPgSSX(-173935699 ^ -173974271)
@@ -172,7 +172,7 @@ namespace Reports
                             + Strings.StringTable.aoCfdEPgSSX(1726716696 ^ 1726721158))
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277646528)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[j][k])
+                                + Formatters.DateFormatter.FixText(list2[j][k])
                                 + Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837192172));
                         }
                     }
@@ -223,7 +223,7 @@ namespace Reports
                 // separator after the last cheque is removed once the loop ends.
                 result = result
                     + Strings.StringTable.aoCfdEPgSSX(-418823352 ^ -418408324) + array[i].CheckNumber
-                    + Strings.StringTable.aoCfdEPgSSX(-186331871 ^ -186509717) + Formatters.DateFormatter.fhpHi6EvuG(array[i].CheckDate)
+                    + Strings.StringTable.aoCfdEPgSSX(-186331871 ^ -186509717) + Formatters.DateFormatter.ToPersianDate(array[i].CheckDate)
                     + Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118753220) + Utils.ToNumberString(array[i].CheckPrice, true)
                     + Strings.StringTable.aoCfdEPgSSX(-186331871 ^ -186325635) + ValdaLor.Controls.CurrencyLabel.Currency
                     + Strings.StringTable.aoCfdEPgSSX(1726716696 ^ 1726716042);
@@ -287,7 +287,7 @@ namespace Reports
                     array2[0] = (i + 1).ToString();
                     array2[1] = finance_list[i].FinanceID.ToString();
                     array2[2] = Finance.GetFinanceType(finance_list[i].FinanceType);
-                    array2[3] = Formatters.DateFormatter.fhpHi6EvuG(finance_list[i].FinanceDate);
+                    array2[3] = Formatters.DateFormatter.ToPersianDate(finance_list[i].FinanceDate);
                     array2[4] = Utils.ToNumberString(finance_list[i].FinancePrice, true);
                     list2.Add(array2);
                     // num sums every finance row, whether or not the table is printed, because
@@ -320,25 +320,25 @@ namespace Reports
                     if (finance_list.Count > 1)
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1238078683 + -222499551) ^ 1015962238)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(partyTitle + Strings.StringTable.aoCfdEPgSSX(2075488206 ^ 2075374600)))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(partyTitle + Strings.StringTable.aoCfdEPgSSX(2075488206 ^ 2075374600)))
                             + Strings.StringTable.aoCfdEPgSSX(unchecked(-(632280625)) ^ -632250415));
                         // Headings are written by fixed index 0-4 rather than by looping over
                         // list. A new column needs a line here and another in the row loop below.
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1400121827 ^ -1400152021));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(402901998 ^ 402988754)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[0]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[0]))
                             + Strings.StringTable.aoCfdEPgSSX(-418823352 ^ -418777534));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-653010601 ^ -652934521)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[1]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[1]))
                             + Strings.StringTable.aoCfdEPgSSX(-281025494 ^ -281063136));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1828590831 >> 2 ^ -456743218)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[2]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[2]))
                             + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 312359658));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172084420)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[3]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[3]))
                             + Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -391758574));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-158507743 ^ -158627811)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[4]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[4]))
                             + Strings.StringTable.aoCfdEPgSSX(352596642 ^ 352618408));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-43166158 ^ -43130756));
                         for (int j = 0; j < list2.Count; j++)
@@ -346,19 +346,19 @@ namespace Reports
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1745883330 << 5 ^ 33730166));
                             // Each row writes its five cells by fixed index, all in the row font.
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1966815236 ^ -1966990098)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][0]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][0]))
                                 + Strings.StringTable.aoCfdEPgSSX(-1837229794 ^ -1837192172));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1674030082)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][1]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][1]))
                                 + Strings.StringTable.aoCfdEPgSSX(1025689694 ^ 1025670484));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(992755728 - 2124515157) ^ -1131650045)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][2]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][2]))
                                 + Strings.StringTable.aoCfdEPgSSX(1326547134 ^ 1326527924));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1396680984 ^ 1396274666)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][3]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][3]))
                                 + Strings.StringTable.aoCfdEPgSSX(unchecked(-1907073921 + -2048508688) ^ 339356773));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313160280)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][4]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][4]))
                                 + Strings.StringTable.aoCfdEPgSSX(-1400121827 ^ -1400151273));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1284834497 - 135821930) ^ -1420675429));
                         }
@@ -369,7 +369,7 @@ namespace Reports
                                 + Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378237227) + ValdaLor.Controls.CurrencyLabel.Currency
                                 + Strings.StringTable.aoCfdEPgSSX(-1106657527 ^ -1106671465))
                             + Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159019864)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num, true)))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num, true)))
                             + Strings.StringTable.aoCfdEPgSSX(-43166158 ^ -43130836));
                     }
                     else if (finance_list.Count == 1)
@@ -381,10 +381,10 @@ namespace Reports
                             Strings.StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58250711),
                             FormatFontSpan(array[3], Strings.StringTable.aoCfdEPgSSX(1731653178 ^ 1731212280) + partyTitle
                                 + Strings.StringTable.aoCfdEPgSSX(unchecked(1942411925 + -280641164) ^ 1661616601)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[0][3])
+                                + Formatters.DateFormatter.FixText(list2[0][3])
                                 + Strings.StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553839793)),
                             Strings.StringTable.aoCfdEPgSSX(1396680984 ^ 1396274318),
-                            FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num, true))),
+                            FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num, true))),
                             Strings.StringTable.aoCfdEPgSSX(1396680984 ^ 1396645638)
                         }));
                     }
@@ -444,7 +444,7 @@ namespace Reports
                             Strings.StringTable.aoCfdEPgSSX(unchecked(1238078683 + -222499551) ^ 1015962832),
                             FormatFontSpan(array[3], text2),
                             Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929625876),
-                            FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num2, true))),
+                            FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num2, true))),
                             Strings.StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 312359422)
                         }));
                     }
@@ -486,7 +486,7 @@ namespace Reports
                     stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1091804875 ^ 1091912679)
                         + FormatFontSpan(array[3], text3)
                         + Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515835865)
-                        + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num3, true)))
+                        + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num3, true)))
                         + Strings.StringTable.aoCfdEPgSSX(unchecked(-1740300855 - 379479391) ^ -2119823756));
                 }
             }
@@ -545,7 +545,7 @@ namespace Reports
                 array2[1] = array[i].CheckID.ToString();
                 array2[2] = array[i].CheckNumber;
                 array2[3] = array[i].CheckTo;
-                array2[4] = Formatters.DateFormatter.fhpHi6EvuG(array[i].CheckDate);
+                array2[4] = Formatters.DateFormatter.ToPersianDate(array[i].CheckDate);
                 array2[5] = Utils.ToNumberString(array[i].CheckPrice, true);
                 list2.Add(array2);
             }
@@ -559,38 +559,38 @@ namespace Reports
                     if (item == Strings.StringTable.aoCfdEPgSSX(1037615636 ^ 1037966522))
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1674029934)
-                            + Formatters.DateFormatter.EZ1HAQEGyt(item)
+                            + Formatters.DateFormatter.FixText(item)
                             + Strings.StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456616758));
                     }
                     else if (item == Strings.StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815748738))
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1624127018 << 4 ^ 216381874)
-                            + Formatters.DateFormatter.EZ1HAQEGyt(item)
+                            + Formatters.DateFormatter.FixText(item)
                             + Strings.StringTable.aoCfdEPgSSX(-1465365746 ^ -1465319932));
                     }
                     else if (item == Strings.StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150498810))
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621547011)
-                            + Formatters.DateFormatter.EZ1HAQEGyt(item)
+                            + Formatters.DateFormatter.FixText(item)
                             + Strings.StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172467594));
                     }
                     else if (item == Strings.StringTable.aoCfdEPgSSX(unchecked(-64326699 - -1380052949) ^ 1315618118))
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-2086315937 ^ -2086436019)
-                            + Formatters.DateFormatter.EZ1HAQEGyt(item)
+                            + Formatters.DateFormatter.FixText(item)
                             + Strings.StringTable.aoCfdEPgSSX(900815776 ^ 1655684855 ^ 1461604445));
                     }
                     else if (item == Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118751846))
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1465365746 ^ -1464954852)
-                            + Formatters.DateFormatter.EZ1HAQEGyt(item)
+                            + Formatters.DateFormatter.FixText(item)
                             + Strings.StringTable.aoCfdEPgSSX(-1369901769 ^ -1369948099));
                     }
                     else if (item == Strings.StringTable.aoCfdEPgSSX(unchecked(-64326699 - -1380052949) ^ 1315617952)
                             + ValdaLor.Controls.CurrencyLabel.Currency + Strings.StringTable.aoCfdEPgSSX(-170350901 ^ -170356395))
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(428958990 ^ 429375004)
-                            + Formatters.DateFormatter.EZ1HAQEGyt(item)
+                            + Formatters.DateFormatter.FixText(item)
                             + Strings.StringTable.aoCfdEPgSSX(-455690993 ^ -455737339));
                     }
                 }
@@ -607,31 +607,31 @@ namespace Reports
                         if (list[k2] == Strings.StringTable.aoCfdEPgSSX(unchecked(1942411925 + -280641164) ^ 1661616807))
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1465365746 ^ -1464954852)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[k][k2])
+                                + Formatters.DateFormatter.FixText(list2[k][k2])
                                 + Strings.StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553807397));
                         }
                         else if (list[k2] == Strings.StringTable.aoCfdEPgSSX(1707867869 ^ 1707941989))
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(2052491022 - -537596832) ^ -1704508996)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[k][k2])
+                                + Formatters.DateFormatter.FixText(list2[k][k2])
                                 + Strings.StringTable.aoCfdEPgSSX(unchecked(-64326699 - -1380052949) ^ 1315755680));
                         }
                         else if (list[k2] == Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -392145208))
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-93169709 ^ -93025087)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[k][k2])
+                                + Formatters.DateFormatter.FixText(list2[k][k2])
                                 + Strings.StringTable.aoCfdEPgSSX(unchecked(760156804 + 2102929780) ^ -1431859470));
                         }
                         else if (list[k2] == Strings.StringTable.aoCfdEPgSSX(1623489700 ^ 1623368264))
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1091804875 ^ 1091913177)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[k][k2])
+                                + Formatters.DateFormatter.FixText(list2[k][k2])
                                 + Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -222120730));
                         }
                         else if (list[k2] == Strings.StringTable.aoCfdEPgSSX(1558912090 ^ 1559085732))
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621547011)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[k][k2])
+                                + Formatters.DateFormatter.FixText(list2[k][k2])
                                 + Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118647186));
                         }
                         else if (list[k2] == Strings.StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542786222)
@@ -639,7 +639,7 @@ namespace Reports
                             + Strings.StringTable.aoCfdEPgSSX(unchecked(2052491022 - -537596832) ^ -1704874704))
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277646528)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[k][k2])
+                                + Formatters.DateFormatter.FixText(list2[k][k2])
                                 + Strings.StringTable.aoCfdEPgSSX(unchecked(-1907073921 + -2048508688) ^ 339356773));
                         }
                     }
@@ -706,7 +706,7 @@ namespace Reports
                     // GetFinanceTypeEn gives the English type label. The FinanceType comparison
                     // below still uses the raw value.
                     array2[2] = Finance.GetFinanceTypeEn(finance_list[i].FinanceType);
-                    array2[3] = Formatters.DateFormatter.fhpHi6EvuG(finance_list[i].FinanceDate);
+                    array2[3] = Formatters.DateFormatter.ToPersianDate(finance_list[i].FinanceDate);
                     array2[4] = Utils.ToNumberString(finance_list[i].FinancePrice, true);
                     list2.Add(array2);
                     num += finance_list[i].FinancePrice;
@@ -734,42 +734,42 @@ namespace Reports
                     if (finance_list.Count > 1)
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 311972962)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(partyType))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(partyType))
                             + Strings.StringTable.aoCfdEPgSSX(-2133133741 ^ -2133180339));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313034612));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1761608187 + -1480506042) ^ 281514621)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[0]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[0]))
                             + Strings.StringTable.aoCfdEPgSSX(unchecked(-64326699 - -1380052949) ^ 1315755680));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1984844393 ^ 1984465337)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[1]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[1]))
                             + Strings.StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073271453));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1623489700 ^ 1623367854)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[2]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[2]))
                             + Strings.StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815349044));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118751452)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[3]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[3]))
                             + Strings.StringTable.aoCfdEPgSSX(66220083 ^ 66241849));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378239377)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[4]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[4]))
                             + Strings.StringTable.aoCfdEPgSSX(1624127018 << 4 ^ 216258474));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-158507743 ^ -158471313));
                         for (int j = 0; j < list2.Count; j++)
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(175533786 ^ 175560940));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1106657527 ^ -1106287589)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][0]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][0]))
                                 + Strings.StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44886339));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073425385)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][1]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][1]))
                                 + Strings.StringTable.aoCfdEPgSSX(-1974471774 ^ -1974516056));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1745883330 << 5 ^ 33867000)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][2]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][2]))
                                 + Strings.StringTable.aoCfdEPgSSX(-1440235460 ^ -1440254666));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378237023)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][3]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][3]))
                                 + Strings.StringTable.aoCfdEPgSSX(11050499 ^ 11021065));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-170350901 ^ -169968167)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][4]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][4]))
                                 + Strings.StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209710377));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515468289));
                         }
@@ -780,7 +780,7 @@ namespace Reports
                                 + Strings.StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172434920) + ValdaLor.Controls.CurrencyLabel.Currency
                                 + Strings.StringTable.aoCfdEPgSSX(394593515 << 1 ^ 789200456)),
                             Strings.StringTable.aoCfdEPgSSX(66220083 ^ 66366885),
-                            FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num, true))),
+                            FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num, true))),
                             Strings.StringTable.aoCfdEPgSSX(-1523400581 ^ -1523419547)
                         }));
                     }
@@ -789,10 +789,10 @@ namespace Reports
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209290511)
                             + FormatFontSpan(array[3], Strings.StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209291095) + text
                                 + Strings.StringTable.aoCfdEPgSSX(175533786 ^ 175157598)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[0][3])
+                                + Formatters.DateFormatter.FixText(list2[0][3])
                                 + Strings.StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1171157776))
                             + Strings.StringTable.aoCfdEPgSSX(-898737382 ^ 1976526601 ^ -1079516795)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num, true)))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num, true)))
                             + Strings.StringTable.aoCfdEPgSSX(428958990 ^ 428987152));
                     }
                     // Written after both layouts whenever FactorFinance is 2, and "" when no
@@ -840,7 +840,7 @@ namespace Reports
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515835747)
                             + FormatFontSpan(array[3], text2)
                             + Strings.StringTable.aoCfdEPgSSX(687437100 << 2 ^ -1545402074)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num2, true)))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num2, true)))
                             + Strings.StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1451562207));
                     }
                 }
@@ -869,7 +869,7 @@ namespace Reports
                     stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621548605)
                         + FormatFontSpan(array[3], text3)
                         + Strings.StringTable.aoCfdEPgSSX(-1966815236 ^ -1966990742)
-                        + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num3, true)))
+                        + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num3, true)))
                         + Strings.StringTable.aoCfdEPgSSX(-281025494 ^ -281062860));
                 }
             }
@@ -914,7 +914,7 @@ namespace Reports
                     array2[0] = (i + 1).ToString();
                     array2[1] = finance_list[i].FinanceID.ToString();
                     array2[2] = Finance.GetFinanceType(finance_list[i].FinanceType);
-                    array2[3] = Formatters.DateFormatter.fhpHi6EvuG(finance_list[i].FinanceDate);
+                    array2[3] = Formatters.DateFormatter.ToPersianDate(finance_list[i].FinanceDate);
                     array2[4] = Utils.ToNumberString(finance_list[i].FinancePrice, true);
                     list2.Add(array2);
                     // Sums every row for the total and the balances, including rows that bring in
@@ -941,42 +941,42 @@ namespace Reports
                     if (finance_list.Count > 1)
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1482652636 ^ 1482267578)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(partyTitle + Strings.StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965938507)))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(partyTitle + Strings.StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965938507)))
                             + Strings.StringTable.aoCfdEPgSSX(-2135152149 ^ -2135121931));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(~1685544826 ^ -1685580109));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1326547134 ^ 1326929282)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[0]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[0]))
                             + Strings.StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456616758));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1400121827 ^ -1400042035)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[1]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[1]))
                             + Strings.StringTable.aoCfdEPgSSX(-1980055168 ^ -1980074870));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(1162679661)) ^ -1162594601)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[2]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[2]))
                             + Strings.StringTable.aoCfdEPgSSX(900815776 ^ 1655684855 ^ 1461604445));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-2100402343 ^ -2100774115)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[3]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[3]))
                             + Strings.StringTable.aoCfdEPgSSX(-1369901769 ^ -1369948099));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1396272837 ^ 1396684053)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[4]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[4]))
                             + Strings.StringTable.aoCfdEPgSSX(1482652636 ^ 1482673878));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1624127018 << 4 ^ 216257774));
                         for (int j = 0; j < list2.Count; j++)
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(428958990 ^ 428987192));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(237508305 - -1858200092) ^ 2096047103)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][0]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][0]))
                                 + Strings.StringTable.aoCfdEPgSSX(1396272837 ^ 1396300751));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1400121827 ^ -1400042909)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][1]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][1]))
                                 + Strings.StringTable.aoCfdEPgSSX(428958990 ^ 428986372));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1951064867 ^ -1951154129)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][2]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][2]))
                                 + Strings.StringTable.aoCfdEPgSSX(1623489700 ^ 1623509422));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1728573076 ^ -564923689 ^ 1185759049)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][3]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][3]))
                                 + Strings.StringTable.aoCfdEPgSSX(~-1684291707 ^ 1684338032));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-378817279 ^ -378705537)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][4]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][4]))
                                 + Strings.StringTable.aoCfdEPgSSX(394593515 << 1 ^ 789232860));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-525825885 ^ -525844755));
                         }
@@ -985,7 +985,7 @@ namespace Reports
                                 + Strings.StringTable.aoCfdEPgSSX(687437100 << 2 ^ -1545402058) + ValdaLor.Controls.CurrencyLabel.Currency
                                 + Strings.StringTable.aoCfdEPgSSX(-863996065 << 4 ^ -939048338))
                             + Strings.StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542801228)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num, true)))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num, true)))
                             + Strings.StringTable.aoCfdEPgSSX(-1681396397 << 4 ^ -1132567762));
                     }
                     else if (finance_list.Count == 1)
@@ -993,10 +993,10 @@ namespace Reports
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(127475729 + 2094531037) ^ -2072526524)
                             + FormatFontSpan(array[3], Strings.StringTable.aoCfdEPgSSX(154543328 ^ 1201443555 ^ 1319922625) + partyTitle
                                 + Strings.StringTable.aoCfdEPgSSX(-1139466716 >> 1 ^ -569617772)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[0][3])
+                                + Formatters.DateFormatter.FixText(list2[0][3])
                                 + Strings.StringTable.aoCfdEPgSSX(-1917668705 ^ -1917680383))
                             + Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 3088199)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num, true)))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num, true)))
                             + Strings.StringTable.aoCfdEPgSSX(900815776 ^ 1655684855 ^ 1461605193));
                     }
                     // Runs after either layout, but only when FactorFinance is 2.
@@ -1042,7 +1042,7 @@ namespace Reports
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100430435)
                             + FormatFontSpan(array[3], text2)
                             + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834428517)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num2, true)))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num2, true)))
                             + Strings.StringTable.aoCfdEPgSSX(1394004284 ^ 1393977122));
                     }
                 }
@@ -1069,7 +1069,7 @@ namespace Reports
                     stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929614376)
                         + FormatFontSpan(array[3], text3)
                         + Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629649251)
-                        + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num3, true)))
+                        + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num3, true)))
                         + Strings.StringTable.aoCfdEPgSSX(-186331871 ^ -186352833));
                 }
             }
@@ -1112,61 +1112,61 @@ namespace Reports
                 array[2] = checks[i].CheckTag.ToString();
                 array[3] = checks[i].CheckNumber;
                 array[4] = checks[i].CheckTo;
-                array[5] = Formatters.DateFormatter.fhpHi6EvuG(checks[i].CheckDate);
+                array[5] = Formatters.DateFormatter.ToPersianDate(checks[i].CheckDate);
                 array[6] = Utils.ToNumberString(checks[i].CheckPrice, true);
                 list2.Add(array);
                 num += checks[i].CheckPrice;
             }
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(310633201 ^ 310706839)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313146486) + title
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313146486) + title
                     + Strings.StringTable.aoCfdEPgSSX(687437100 << 2 ^ -1545218358)))
                 + Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -222119950));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1394004284 ^ 1393977098));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621546541)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[0]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[0]))
                 + Strings.StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58637809));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1386716213 << 6 ^ 1444816892)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[1]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[1]))
                 + Strings.StringTable.aoCfdEPgSSX(2075488206 ^ 2075515588));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159022066)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[2]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[2]))
                 + Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -391758574));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-555002266 ^ -554857034)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[3]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[3]))
                 + Strings.StringTable.aoCfdEPgSSX(-378817279 ^ -378863605));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-455690993 ^ -456103605)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[4]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[4]))
                 + Strings.StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -892133980));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(259291438 ^ 259173394)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[5]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[5]))
                 + Strings.StringTable.aoCfdEPgSSX(-555002266 ^ -554966164));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1260522911 ^ -1260705359)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[6]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[6]))
                 + Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118647186));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(~1685544826 ^ -1685580085));
             for (int j = 0; j < list2.Count; j++)
             {
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-860395824)) ^ 860368646));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(991556403 ^ -2117968393 ^ -1159891498)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][0]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][0]))
                     + Strings.StringTable.aoCfdEPgSSX(-2086315937 ^ -2086277803));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1951064867 ^ -1951152177)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][1]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][1]))
                     + Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159128516));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(852692946 + 252687267) ^ 1105467495)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][2]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][2]))
                     + Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378345895));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(~1747317020 ^ -1747135843)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][3]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][3]))
                     + Strings.StringTable.aoCfdEPgSSX(-170350901 ^ -170388543));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1369901769 ^ -1369560635)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][4]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][4]))
                     + Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378345895));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(364158991 << 2 ^ 1456757550)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][5]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][5]))
                     + Strings.StringTable.aoCfdEPgSSX(-158507743 ^ -158472149));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1907073921 + -2048508688) ^ 339494161)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][6]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][6]))
                     + Strings.StringTable.aoCfdEPgSSX(unchecked(760156804 + 2102929780) ^ -1431859470));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-2135152149 ^ -2135122011));
             }
@@ -1180,7 +1180,7 @@ namespace Reports
                         + Strings.StringTable.aoCfdEPgSSX(1623489700 ^ 1623367970) + ValdaLor.Controls.CurrencyLabel.Currency
                         + Strings.StringTable.aoCfdEPgSSX(-1681396397 << 4 ^ -1132535122))
                     + Strings.StringTable.aoCfdEPgSSX(1394004284 ^ 1393570256)
-                    + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num, true)))
+                    + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num, true)))
                     + Strings.StringTable.aoCfdEPgSSX(~1685544826 ^ -1685580133));
             }
             return stringBuilder.ToString();
@@ -1221,7 +1221,7 @@ namespace Reports
                     array2[0] = (i + 1).ToString();
                     array2[1] = finance_list[i].FinanceID.ToString();
                     array2[2] = Finance.GetFinanceType(finance_list[i].FinanceType);
-                    array2[3] = Formatters.DateFormatter.fhpHi6EvuG(finance_list[i].FinanceDate);
+                    array2[3] = Formatters.DateFormatter.ToPersianDate(finance_list[i].FinanceDate);
                     array2[4] = Utils.ToNumberString(finance_list[i].FinancePrice, true);
                     list2.Add(array2);
                     // Every row adds to num, which feeds the total and both balance rows.
@@ -1247,42 +1247,42 @@ namespace Reports
                     if (finance_list.Count > 1)
                     {
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(~416100451 ^ -416010560)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(partyTitle + Strings.StringTable.aoCfdEPgSSX(-1386716213 << 6 ^ 1444817158)))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(partyTitle + Strings.StringTable.aoCfdEPgSSX(-1386716213 << 6 ^ 1444817158)))
                             + Strings.StringTable.aoCfdEPgSSX(84233201 ^ 84278767));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1570277292 ^ 1570255258));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1451456509)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[0]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[0]))
                             + Strings.StringTable.aoCfdEPgSSX(1326547134 ^ 1326527924));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648792417)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[1]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[1]))
                             + Strings.StringTable.aoCfdEPgSSX(unchecked(-1284834497 - 135821930) ^ -1420675617));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1740300855 - 379479391) ^ -2120195142)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[2]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[2]))
                             + Strings.StringTable.aoCfdEPgSSX(1352376039 >> 5 ^ 42232317));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1984844393 ^ 1984465337)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[3]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[3]))
                             + Strings.StringTable.aoCfdEPgSSX(760530101 ^ 760508863));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1731653178 ^ 1731212778)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(list[4]))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(list[4]))
                             + Strings.StringTable.aoCfdEPgSSX(-418823352 ^ -418777534));
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-863996065 << 4 ^ -939015234));
                         for (int j = 0; j < list2.Count; j++)
                         {
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1352376039 >> 5 ^ 42232513));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1674029934)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][0]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][0]))
                                 + Strings.StringTable.aoCfdEPgSSX(-1506628674 ^ -1506664780));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515834205)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][1]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][1]))
                                 + Strings.StringTable.aoCfdEPgSSX(-1506628674 ^ -1506664780));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150498132)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][2]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][2]))
                                 + Strings.StringTable.aoCfdEPgSSX(-43166158 ^ -43130056));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1624127018 << 4 ^ 216383198)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][3]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][3]))
                                 + Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313034832));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -221979246)
-                                + FormatFontSpan(array[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][4]))
+                                + FormatFontSpan(array[4], Formatters.DateFormatter.FixText(list2[j][4]))
                                 + Strings.StringTable.aoCfdEPgSSX(-1951064867 ^ -1951028777));
                             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1740300855 - 379479391) ^ -2119823836));
                         }
@@ -1293,7 +1293,7 @@ namespace Reports
                                 + Strings.StringTable.aoCfdEPgSSX(unchecked(1481348200 + 1535474528) ^ -1277701554) + ValdaLor.Controls.CurrencyLabel.Currency
                                 + Strings.StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1171157776)),
                             Strings.StringTable.aoCfdEPgSSX(-1506628674 ^ -1506522286),
-                            FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num, true))),
+                            FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num, true))),
                             Strings.StringTable.aoCfdEPgSSX(394593515 << 1 ^ 789233608)
                         }));
                     }
@@ -1302,10 +1302,10 @@ namespace Reports
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1745883330 << 5 ^ 33880542)
                             + FormatFontSpan(array[3], Strings.StringTable.aoCfdEPgSSX(-1386716213 << 6 ^ 1444818690) + partyTitle
                                 + Strings.StringTable.aoCfdEPgSSX(unchecked(-(1162679661)) ^ -1162594539)
-                                + Formatters.DateFormatter.EZ1HAQEGyt(list2[0][3])
+                                + Formatters.DateFormatter.FixText(list2[0][3])
                                 + Strings.StringTable.aoCfdEPgSSX(2075488206 ^ 2075482192))
                             + Strings.StringTable.aoCfdEPgSSX(-418823352 ^ -418405468)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num, true)))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num, true)))
                             + Strings.StringTable.aoCfdEPgSSX(-1313072966 ^ -1313034588));
                     }
                     stringBuilder.Append(BuildListCheckTable(partyTitle, array, checkList));
@@ -1351,7 +1351,7 @@ namespace Reports
                         stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1745883330 << 5 ^ 33880542)
                             + FormatFontSpan(array[3], text2)
                             + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834428517)
-                            + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num2, true)))
+                            + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num2, true)))
                             + Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378346163));
                     }
                 }
@@ -1378,7 +1378,7 @@ namespace Reports
                     stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965944083)
                         + FormatFontSpan(array[3], text3)
                         + Strings.StringTable.aoCfdEPgSSX(91772200 ^ 92190148)
-                        + FormatFontSpan(array[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num3, true)))
+                        + FormatFontSpan(array[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num3, true)))
                         + Strings.StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621144847));
                 }
             }
@@ -1417,61 +1417,61 @@ namespace Reports
                 array[2] = checks[i].CheckTag.ToString();
                 array[3] = checks[i].CheckNumber;
                 array[4] = checks[i].CheckTo;
-                array[5] = Formatters.DateFormatter.fhpHi6EvuG(checks[i].CheckDate);
+                array[5] = Formatters.DateFormatter.ToPersianDate(checks[i].CheckDate);
                 array[6] = Utils.ToNumberString(checks[i].CheckPrice, true);
                 list2.Add(array);
                 result += checks[i].CheckPrice;
             }
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1170777550)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159010814) + title
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159010814) + title
                     + Strings.StringTable.aoCfdEPgSSX(153462028 ^ -1924566171 ^ -2073242605)))
                 + Strings.StringTable.aoCfdEPgSSX(~1685544826 ^ -1685580133));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1369901769 ^ -1369947391));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553913875)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[0]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[0]))
                 + Strings.StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100280259));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929628094)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[1]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[1]))
                 + Strings.StringTable.aoCfdEPgSSX(unchecked(-613732298 - 1630197757) ^ 2051075379));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1482652636 ^ 1482272480)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[2]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[2]))
                 + Strings.StringTable.aoCfdEPgSSX(unchecked(1426230147 + -1484821630) ^ -58637809));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(760156804 + 2102929780) ^ -1432228156)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[3]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[3]))
                 + Strings.StringTable.aoCfdEPgSSX(unchecked(1481348200 + 1535474528) ^ -1278100798));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(1162679661)) ^ -1162592337)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[4]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[4]))
                 + Strings.StringTable.aoCfdEPgSSX(-1966815236 ^ -1966837002));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515837811)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[5]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[5]))
                 + Strings.StringTable.aoCfdEPgSSX(unchecked(992755728 - 2124515157) ^ -1131803215));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-43166158 ^ -43282974)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[6]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[6]))
                 + Strings.StringTable.aoCfdEPgSSX(-1951064867 ^ -1951028777));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188220263));
             for (int j = 0; j < list2.Count; j++)
             {
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -222119974));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1139466716 >> 1 ^ -569617408)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][0]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][0]))
                     + Strings.StringTable.aoCfdEPgSSX(~-1684291707 ^ 1684338032));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-222813465 ^ -222365195)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][1]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][1]))
                     + Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378345895));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(401230631 >> 2 ^ 100420059)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][2]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][2]))
                     + Strings.StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553807397));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-222813465 ^ -222365195)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][3]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][3]))
                     + Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1834057091));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(423652133 ^ 424063031)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][4]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][4]))
                     + Strings.StringTable.aoCfdEPgSSX(1543867839 ^ 1543846069));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-2135152149 ^ -2135231751)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][5]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][5]))
                     + Strings.StringTable.aoCfdEPgSSX(1745883330 << 5 ^ 33729866));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542786010)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][6]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][6]))
                     + Strings.StringTable.aoCfdEPgSSX(unchecked(237508305 - -1858200092) ^ 2095664615));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(~-977369140 ^ 977391229));
             }
@@ -1483,7 +1483,7 @@ namespace Reports
                         + Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515835849) + ValdaLor.Controls.CurrencyLabel.Currency
                         + Strings.StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1171157776))
                     + Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929614446)
-                    + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(result, true)))
+                    + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(result, true)))
                     + Strings.StringTable.aoCfdEPgSSX(118676632 ^ 118647430));
             }
             return stringBuilder.ToString();
@@ -1521,61 +1521,61 @@ namespace Reports
                 array[2] = checks[i].CheckTag.ToString();
                 array[3] = checks[i].CheckNumber;
                 array[4] = checks[i].CheckTo;
-                array[5] = Formatters.DateFormatter.fhpHi6EvuG(checks[i].CheckDate);
+                array[5] = Formatters.DateFormatter.ToPersianDate(checks[i].CheckDate);
                 array[6] = Utils.ToNumberString(checks[i].CheckPrice, true);
                 list2.Add(array);
                 num += checks[i].CheckPrice;
             }
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-887516904 ^ 710915241 ^ -515834317)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(Strings.StringTable.aoCfdEPgSSX(1396680984 ^ 1396262952) + title
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(Strings.StringTable.aoCfdEPgSSX(1396680984 ^ 1396262952) + title
                     + Strings.StringTable.aoCfdEPgSSX(84233201 ^ 84232587)))
                 + Strings.StringTable.aoCfdEPgSSX(-255955149 ^ -255928019));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44886655));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(2060864798 + -2002766996) ^ 57693622)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[0]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[0]))
                 + Strings.StringTable.aoCfdEPgSSX(unchecked(-(750475257)) ^ -750510835));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-64326699 - -1380052949) ^ 1315616406)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[1]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[1]))
                 + Strings.StringTable.aoCfdEPgSSX(1919819027 ^ -1045401791 ^ -1277245608));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-1907073921 + -2048508688) ^ 339496019)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[2]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[2]))
                 + Strings.StringTable.aoCfdEPgSSX(1623489700 ^ 1623509422));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(378383533 ^ 378239377)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[3]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[3]))
                 + Strings.StringTable.aoCfdEPgSSX(-1106657527 ^ -1106703869));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -891980636)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[4]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[4]))
                 + Strings.StringTable.aoCfdEPgSSX(-1980055168 ^ -1980074870));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-93169709 ^ -93025277)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[5]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[5]))
                 + Strings.StringTable.aoCfdEPgSSX(84233201 ^ 84279035));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(402901998 ^ 402988754)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[6]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[6]))
                 + Strings.StringTable.aoCfdEPgSSX(unchecked(60869803 + -2034337399) ^ -1973423298));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648422931));
             for (int j = 0; j < list2.Count; j++)
             {
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(760530101 ^ 760509059));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1465365746 ^ -1464954852)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][0]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][0]))
                     + Strings.StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140156223));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-(1162679661)) ^ -1162595967)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][1]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][1]))
                     + Strings.StringTable.aoCfdEPgSSX(-158507743 ^ -158472149));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-378817279 ^ -378704365)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][2]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][2]))
                     + Strings.StringTable.aoCfdEPgSSX(-898737382 ^ 1976526601 ^ -1079932647));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(423652133 ^ 424063031)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][3]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][3]))
                     + Strings.StringTable.aoCfdEPgSSX(154543328 ^ 1201443555 ^ 1319764745));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(687437100 << 2 ^ -1545402360)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][4]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][4]))
                     + Strings.StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648423767));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(2075488206 ^ 2075374512)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][5]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][5]))
                     + Strings.StringTable.aoCfdEPgSSX(-1951064867 ^ -1951028777));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1481348200 + 1535474528) ^ -1277700902)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[j][6]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[j][6]))
                     + Strings.StringTable.aoCfdEPgSSX(~1747317020 ^ -1747272727));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1623489700 ^ 1623509738));
             }
@@ -1589,7 +1589,7 @@ namespace Reports
                         + Strings.StringTable.aoCfdEPgSSX(-1058509678 ^ -1566037297 ^ 1648794587) + ValdaLor.Controls.CurrencyLabel.Currency
                         + Strings.StringTable.aoCfdEPgSSX(-173935699 ^ -173947853)),
                     Strings.StringTable.aoCfdEPgSSX(~416100451 ^ -416017910),
-                    FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num, true))),
+                    FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num, true))),
                     Strings.StringTable.aoCfdEPgSSX(unchecked(-(-488126055)) ^ 488145017)
                 }));
             }
@@ -1629,60 +1629,60 @@ namespace Reports
                 array[2] = checks[i].CheckTag.ToString();
                 array[3] = checks[i].CheckNumber;
                 array[4] = checks[i].CheckTo;
-                array[5] = Formatters.DateFormatter.fhpHi6EvuG(checks[i].CheckDate);
+                array[5] = Formatters.DateFormatter.ToPersianDate(checks[i].CheckDate);
                 array[6] = Utils.ToNumberString(checks[i].CheckPrice, true);
                 list2.Add(array);
                 num += checks[i].CheckPrice;
             }
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1629788559 ^ 1629635085)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(partyType + Strings.StringTable.aoCfdEPgSSX(-999641371 >> 2 ^ -249804385)))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(partyType + Strings.StringTable.aoCfdEPgSSX(-999641371 >> 2 ^ -249804385)))
                 + Strings.StringTable.aoCfdEPgSSX(unchecked(-120133218 - -2085888751) ^ 1965800083));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(~1685544826 ^ -1685580109));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-93169709 ^ -93027601)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[0]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[0]))
                 + Strings.StringTable.aoCfdEPgSSX(66220083 ^ 66241849));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-378817279 ^ -378707907)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[1]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[1]))
                 + Strings.StringTable.aoCfdEPgSSX(unchecked(-(892098386)) ^ -892133980));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553913875)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[2]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[2]))
                 + Strings.StringTable.aoCfdEPgSSX(-1917668705 ^ -1917712491));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-222813465 ^ -222365733)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[3]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[3]))
                 + Strings.StringTable.aoCfdEPgSSX(~-1621099282 ^ 1621145115));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 3089313)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[4]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[4]))
                 + Strings.StringTable.aoCfdEPgSSX(-281025494 ^ -281063136));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159020318)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[5]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[5]))
                 + Strings.StringTable.aoCfdEPgSSX(423652133 ^ 423681583));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(66220083 ^ 66364687)
-                + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(list[6]))
+                + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(list[6]))
                 + Strings.StringTable.aoCfdEPgSSX(-1506628674 ^ -1506664780));
             stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1037615636 ^ 1037595738));
             for (int k = 0; k < list2.Count; k++)
             {
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(-1980055168 ^ -1980074058));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(426916896 + -980752207) ^ -553910333)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[k][0]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[k][0]))
                     + Strings.StringTable.aoCfdEPgSSX(unchecked(123939433 - -1607469971) ^ 1731428598));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(1238078683 + -222499551) ^ 1015962350)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[k][1]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[k][1]))
                     + Strings.StringTable.aoCfdEPgSSX(unchecked(-(1162679661)) ^ -1162715239));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159020508)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[k][2]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[k][2]))
                     + Strings.StringTable.aoCfdEPgSSX(unchecked(-831817832 + 990983990) ^ 159128516));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(~416100451 ^ -416017266)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[k][3]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[k][3]))
                     + Strings.StringTable.aoCfdEPgSSX(unchecked(2060864798 + -2002766996) ^ 58078592));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1396272837 ^ 1396683389)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[k][4]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[k][4]))
                     + Strings.StringTable.aoCfdEPgSSX(-863996065 << 4 ^ -939015942));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1707867869 ^ 1707942563)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[k][5]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[k][5]))
                     + Strings.StringTable.aoCfdEPgSSX(-1148241575 ^ -1148220333));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 2722662)
-                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.EZ1HAQEGyt(list2[k][6]))
+                    + FormatFontSpan(fonts[4], Formatters.DateFormatter.FixText(list2[k][6]))
                     + Strings.StringTable.aoCfdEPgSSX(-1139466716 >> 1 ^ -569755112));
                 stringBuilder.Append(Strings.StringTable.aoCfdEPgSSX(1624127018 << 4 ^ 216257774));
             }
@@ -1695,7 +1695,7 @@ namespace Reports
                         + Strings.StringTable.aoCfdEPgSSX(-1139466716 >> 1 ^ -569610918) + ValdaLor.Controls.CurrencyLabel.Currency
                         + Strings.StringTable.aoCfdEPgSSX(-1506628674 ^ -1506632672))
                     + Strings.StringTable.aoCfdEPgSSX(-1728573076 ^ -564923689 ^ 1185758765)
-                    + FormatFontSpan(fonts[3], Formatters.DateFormatter.EZ1HAQEGyt(Utils.ToNumberString(num, true)))
+                    + FormatFontSpan(fonts[3], Formatters.DateFormatter.FixText(Utils.ToNumberString(num, true)))
                     + Strings.StringTable.aoCfdEPgSSX(-1681396397 << 4 ^ -1132567762));
             }
             return stringBuilder.ToString();

@@ -492,7 +492,7 @@ namespace LorreRix.Tests
             List<string> values = null;
             WhenOpen(f => f is FinancialPrintForm, () => Call(pay, "BtnPreview_Click"), f => values = (List<string>)Get(f, "_values"));
             Assert.Contains("ژاله", values);
-            Assert.Contains(values, v => v.StartsWith(Formatters.DateFormatter.WyqJbJQ89T(345000)));
+            Assert.Contains(values, v => v.StartsWith(Formatters.DateFormatter.FormatAmount(345000)));
             Assert.Contains(Formatters.DateFormatter.FormatDate(DateTime.Today), values);
             pay.Close();
         }

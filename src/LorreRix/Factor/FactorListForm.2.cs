@@ -143,7 +143,7 @@ namespace LorreRix.Factor
                         case "تاریخ سررسید":
                             // DateTime.Parse reads the stored text with the current culture before
                             // it is reformatted.
-                            string strValue = DateFormatter.fhpHi6EvuG(DateTime.Parse(Reader[DbFieldName].ToString()));
+                            string strValue = DateFormatter.ToPersianDate(DateTime.Parse(Reader[DbFieldName].ToString()));
                             ColumnTexts[i++] = strValue;
                             break;
 

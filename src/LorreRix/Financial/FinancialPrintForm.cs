@@ -411,11 +411,11 @@ namespace LorreRix.Financial
                 currencyName = "چک";
             // Parsing the amount text with double.Parse follows the current culture, and a null or
             // non-numeric column throws here.
-            var amount = DateFormatter.WyqJbJQ89T(double.Parse(oleDbDataReader[_fieldPrefix + "Amount"].ToString()));
+            var amount = DateFormatter.FormatAmount(double.Parse(oleDbDataReader[_fieldPrefix + "Amount"].ToString()));
             // An unchecked option still adds an empty string, so the following values keep their
             // positions.
             _values.Add(showAddressCheckBox.Checked ? oleDbDataReader[_personPrefix + "WhomTo"].ToString() : "");
-            _values.Add(DateFormatter.fhpHi6EvuG(DateTime.Parse(oleDbDataReader[_fieldPrefix + "DT"].ToString())));
+            _values.Add(DateFormatter.ToPersianDate(DateTime.Parse(oleDbDataReader[_fieldPrefix + "DT"].ToString())));
             _values.Add(details);
             if (_financeType == FinanceTypes.Transfer)
             {
@@ -468,7 +468,7 @@ namespace LorreRix.Financial
                 _captions.Add(_checkPaymentCaption);
                 // The payment date is parsed only when shown, so a hidden date column is never
                 // read.
-                _values.Add(showPaymentDateCheckBox.Checked ? DateFormatter.fhpHi6EvuG(DateTime.Parse(oleDbDataReader[_fieldPrefix + "PaymentDate"].ToString())) : "");
+                _values.Add(showPaymentDateCheckBox.Checked ? DateFormatter.ToPersianDate(DateTime.Parse(oleDbDataReader[_fieldPrefix + "PaymentDate"].ToString())) : "");
                 _captions.Add(@"CheckFinCap");
                 _values.Add(showFinanceApprovalCheckBox.Checked ? oleDbDataReader["CheckFin"].ToString() : "");
             }
@@ -510,7 +510,7 @@ namespace LorreRix.Financial
                         array[0] = (i + 1).ToString();
                         array[1] = checks[i].CheckNumber;
                         array[2] = checks[i].CheckTo;
-                        array[3] = DateFormatter.fhpHi6EvuG(checks[i].CheckDate);
+                        array[3] = DateFormatter.ToPersianDate(checks[i].CheckDate);
                         array[4] = checks[i].CheckPrice.ToNumberString(true);
                         array[5] = checks[i].CheckPrice.ToNumberString(true);
                         list.Add(array);

@@ -151,14 +151,14 @@ namespace LorreRix.Report
 			if(startDate != null)
 			{
 				reportTitle += Strings.StringTable.aoCfdEPgSSX(unchecked(-613732298 - 1630197757) ^ 2051732141)
-					+ Formatters.DateFormatter.gVMH2VvoPe(
-					Formatters.DateFormatter.fhpHi6EvuG(startDate.Value));
+					+ Formatters.DateFormatter.ToLocalDigits(
+					Formatters.DateFormatter.ToPersianDate(startDate.Value));
 			}
 			if(endDate != null)
 			{
 				reportTitle += Strings.StringTable.aoCfdEPgSSX(259291438 ^ 259969950)
-					+ Formatters.DateFormatter.gVMH2VvoPe(
-					Formatters.DateFormatter.fhpHi6EvuG(endDate.Value));
+					+ Formatters.DateFormatter.ToLocalDigits(
+					Formatters.DateFormatter.ToPersianDate(endDate.Value));
 			}
 			bool defaultView = true;
 			// Only index 1 of the view-mode combo switches to the alternate layout. Any other
@@ -194,7 +194,7 @@ namespace LorreRix.Report
 				string[] rowValues = new string[columnList.Items.Count];
 				rowValues[columnIndex++] = rowNumber.ToString();
 				rowValues[columnIndex++] = reader[Strings.StringTable.aoCfdEPgSSX(118676632 ^ 119043538)].ToString();
-				rowValues[columnIndex++] = Formatters.DateFormatter.LwpH33LtdL(
+				rowValues[columnIndex++] = Formatters.DateFormatter.ToGregorianDate(
 					DateTime.Parse(reader[Strings.StringTable.aoCfdEPgSSX(-1369901769 ^ -1370333653)].ToString()));
 				rowValues[columnIndex++] = reader[Strings.StringTable.aoCfdEPgSSX(unchecked(-1284834497 - 135821930) ^ -1420284945)].ToString();
 				rowValues[columnIndex++] = reader[Strings.StringTable.aoCfdEPgSSX(-2060808429 ^ -2061491109)].ToString();
@@ -202,9 +202,9 @@ namespace LorreRix.Report
 				rowValues[columnIndex++] = reader[Strings.StringTable.aoCfdEPgSSX(unchecked(-1636716596 + -36905036) ^ -1673640526)].ToString();
 				rowValues[columnIndex++] = reader[Strings.StringTable.aoCfdEPgSSX(~-1684291707 ^ 1684212680)].ToString();
 				rowValues[columnIndex++] = reader[Strings.StringTable.aoCfdEPgSSX(unchecked(1942411925 + -280641164) ^ 1661934473)].ToString();
-				rowValues[columnIndex++] = Formatters.DateFormatter.fhpHi6EvuG(DateTime.Parse(
+				rowValues[columnIndex++] = Formatters.DateFormatter.ToPersianDate(DateTime.Parse(
 					reader[Strings.StringTable.aoCfdEPgSSX(unchecked(-613732298 - 1630197757) ^ 2051732279)].ToString()));
-				rowValues[columnIndex++] = Formatters.DateFormatter.sELHqiZGKb(DateTime.Parse(
+				rowValues[columnIndex++] = Formatters.DateFormatter.ToTime(DateTime.Parse(
 					reader[Strings.StringTable.aoCfdEPgSSX(-1260522911 ^ -1260955387)].ToString()));
 				rowValues[columnIndex++] = reader[Strings.StringTable.aoCfdEPgSSX(423652133 ^ 424329377)].ToString();
 				rowValues[columnIndex++] = ValdaLor.Code.Utils.ToNumberString(double.Parse(reader[Strings.StringTable.aoCfdEPgSSX

@@ -192,18 +192,18 @@ namespace LorreRix.Report
             string detailStr = htmlFilterString + str2 + filterWareAndParts + filterFactorPartnerId + filterToInvoicePartnerId + text8;
             if (dateTime.HasValue)
             {
-                detailStr = detailStr + " <b>" + Resources.ReportFrom + "</b> : " + DateFormatter.gVMH2VvoPe(DateFormatter.fhpHi6EvuG(dateTime.Value));
+                detailStr = detailStr + " <b>" + Resources.ReportFrom + "</b> : " + DateFormatter.ToLocalDigits(DateFormatter.ToPersianDate(dateTime.Value));
             }
             if (dateTime2.HasValue)
             {
-                detailStr = detailStr + " - " + Resources.ReportTo + " : " + DateFormatter.gVMH2VvoPe(DateFormatter.fhpHi6EvuG(dateTime2.Value));
+                detailStr = detailStr + " - " + Resources.ReportTo + " : " + DateFormatter.ToLocalDigits(DateFormatter.ToPersianDate(dateTime2.Value));
             }
             string dateFilter = "";
             if (dateTime.HasValue)
             {
                 // This fragment is placed in the opening-balance row of the table and is not used
                 // in any query.
-                dateFilter = " skrin.calender >= '" + DateFormatter.gVMH2VvoPe(DateFormatter.fhpHi6EvuG(dateTime.Value));
+                dateFilter = " skrin.calender >= '" + DateFormatter.ToLocalDigits(DateFormatter.ToPersianDate(dateTime.Value));
             }
             // Totals row: index 0 stays empty, and indexes 1–3 hold the deduction, MTOER5 and
             // running-balance totals.
@@ -322,15 +322,15 @@ namespace LorreRix.Report
                 var strArray3 = new string[ColumnsCheckedList.Items.Count];
                 strArray3[num6++] = num5.ToString();
                 strArray3[num6++] = reader["CalenderShamsi"].ToString();
-                strArray3[num6++] = DateFormatter.LwpH33LtdL(DateTime.Parse(reader["calender"].ToString()));
+                strArray3[num6++] = DateFormatter.ToGregorianDate(DateTime.Parse(reader["calender"].ToString()));
                 strArray3[num6++] = reader["SKRIN100"].ToString();
                 strArray3[num6++] = reader["ESTELENDAKAN"].ToString();
                 strArray3[num6++] = reader["ENDDEC"].ToString();
                 strArray3[num6++] = reader["ESAlTbdi"].ToString();
                 strArray3[num6++] = reader["ESAlEsmetefreqi"].ToString();
                 strArray3[num6++] = reader["RECEIPTWAY"].ToString();
-                strArray3[num6++] = reader["CHECKDATE"].ToString() == "" ? "" : DateFormatter.fhpHi6EvuG(DateTime.Parse(reader["CHECKDATE"].ToString()));
-                strArray3[num6++] = DateFormatter.sELHqiZGKb(DateTime.Parse(reader["calender"].ToString()));
+                strArray3[num6++] = reader["CHECKDATE"].ToString() == "" ? "" : DateFormatter.ToPersianDate(DateTime.Parse(reader["CHECKDATE"].ToString()));
+                strArray3[num6++] = DateFormatter.ToTime(DateTime.Parse(reader["calender"].ToString()));
                 strArray3[num6++] = reader["SUMEE"].ToString();
                 // For the Inventory edition this slot is skipped, so every later value moves one
                 // index to the left relative to the column list.
