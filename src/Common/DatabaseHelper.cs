@@ -79,7 +79,6 @@ namespace Common
 
         public static OleDbConnection Connection { get { return MainConnection; } }
         public static OleDbConnection Conn { get { return MainConnection; } }
-        public static OleDbConnection u3oH6MNghZ { get { return MainConnection; } }
         public static OleDbConnection MyConn { get { return MainConnection; } }
         public static OleDbConnection SharedConnection { get { return MainConnection; } }
         public static OleDbConnection appConnection { get { return MainConnection; } }
@@ -99,7 +98,7 @@ namespace Common
         /// Runs a schema change on its own connection; one that is already made fails and is
         /// ignored.
         /// </summary>
-        public static void HI7VAF1jIj(string query)
+        public static void TryExecute(string query)
         {
             bool open = EnsureConnectionOpen();
             try
@@ -125,7 +124,7 @@ namespace Common
                 CloseIfOpened(open);
                 return;
             }
-            HI7VAF1jIj(query);
+            TryExecute(query);
         }
 
         public static object ExecuteScalar(string query) { return ExecuteScalarQuery(query); }
@@ -182,13 +181,12 @@ namespace Common
         public static SMS.SMSSections GetSmsSectionId(DocTypes docType) { return MapToSmsSection(docType); }
         public static SMS.SMSSections ToDocTypeId(DocTypes docType) { return MapToSmsSection(docType); }
 
-        public static bool djFVz3MHpr(string version, string step) { return IsVersionOlder(version, step); }
         public static bool NeedsUpgrade(string version, string step) { return IsVersionOlder(version, step); }
 
         /// <summary>
         /// The version of the database's schema.
         /// </summary>
-        public static string G5WHfdTFs6()
+        public static string GetDatabaseVersion()
         {
             bool open = EnsureConnectionOpen();
             string version = ExecuteScalarQuery("SELECT Version FROM Account").ToString();
@@ -235,7 +233,7 @@ namespace Common
         /// <summary>
         /// False when no backup was made this month.
         /// </summary>
-        public static bool WqeHUs2gAG()
+        public static bool HasBackupThisMonth()
         {
             DateTime? from = null, to = null;
             Utils.SetDates(3, ref from, ref to);
@@ -245,7 +243,7 @@ namespace Common
         /// <summary>
         /// False when the web backup is on and its time has come without one being sent.
         /// </summary>
-        public static bool m2VH8sPujb()
+        public static bool IsWebBackupSent()
         {
             return !Utils.DisplayData.BackupWebAuto
                 || (DateTime.Today - Utils.DisplayData.LastBackupWeb.Date).TotalDays < Utils.DisplayData.BackupWebDays;

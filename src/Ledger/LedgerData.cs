@@ -12,15 +12,15 @@ namespace Ledger
         /// </summary>
         public static void SetupChecks()
         {
-            HI7VAF1jIj(Strings.StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140226353));
+            TryExecute(Strings.StringTable.aoCfdEPgSSX(1121010094 >> 3 ^ 140226353));
 
             if (Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Check ||
                 Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Accounting ||
                 Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus||
                 Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS )
             {
-                HI7VAF1jIj(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1833979825));
-                HI7VAF1jIj(Strings.StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44948261));
+                TryExecute(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-1834076297)) ^ 1833979825));
+                TryExecute(Strings.StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44948261));
 
             }
             if (Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Finance ||
@@ -28,7 +28,7 @@ namespace Ledger
                Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus||
                Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS)
             {
-                HI7VAF1jIj(Strings.StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815271836));
+                TryExecute(Strings.StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815271836));
 
             }
 
@@ -40,21 +40,21 @@ namespace Ledger
             if (Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Bourse ||
                 Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
             {
-                HI7VAF1jIj(Strings.StringTable.aoCfdEPgSSX(unchecked(60869803 + -2034337399) ^ -1973501472));
+                TryExecute(Strings.StringTable.aoCfdEPgSSX(unchecked(60869803 + -2034337399) ^ -1973501472));
                 if (Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Bourse)
-                    HI7VAF1jIj(Strings.StringTable.aoCfdEPgSSX(-1400121827 ^ -1400218049));
+                    TryExecute(Strings.StringTable.aoCfdEPgSSX(-1400121827 ^ -1400218049));
             }
             else
             {
-                HI7VAF1jIj(Strings.StringTable.aoCfdEPgSSX(-2135152149 ^ -2135056029));
-                HI7VAF1jIj(Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 2651935));
+                TryExecute(Strings.StringTable.aoCfdEPgSSX(-2135152149 ^ -2135056029));
+                TryExecute(Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 2651935));
 
                 // Check gets only the two records above. Every other edition outside Bourse and
                 // Coin also gets these two.
                 if (Config.AppSetup.SelectedSoftware != ValdaLor.Classes.Constants.Softwares.Check)
                 {
-                    HI7VAF1jIj(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 312411598));
-                    HI7VAF1jIj(Strings.StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209637377));
+                    TryExecute(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-312381408)) ^ 312411598));
+                    TryExecute(Strings.StringTable.aoCfdEPgSSX(-1677377813 >> 3 ^ -209637377));
                 }
 
             }
@@ -65,7 +65,7 @@ namespace Ledger
         /// </summary>
         public static void ProcessDate(DateTime date)
         {
-            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172399116), u3oH6MNghZ);
+            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172399116), Connection);
             cmd.Parameters.AddWithValue(Strings.StringTable.aoCfdEPgSSX(1091804875 ^ 1091703859), date);
             cmd.ExecuteNonQuery();
             // Check, Accounting, AccountingPlus and AS get the next two commands, in this order.
@@ -74,10 +74,10 @@ namespace Ledger
                 Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus||
                 Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS)
             {
-                System.Data.OleDb.OleDbCommand cmd2 = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(175533786 ^ 175629788), u3oH6MNghZ);
+                System.Data.OleDb.OleDbCommand cmd2 = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(175533786 ^ 175629788), Connection);
                 cmd2.Parameters.AddWithValue(Strings.StringTable.aoCfdEPgSSX(91772200 ^ 91873232), date);
                 cmd2.ExecuteNonQuery();
-                System.Data.OleDb.OleDbCommand cmd3 = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(-1386716213 << 6 ^ 1444510124), u3oH6MNghZ);
+                System.Data.OleDb.OleDbCommand cmd3 = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(-1386716213 << 6 ^ 1444510124), Connection);
                 cmd3.Parameters.AddWithValue(Strings.StringTable.aoCfdEPgSSX(unchecked(-1182281814 + -1661086953) ^ 1451501625), date);
                 cmd3.ExecuteNonQuery();
             }
@@ -88,7 +88,7 @@ namespace Ledger
                 Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus||
                 Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS)
             {
-                System.Data.OleDb.OleDbCommand cmd4 = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 3070880), u3oH6MNghZ);
+                System.Data.OleDb.OleDbCommand cmd4 = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(99225238 >> 5 ^ 3070880), Connection);
                 cmd4.Parameters.AddWithValue(Strings.StringTable.aoCfdEPgSSX(unchecked(1761608187 + -1480506042) ^ 281071033), date);
                 cmd4.ExecuteNonQuery();
 
@@ -100,7 +100,7 @@ namespace Ledger
             // Collects every id before any update runs. The reader is closed first because
             // GetBalance and the updates issue their own commands on the same connection.
             List<int> l = new List<int>();
-            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(352596642 ^ 352698014), u3oH6MNghZ);
+            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(352596642 ^ 352698014), Connection);
             System.Data.OleDb.OleDbDataReader r = cmd.ExecuteReader();
             while (r.Read())
             {
@@ -114,7 +114,7 @@ namespace Ledger
                 // Always passes a date, so the date-bounded form of the balance query is used
                 // here.
                 double pY = GetBalance(i, date);
-                System.Data.OleDb.OleDbCommand cmd2 = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -222065296), u3oH6MNghZ);
+                System.Data.OleDb.OleDbCommand cmd2 = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(-705586786 ^ 657692786 ^ -222065296), Connection);
                 // Positional OleDb binding: the balance must be added before the id to match the
                 // placeholder order in the update text.
                 cmd2.Parameters.AddWithValue(Strings.StringTable.aoCfdEPgSSX(-93169709 ^ -93070615), pY);
@@ -178,7 +178,7 @@ namespace Ledger
             // This closing text is appended for every edition and with or without a date, so it
             // must match whichever terms were added above.
             query5 += Strings.StringTable.aoCfdEPgSSX(unchecked(2060864798 + -2002766996) ^ 58137204);
-            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(query5, u3oH6MNghZ);
+            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(query5, Connection);
             // OleDb binds parameters by position, not name. The date must stay the only parameter,
             // or the placeholders in query5 must be kept in the same order.
             if (date.HasValue)
@@ -204,7 +204,7 @@ namespace Ledger
                 {
                     string tcode = "";
                     query5 = Strings.StringTable.aoCfdEPgSSX(310633201 ^ 310540721);
-                    cmd = new System.Data.OleDb.OleDbCommand(query5, u3oH6MNghZ);
+                    cmd = new System.Data.OleDb.OleDbCommand(query5, Connection);
                     cmd.Parameters.AddWithValue(Strings.StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44947121), date);
                     r2 = cmd.ExecuteReader();
                     // Each row adds its code followed by a trailing join text, building one list
@@ -221,7 +221,7 @@ namespace Ledger
                         // so the list ends on a code.
                         tcode = tcode.Substring(0, tcode.Length - 3);
                         query5 = Strings.StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -815273514) + tcode + Strings.StringTable.aoCfdEPgSSX(-43166158 ^ -43202260) + tcode + Strings.StringTable.aoCfdEPgSSX(1624127018 << 4 ^ 216187432);
-                        cmd = new System.Data.OleDb.OleDbCommand(query5, u3oH6MNghZ);
+                        cmd = new System.Data.OleDb.OleDbCommand(query5, Connection);
                         r2 = cmd.ExecuteReader();
                         // The reader is reused and closed again below. Each reader on this
                         // connection is closed before the next command runs.
@@ -245,7 +245,7 @@ namespace Ledger
         {
             ValdaLor.Code.Utils.OpenConnection();
             bool r = false;
-            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150568924), u3oH6MNghZ);
+            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(-286763436 ^ -1434599554 ^ 1150568924), Connection);
             cmd.Parameters.AddWithValue(Strings.StringTable.aoCfdEPgSSX(unchecked(-(-860395824)) ^ 860427208), date);
             System.Data.OleDb.OleDbDataReader r2 = cmd.ExecuteReader();
             if (r2.HasRows)
@@ -253,13 +253,13 @@ namespace Ledger
             r2.Close();
             // Runs even when the first query already found rows. The result only turns true, never
             // back to false.
-            System.Data.OleDb.OleDbCommand cmd2 = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(1984844393 ^ 1984951283), u3oH6MNghZ);
+            System.Data.OleDb.OleDbCommand cmd2 = new System.Data.OleDb.OleDbCommand(Strings.StringTable.aoCfdEPgSSX(1984844393 ^ 1984951283), Connection);
             cmd2.Parameters.AddWithValue(Strings.StringTable.aoCfdEPgSSX(unchecked(2060864798 + -2002766996) ^ 58133106), date);
             System.Data.OleDb.OleDbDataReader r3 = cmd2.ExecuteReader();
             if (r3.HasRows)
                 r = true;
             r3.Close();
-            u3oH6MNghZ.Close();
+            Connection.Close();
             return r;
         }
     }

@@ -502,10 +502,10 @@ namespace LorreRix
             // Each question is asked on its own, so the user can see both prompts. A "No" on
             // either one cancels the close; a "Yes" on the second does not undo a "No" given on
             // the first.
-            if (!DatabaseHelper.m2VH8sPujb() && MessageBoxFa.Show("سند(های) شما به سایت بازنویسی ارسال نشده اند. آیا تمایل به خروج از برنامه دارید؟", "تاییدیه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
+            if (!DatabaseHelper.IsWebBackupSent() && MessageBoxFa.Show("سند(های) شما به سایت بازنویسی ارسال نشده اند. آیا تمایل به خروج از برنامه دارید؟", "تاییدیه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
                 e.Cancel = true;
 
-            if (!DatabaseHelper.WqeHUs2gAG() && MessageBoxFa.Show("در این ماه بک آپ تهیه نکرده اید. آیا تمایل به خروج از برنامه دارید؟", "تاییدیه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
+            if (!DatabaseHelper.HasBackupThisMonth() && MessageBoxFa.Show("در این ماه بک آپ تهیه نکرده اید. آیا تمایل به خروج از برنامه دارید؟", "تاییدیه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
                 e.Cancel = true;
         }
 

@@ -52,9 +52,9 @@ namespace LorreRix.Tests
         [Fact]
         public void UpgradeStepsRunOnlyForAnOlderDatabase()
         {
-            Assert.True(DatabaseHelper.djFVz3MHpr("4.7.9.0", "4.8.0.0"));
+            Assert.True(DatabaseHelper.NeedsUpgrade("4.7.9.0", "4.8.0.0"));
             Assert.False(DatabaseHelper.NeedsUpgrade("4.8.0.0", "4.8.0.0"));
-            Assert.Equal("4.8.0.0", DatabaseHelper.G5WHfdTFs6());
+            Assert.Equal("4.8.0.0", DatabaseHelper.GetDatabaseVersion());
         }
 
         [Fact]

@@ -85,7 +85,7 @@ namespace App.Diagnostics
                     entry.FormattedNumber = entry.Number.ToString().Substring(0, 1) + ".0" + entry.Number.ToString().Substring(1, 2);
                 else
                     entry.FormattedNumber = entry.Number.ToString().Substring(0, 2) + ".0" + entry.Number.ToString().Substring(2, 1);
-                DatabaseHelper.HI7VAF1jIj("UPDATE Customers SET CustomerCode='" + entry.FormattedNumber + "' WHERE CustomerID=" + entry.Index.ToString());
+                DatabaseHelper.TryExecute("UPDATE Customers SET CustomerCode='" + entry.FormattedNumber + "' WHERE CustomerID=" + entry.Index.ToString());
             }
         }
 

@@ -252,7 +252,7 @@ namespace LorreRix.Factor
 
 
             Reader.Close();
-            DatabaseHelper.u3oH6MNghZ.Close();
+            DatabaseHelper.Connection.Close();
 
             this.TotalAmountLabel.Text = "جمع فاکتور: " + Utils.ToNumberStringList(TotalAmount, true) + " " + CurrencyLabel.Currency;
             this.totalCountLabel.Text = this.factorListView.Items.Count.ToString();

@@ -67,14 +67,14 @@ namespace LorreRix.Factor
                     }
                     if (num != 0)
                     {
-                        DatabaseHelper.HI7VAF1jIj("" + str + "Factor" + str + "Factor" + "=" + num.ToString());
-                        DatabaseHelper.HI7VAF1jIj("" + str + "Factor" + str + "Factor" + "=" + num.ToString());
+                        DatabaseHelper.TryExecute("" + str + "Factor" + str + "Factor" + "=" + num.ToString());
+                        DatabaseHelper.TryExecute("" + str + "Factor" + str + "Factor" + "=" + num.ToString());
                         return;
                     }
                 }
                 else
                 {
-                    DatabaseHelper.HI7VAF1jIj("" + str + "Factor" + "+1=" + number.ToString());
+                    DatabaseHelper.TryExecute("" + str + "Factor" + "+1=" + number.ToString());
                 }
             }
             return;
@@ -226,7 +226,7 @@ namespace LorreRix.Factor
         {
             int num = (int)factorListView.SelectedItems[0].Tag;
             ValdaLor.Code.Utils.OpenConnection();
-            DatabaseHelper.HI7VAF1jIj(string.Concat(new string[] { "UPDATE ", accessTag, "Factors SET IsFinished=1-IsFinished WHERE FactorID=", num.ToString() }));
+            DatabaseHelper.TryExecute(string.Concat(new string[] { "UPDATE ", accessTag, "Factors SET IsFinished=1-IsFinished WHERE FactorID=", num.ToString() }));
             DatabaseHelper.Connection.Close();
             // The icon at index 0 marks a finished row. The selection is cleared afterwards so the
             // next click needs a fresh pick.

@@ -237,7 +237,7 @@ namespace LorreRix.Factor
             // Hidden columns and the sort preference are both keyed by the window title, so the
             // title set per type in the constructor must be in place before Load runs.
             List<CustomShow> hid = ValdaLor.Classes.CustomShow.GetList(this.Text);
-            Common.DatabaseHelper.u3oH6MNghZ.Close();
+            Common.DatabaseHelper.Connection.Close();
 
             // Walks from the last column down to index 1 so each RemoveAt leaves the indexes still
             // to be checked unchanged; column 0 is never removed. The saved hidden-column indexes

@@ -359,7 +359,7 @@ namespace LorreRix.Financial
 
             // The connection opened by Utils.OpenConnection stays open until after the check
             // lookup below, and is closed only after it.
-            var oleDbDataReader = new OleDbCommand(query, DatabaseHelper.u3oH6MNghZ).ExecuteReader();
+            var oleDbDataReader = new OleDbCommand(query, DatabaseHelper.Connection).ExecuteReader();
             oleDbDataReader.Read();
             var details = string.Empty;
             switch (_financeType)
@@ -518,7 +518,7 @@ namespace LorreRix.Financial
                 }
             }
 
-            DatabaseHelper.u3oH6MNghZ.Close();
+            DatabaseHelper.Connection.Close();
             // Thermal uses the width receipt, which ignores isA4. A4 and A5 use the detailed
             // layout.
             html = _printType == PrintTypes.Thermal ? ReceiptBuilder.BuildWidthReceipt(@"Finance:" + _templateName, _captions, _values, checkCaptions, list) : ReceiptBuilder.BuildDetailedReceipt(@"Finance:" + _templateName, isA4, _captions, _values, checkCaptions, list);

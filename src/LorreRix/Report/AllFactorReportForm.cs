@@ -281,7 +281,7 @@ namespace LorreRix.Report
 			}
 			reader.Close();
 			// The reader is closed before the shared connection, in that order.
-			Common.DatabaseHelper.u3oH6MNghZ.Close();
+			Common.DatabaseHelper.Connection.Close();
 			if(Config.AppSetup.SelectedSoftware != ValdaLor.Classes.Constants.Softwares.Factor
 				&& Config.AppSetup.SelectedSoftware != ValdaLor.Classes.Constants.Softwares.Taxpayer
 				&& Config.AppSetup.SelectedSoftware != ValdaLor.Classes.Constants.Softwares.Asset

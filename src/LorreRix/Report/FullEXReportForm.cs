@@ -244,7 +244,7 @@ namespace LorreRix.Report
                 // OleDb binds parameters by position, so the one "?" below receives the start
                 // date.
                 cmdText += "  ";
-                OleDbCommand command1 = new OleDbCommand(cmdText, DatabaseHelper.u3oH6MNghZ);
+                OleDbCommand command1 = new OleDbCommand(cmdText, DatabaseHelper.Connection);
                 if (dateTime.HasValue)
                 {
                     command1.Parameters.AddWithValue("calender1", dateTime.Value.Date);
@@ -390,7 +390,7 @@ namespace LorreRix.Report
 
             // The connection is closed here only on success. An exception before this line leaves
             // it open.
-            DatabaseHelper.u3oH6MNghZ.Close();
+            DatabaseHelper.Connection.Close();
             if (flag)
             {
                 // The last three list items map to the deduction, MTOER5 and balance totals, in

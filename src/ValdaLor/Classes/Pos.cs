@@ -1003,14 +1003,14 @@ namespace ValdaLor.Classes
                 Strings.StringTable.aoCfdEPgSSX(-585572937 << 1 ^ -1170700186)
                 + (!status.HasValue ? "" : string.Format(Strings.StringTable.aoCfdEPgSSX(-1148241575 ^ -1148843409), status))
                 + (useDefaultOrder ? Strings.StringTable.aoCfdEPgSSX(unchecked(-(632280625)) ^ -631694777) : Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 2149581)),
-                DatabaseHelper.u3oH6MNghZ).ExecuteReader();
+                DatabaseHelper.Connection).ExecuteReader();
             while (reader.Read())
             {
                 Pos item = ReadPos(reader);
                 list.Add(item);
             }
             reader.Close();
-            DatabaseHelper.u3oH6MNghZ.Close();
+            DatabaseHelper.Connection.Close();
             return list;
         }
 
@@ -1021,11 +1021,11 @@ namespace ValdaLor.Classes
         {
             Pos item = null;
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand(string.Format(Strings.StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172892994), id), DatabaseHelper.u3oH6MNghZ).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand(string.Format(Strings.StringTable.aoCfdEPgSSX(139606148 << 5 ^ 172892994), id), DatabaseHelper.Connection).ExecuteReader();
             if (reader.Read())
                 item = ReadPos(reader);
             reader.Close();
-            DatabaseHelper.u3oH6MNghZ.Close();
+            DatabaseHelper.Connection.Close();
             return item;
         }
 
@@ -1033,11 +1033,11 @@ namespace ValdaLor.Classes
         {
             Pos item = null;
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand(Strings.StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188777789), DatabaseHelper.u3oH6MNghZ).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand(Strings.StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188777789), DatabaseHelper.Connection).ExecuteReader();
             if (reader.Read())
                 item = ReadPos(reader);
             reader.Close();
-            DatabaseHelper.u3oH6MNghZ.Close();
+            DatabaseHelper.Connection.Close();
             return item;
         }
 
@@ -1048,16 +1048,16 @@ namespace ValdaLor.Classes
         public static void SetDefault(int id)
         {
             Utils.OpenConnection();
-            DatabaseHelper.HI7VAF1jIj(Strings.StringTable.aoCfdEPgSSX(-1506628674 ^ -1506042084));
-            DatabaseHelper.HI7VAF1jIj(string.Format(Strings.StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188777921), id));
-            DatabaseHelper.u3oH6MNghZ.Close();
+            DatabaseHelper.TryExecute(Strings.StringTable.aoCfdEPgSSX(-1506628674 ^ -1506042084));
+            DatabaseHelper.TryExecute(string.Format(Strings.StringTable.aoCfdEPgSSX(unchecked(-(1188199209)) ^ -1188777921), id));
+            DatabaseHelper.Connection.Close();
         }
 
         public static void SetStatus(int id, bool status)
         {
             Utils.OpenConnection();
-            DatabaseHelper.HI7VAF1jIj(string.Format(Strings.StringTable.aoCfdEPgSSX(175533786 ^ 176118664), status, id));
-            DatabaseHelper.u3oH6MNghZ.Close();
+            DatabaseHelper.TryExecute(string.Format(Strings.StringTable.aoCfdEPgSSX(175533786 ^ 176118664), status, id));
+            DatabaseHelper.Connection.Close();
         }
 
         /// <summary>
@@ -1077,8 +1077,8 @@ namespace ValdaLor.Classes
         public static void Delete(int id)
         {
             Utils.OpenConnection();
-            DatabaseHelper.HI7VAF1jIj(string.Format(Strings.StringTable.aoCfdEPgSSX(-43166158 ^ -43752478), id));
-            DatabaseHelper.u3oH6MNghZ.Close();
+            DatabaseHelper.TryExecute(string.Format(Strings.StringTable.aoCfdEPgSSX(-43166158 ^ -43752478), id));
+            DatabaseHelper.Connection.Close();
         }
 
         public static bool CheckDuplicate(int id, string name)
