@@ -602,11 +602,11 @@ namespace InvoicePrinting
 			//添加二维码、签字
 			if (display.SignDescList[1].SignEnable)
 			{
-				string qmewmwww = "";
+				string signImage = "";
 				if (display.SignDescList[1].SignDigitalEnable)
 				{
 					// The image is 40% of the usable width; a width of 74 gives "29.6".
-					qmewmwww = @"<IMG width=""" + (columnwidth * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + @""" src=""" + Config.AppSetup.InstallDirectory + @""" />";
+					signImage = @"<IMG width=""" + (columnwidth * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + @""" src=""" + Config.AppSetup.InstallDirectory + @""" />";
 				}
 				// The title marker decides where the image cell sits. With the marker, it follows
 				// Sign1. Without it, it follows Sign2. For one signature, both layouts are the
@@ -616,20 +616,20 @@ namespace InvoicePrinting
 					// SignCount values other than 1–4 add no signature row.
 					if (display.SignDescList[1].SignCount == 1)
 					{
-						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + qmewmwww + @"</TD></TR>");
+						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + signImage + @"</TD></TR>");
 					}
 					else if (display.SignDescList[1].SignCount == 2)
 					{
-						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + qmewmwww + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign2) + @"</TD></TR>");
+						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + signImage + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign2) + @"</TD></TR>");
 					}
 					else if (display.SignDescList[1].SignCount == 3)
 					{
-						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + qmewmwww + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign2) + @"</TD>");
+						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + signImage + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign2) + @"</TD>");
 						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign3) + @"</TD></TR>");
 					}
 					else if (display.SignDescList[1].SignCount == 4)
 					{
-						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + qmewmwww + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign2) + @"</TD>");
+						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + signImage + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign2) + @"</TD>");
 						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign3) + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign4) + @"</TD></TR>");
 					}
 				}
@@ -637,20 +637,20 @@ namespace InvoicePrinting
 				{
 					if (display.SignDescList[1].SignCount == 1)
 					{
-						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + qmewmwww + @"</TD></TR>");
+						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + signImage + @"</TD></TR>");
 					}
 					else if (display.SignDescList[1].SignCount == 2)
 					{
-						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign2) + @"</TD><TD align=""left"">" + qmewmwww + @"</TD></TR>");
+						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign2) + @"</TD><TD align=""left"">" + signImage + @"</TD></TR>");
 					}
 					else if (display.SignDescList[1].SignCount == 3)
 					{
-						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign2) + @"</TD><TD align=""left"">" + qmewmwww + @"</TD>");
+						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign2) + @"</TD><TD align=""left"">" + signImage + @"</TD>");
 						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign3) + @"</TD></TR>");
 					}
 					else if (display.SignDescList[1].SignCount == 4)
 					{
-						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign2) + @"</TD><TD align=""left"">" + qmewmwww + @"</TD>");
+						sb.Append(@"<TR><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign1) + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign2) + @"</TD><TD align=""left"">" + signImage + @"</TD>");
 						sb.Append(@"<TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign3) + @"</TD><TD align=""left"">" + FormatFontSpan(fonts[3], display.SignDescList[1].Sign4) + @"</TD></TR>");
 					}
 				}

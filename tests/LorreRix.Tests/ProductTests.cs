@@ -436,7 +436,7 @@ namespace LorreRix.Tests
             {
                 form.Show();
                 Choose(form, "cmbStore", "انبار مرکزی");
-                var search = (TextBox)form.Controls.Find("YDbr9ePZJQ", true)[0];
+                var search = (TextBox)form.Controls.Find("txtSearch", true)[0];
                 search.Text = "X-1";
                 form.GetType().GetMethod("YDbr9ePZJQ_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { search, new KeyEventArgs(Keys.Enter) });
                 Assert.Equal("شیر کاکائو", form.Controls.Find("cmbProduct", true)[0].Text);

@@ -4,8 +4,8 @@ namespace LorreRix.Storehouse
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ComboBox cmbStore;
-        private System.Windows.Forms.ComboBox gLSrGmDokN;
-        private System.Windows.Forms.TextBox YDbr9ePZJQ;
+        private System.Windows.Forms.ComboBox cmbGroup;
+        private System.Windows.Forms.TextBox txtSearch;
         private System.Windows.Forms.ComboBox cmbProduct;
         private System.Windows.Forms.Label lblStock;
         private System.Windows.Forms.TextBox txtQty;
@@ -32,8 +32,8 @@ namespace LorreRix.Storehouse
         private void InitializeComponent()
         {
             this.cmbStore = new System.Windows.Forms.ComboBox();
-            this.gLSrGmDokN = new System.Windows.Forms.ComboBox();
-            this.YDbr9ePZJQ = new System.Windows.Forms.TextBox();
+            this.cmbGroup = new System.Windows.Forms.ComboBox();
+            this.txtSearch = new System.Windows.Forms.TextBox();
             this.cmbProduct = new System.Windows.Forms.ComboBox();
             this.lblStock = new System.Windows.Forms.Label();
             this.txtQty = new System.Windows.Forms.TextBox();
@@ -46,9 +46,9 @@ namespace LorreRix.Storehouse
             this.txtAgent = new System.Windows.Forms.TextBox();
             this.btnSave = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            System.Windows.Forms.Control[] fields = { this.cmbStore, this.gLSrGmDokN, this.YDbr9ePZJQ, this.cmbProduct, this.txtQty, this.txtAgent };
+            System.Windows.Forms.Control[] fields = { this.cmbStore, this.cmbGroup, this.txtSearch, this.cmbProduct, this.txtQty, this.txtAgent };
             string[] captions = { "انبار", "گروه کالا", "کد یا بارکد", "کالا", "تعداد", "تحویل گیرنده / شرح" };
-            string[] names = { "cmbStore", "gLSrGmDokN", "YDbr9ePZJQ", "cmbProduct", "txtQty", "txtAgent" };
+            string[] names = { "cmbStore", "cmbGroup", "txtSearch", "cmbProduct", "txtQty", "txtAgent" };
             for (int i = 0; i < fields.Length; i++)
             {
                 System.Windows.Forms.Label label = new System.Windows.Forms.Label();
@@ -66,9 +66,9 @@ namespace LorreRix.Storehouse
                 this.Controls.Add(fields[i]);
             }
             this.cmbStore.SelectedIndexChanged += new System.EventHandler(this.cmbStore_SelectedIndexChanged);
-            this.gLSrGmDokN.SelectedIndexChanged += new System.EventHandler(this.gLSrGmDokN_SelectedIndexChanged);
+            this.cmbGroup.SelectedIndexChanged += new System.EventHandler(this.gLSrGmDokN_SelectedIndexChanged);
             this.cmbProduct.SelectedIndexChanged += new System.EventHandler(this.cmbProduct_SelectedIndexChanged);
-            this.YDbr9ePZJQ.KeyDown += new System.Windows.Forms.KeyEventHandler(this.YDbr9ePZJQ_KeyDown);
+            this.txtSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.YDbr9ePZJQ_KeyDown);
             // 
             // lblStock
             // 

@@ -35,15 +35,15 @@ namespace LorreRix.Storehouse
                 cmbStore.Items.Add(reader[1].ToString());
             }
             reader.Close();
-            gLSrGmDokN.Items.Add("همه");
+            cmbGroup.Items.Add("همه");
             reader = new OleDbCommand("SELECT Name FROM ProductGroup ORDER BY ID", DatabaseHelper.Connection).ExecuteReader();
             while (reader.Read())
-                gLSrGmDokN.Items.Add(reader[0].ToString());
+                cmbGroup.Items.Add(reader[0].ToString());
             reader.Close();
             DatabaseHelper.Connection.Close();
             if (cmbStore.Items.Count > 0)
                 cmbStore.SelectedIndex = 0;
-            gLSrGmDokN.SelectedIndex = 0;
+            cmbGroup.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace LorreRix.Storehouse
         {
             _shown.Clear();
             cmbProduct.Items.Clear();
-            _shown.AddRange(gLSrGmDokN.SelectedIndex > 0 ? _items.FindAll(MatchesCategory) : _items);
+            _shown.AddRange(cmbGroup.SelectedIndex > 0 ? _items.FindAll(MatchesCategory) : _items);
             foreach (var item in _shown)
                 cmbProduct.Items.Add(item);
             if (_shown.Count > 0)
@@ -146,7 +146,7 @@ namespace LorreRix.Storehouse
             var item = _shown[cmbProduct.SelectedIndex];
             lstRows.Items.Add(new ListViewItem(new[] { item.Code, item.Name, qty.ToString() }) { Tag = item.Id });
             txtQty.Text = "";
-            YDbr9ePZJQ.Text = "";
+            txtSearch.Text = "";
         }
 
         private void btnDeleteRow_Click(object sender, EventArgs e)
@@ -202,31 +202,31 @@ namespace LorreRix.Storehouse
         /// gives no match, and an empty box matches only an empty Code.
         /// </summary>
         private bool MatchesCode1(ExitAddFastForm.StockItem a)
-        { return (a.Code == this.YDbr9ePZJQ.Text); }
+        { return (a.Code == this.txtSearch.Text); }
 
         private bool MatchesCode2(ExitAddFastForm.StockItem a)
-        { return (a.Code == this.YDbr9ePZJQ.Text); }
+        { return (a.Code == this.txtSearch.Text); }
 
         private bool MatchesSpecification1(ExitAddFastForm.StockItem a)
-        { return (a.Specification == this.YDbr9ePZJQ.Text); }
+        { return (a.Specification == this.txtSearch.Text); }
 
         private bool MatchesSpecification2(ExitAddFastForm.StockItem a)
-        { return (a.Specification == this.YDbr9ePZJQ.Text); }
+        { return (a.Specification == this.txtSearch.Text); }
 
         private bool MatchesCode3(ExitAddFastForm.StockItem a)
-        { return (a.Code == this.YDbr9ePZJQ.Text); }
+        { return (a.Code == this.txtSearch.Text); }
 
         private bool MatchesCode4(ExitAddFastForm.StockItem a)
-        { return (a.Code == this.YDbr9ePZJQ.Text); }
+        { return (a.Code == this.txtSearch.Text); }
 
         private bool MatchesSpecification3(ExitAddFastForm.StockItem a)
-        { return (a.Specification == this.YDbr9ePZJQ.Text); }
+        { return (a.Specification == this.txtSearch.Text); }
 
         private bool MatchesSpecification4(ExitAddFastForm.StockItem a)
-        { return (a.Specification == this.YDbr9ePZJQ.Text); }
+        { return (a.Specification == this.txtSearch.Text); }
 
         private bool MatchesCategory(ExitAddFastForm.StockItem a)
-        { return (a.Category == this.gLSrGmDokN.Text); }
+        { return (a.Category == this.cmbGroup.Text); }
 
         /// <summary>
         /// A struct, so changing a copy taken from a list leaves the stored item as it was.
