@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Data.OleDb;
 using Common;
 namespace Scoring
@@ -37,38 +36,38 @@ namespace Scoring
         public static void SaveDailyRecords(System.DateTime a)
         {
             OleDbCommand oleDbCommand = new OleDbCommand("Insert into SysClosingPoints (ClosingDate) Values (@ClosingDate)", DatabaseHelper.Connection);
-            oleDbCommand.Parameters.AddWithValue("@ClosingDate", (object)a);
-            ((DbCommand)oleDbCommand).ExecuteNonQuery();
-            ((DbCommand)new OleDbCommand("Update PaymentsT SET PaymentValue=0 Where PaymentValue IS NULL", DatabaseHelper.Connection)).ExecuteNonQuery();
+            oleDbCommand.Parameters.AddWithValue("@ClosingDate", a);
+            oleDbCommand.ExecuteNonQuery();
+            new OleDbCommand("Update PaymentsT SET PaymentValue=0 Where PaymentValue IS NULL", DatabaseHelper.Connection).ExecuteNonQuery();
             // The date test uses <=, so orders dated exactly on the closing date are removed as
             // well. The next statement then deletes any remaining header that has no detail rows,
             // whatever its date.
             OleDbCommand oleDbCommand1 = new OleDbCommand("Delete From PurchasesOrderT Where PurDate<=@PurDate", DatabaseHelper.Connection);
-            oleDbCommand1.Parameters.AddWithValue("@PurDate", (object)a);
-            ((DbCommand)oleDbCommand1).ExecuteNonQuery();
-            ((DbCommand)new OleDbCommand("Delete From PurchasesOrderT Where PurID NOT IN (SELECT PurID FROM PurchasesOrderDT)", DatabaseHelper.Connection)).ExecuteNonQuery();
+            oleDbCommand1.Parameters.AddWithValue("@PurDate", a);
+            oleDbCommand1.ExecuteNonQuery();
+            new OleDbCommand("Delete From PurchasesOrderT Where PurID NOT IN (SELECT PurID FROM PurchasesOrderDT)", DatabaseHelper.Connection).ExecuteNonQuery();
             // The same two-step purge repeats for each order type: first by date, then by orphaned
             // header.
             OleDbCommand oleDbCommand2 = new OleDbCommand("Delete From SalesOrderT Where InvoiceDate<=@InvoiceDate", DatabaseHelper.Connection);
-            oleDbCommand2.Parameters.AddWithValue("@InvoiceDate", (object)a);
-            ((DbCommand)oleDbCommand2).ExecuteNonQuery();
-            ((DbCommand)new OleDbCommand("Delete From SalesOrderT Where InvoiceID NOT IN (SELECT InvoiceID FROM SalesOrderDT)", DatabaseHelper.Connection)).ExecuteNonQuery();
+            oleDbCommand2.Parameters.AddWithValue("@InvoiceDate", a);
+            oleDbCommand2.ExecuteNonQuery();
+            new OleDbCommand("Delete From SalesOrderT Where InvoiceID NOT IN (SELECT InvoiceID FROM SalesOrderDT)", DatabaseHelper.Connection).ExecuteNonQuery();
             OleDbCommand oleDbCommand3 = new OleDbCommand("Delete From PStoreOrderT Where MidDate<=@MidDate", DatabaseHelper.Connection);
-            oleDbCommand3.Parameters.AddWithValue("@MidDate", (object)a);
-            ((DbCommand)oleDbCommand3).ExecuteNonQuery();
-            ((DbCommand)new OleDbCommand("Delete From PStoreOrderT Where PStoreID NOT IN (SELECT PStoreID FROM PStoreOrderDT)", DatabaseHelper.Connection)).ExecuteNonQuery();
+            oleDbCommand3.Parameters.AddWithValue("@MidDate", a);
+            oleDbCommand3.ExecuteNonQuery();
+            new OleDbCommand("Delete From PStoreOrderT Where PStoreID NOT IN (SELECT PStoreID FROM PStoreOrderDT)", DatabaseHelper.Connection).ExecuteNonQuery();
             OleDbCommand oleDbCommand4 = new OleDbCommand("Delete From StoreOrderT Where MidDate<=@MidDate", DatabaseHelper.Connection);
-            oleDbCommand4.Parameters.AddWithValue("@MidDate", (object)a);
-            ((DbCommand)oleDbCommand4).ExecuteNonQuery();
-            ((DbCommand)new OleDbCommand("Delete From StoreOrderT Where StoreID NOT IN (SELECT StoreID FROM StoreOrderDT)", DatabaseHelper.Connection)).ExecuteNonQuery();
+            oleDbCommand4.Parameters.AddWithValue("@MidDate", a);
+            oleDbCommand4.ExecuteNonQuery();
+            new OleDbCommand("Delete From StoreOrderT Where StoreID NOT IN (SELECT StoreID FROM StoreOrderDT)", DatabaseHelper.Connection).ExecuteNonQuery();
             OleDbCommand oleDbCommand5 = new OleDbCommand("Delete From UStoreOrderT Where MidDate<=@MidDate", DatabaseHelper.Connection);
-            oleDbCommand5.Parameters.AddWithValue("@MidDate", (object)a);
-            ((DbCommand)oleDbCommand5).ExecuteNonQuery();
-            ((DbCommand)new OleDbCommand("Delete From UStoreOrderT Where UStoreID NOT IN (SELECT UStoreID FROM UStoreOrderDT)", DatabaseHelper.Connection)).ExecuteNonQuery();
+            oleDbCommand5.Parameters.AddWithValue("@MidDate", a);
+            oleDbCommand5.ExecuteNonQuery();
+            new OleDbCommand("Delete From UStoreOrderT Where UStoreID NOT IN (SELECT UStoreID FROM UStoreOrderDT)", DatabaseHelper.Connection).ExecuteNonQuery();
             OleDbCommand oleDbCommand6 = new OleDbCommand("Delete From AssemblyOrderT Where AssemblyDate<=@AssemblyDate", DatabaseHelper.Connection);
-            oleDbCommand6.Parameters.AddWithValue("@AssemblyDate", (object)a);
-            ((DbCommand)oleDbCommand6).ExecuteNonQuery();
-            ((DbCommand)new OleDbCommand("Delete From AssemblyOrderT Where AssemblyID NOT IN (SELECT AssemblyID FROM AssemblyOrderDT)", DatabaseHelper.Connection)).ExecuteNonQuery();
+            oleDbCommand6.Parameters.AddWithValue("@AssemblyDate", a);
+            oleDbCommand6.ExecuteNonQuery();
+            new OleDbCommand("Delete From AssemblyOrderT Where AssemblyID NOT IN (SELECT AssemblyID FROM AssemblyOrderDT)", DatabaseHelper.Connection).ExecuteNonQuery();
         }
 
         /// <summary>
@@ -82,36 +81,36 @@ namespace Scoring
             List<string> list = new List<string>();
             OleDbCommand oleDbCommand = new OleDbCommand("SELECT ProductID From Products", DatabaseHelper.Connection);
             OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
-            while (((DbDataReader)oleDbDataReader).Read())
-                list.Add(((DbDataReader)oleDbDataReader)["ProductID"].ToString());
-            ((DbDataReader)oleDbDataReader).Close();
+            while (oleDbDataReader.Read())
+                list.Add(oleDbDataReader["ProductID"].ToString());
+            oleDbDataReader.Close();
             foreach (string searchText in list)
             {
                 List<ScoreUpdater.ScoreRow> scores = new List<ScoreUpdater.ScoreRow>();
                 // Only rows with a positive remaining balance are read, so every collected Score
                 // is above zero.
                 oleDbCommand = new OleDbCommand("SELECT ExpireLevel, PurBalance  AS ExpireQty FROM PurchasesTransT WHERE ProductID=@ProductID AND TransDate<=@TransDate AND PurBalance>0 ORDER BY ExpireLevel", DatabaseHelper.Connection);
-                oleDbCommand.Parameters.AddWithValue("@ProductID", (object)searchText);
-                oleDbCommand.Parameters.AddWithValue("@TransDate", (object)a);
+                oleDbCommand.Parameters.AddWithValue("@ProductID", searchText);
+                oleDbCommand.Parameters.AddWithValue("@TransDate", a);
                 oleDbDataReader = oleDbCommand.ExecuteReader();
-                while (((DbDataReader)oleDbDataReader).Read())
+                while (oleDbDataReader.Read())
                 {
                     ScoreUpdater.ScoreRow row;
-                    row.Id = int.Parse(((DbDataReader)oleDbDataReader)["ExpireLevel"].ToString());
-                    row.Score = double.Parse(((DbDataReader)oleDbDataReader)["ExpireQty"].ToString());
+                    row.Id = int.Parse(oleDbDataReader["ExpireLevel"].ToString());
+                    row.Score = double.Parse(oleDbDataReader["ExpireQty"].ToString());
                     scores.Add(row);
                 }
-                ((DbDataReader)oleDbDataReader).Close();
+                oleDbDataReader.Close();
                 // ExecuteScalar returns the first column of the first row. With DESC ordering,
                 // that is the highest existing level.
                 oleDbCommand = new OleDbCommand("SELECT ExpireLevel FROM ExpiredStoreT WHERE ProductID=@ProductID ORDER BY ExpireLevel DESC", DatabaseHelper.Connection);
-                oleDbCommand.Parameters.AddWithValue("@ProductID", (object)searchText);
+                oleDbCommand.Parameters.AddWithValue("@ProductID", searchText);
                 int num = 0;
                 // A missing row returns null, and the (int) cast then throws. The catch covers
                 // that case and any other failure, leaving num at 0 so new levels start at 1.
                 try
                 {
-                    num = (int)((DbCommand)oleDbCommand).ExecuteScalar();
+                    num = (int)oleDbCommand.ExecuteScalar();
                 }
                 catch
                 {
@@ -122,21 +121,21 @@ namespace Scoring
                     // follow the order of the placeholders in the text.
                     oleDbCommand = new OleDbCommand("UPDATE ExpiredStoreT SET QtyAvailable=QtyAvailable+@QtyAvailable WHERE ProductID=@ProductID AND ExpireLevel=@ExpireLevel", DatabaseHelper.Connection);
                     // The balance is added to the current QtyAvailable, not assigned to it.
-                    oleDbCommand.Parameters.AddWithValue("@QtyAvailable", (object)row.Score);
-                    oleDbCommand.Parameters.AddWithValue("@ProductID", (object)searchText);
-                    oleDbCommand.Parameters.AddWithValue("@ExpireLevel", (object)row.Id);
+                    oleDbCommand.Parameters.AddWithValue("@QtyAvailable", row.Score);
+                    oleDbCommand.Parameters.AddWithValue("@ProductID", searchText);
+                    oleDbCommand.Parameters.AddWithValue("@ExpireLevel", row.Id);
                     // A new level is inserted only when no existing row matched. Each insert takes
                     // the next number: with a highest level of 3, two unmatched rows become levels
                     // 4 and 5.
-                    if (((DbCommand)oleDbCommand).ExecuteNonQuery() == 0 && row.Score != 0.0)
+                    if (oleDbCommand.ExecuteNonQuery() == 0 && row.Score != 0.0)
                     {
                         ++num;
                         oleDbCommand = new OleDbCommand("INSERT INTO ExpiredStoreT (ExpireLevel, ProductID, ExpireLevelDate,QtyAvailable) VALUES (@ExpireLevel, @ProductID, @ExpireLevelDate, @QtyAvailable)", DatabaseHelper.Connection);
-                        oleDbCommand.Parameters.AddWithValue("@ExpireLevel", (object)num);
-                        oleDbCommand.Parameters.AddWithValue("@ProductID", (object)searchText);
-                        oleDbCommand.Parameters.AddWithValue("@ExpireLevelDate", (object)row.Id);
-                        oleDbCommand.Parameters.AddWithValue("@QtyAvailable", (object)row.Score);
-                        ((DbCommand)oleDbCommand).ExecuteNonQuery();
+                        oleDbCommand.Parameters.AddWithValue("@ExpireLevel", num);
+                        oleDbCommand.Parameters.AddWithValue("@ProductID", searchText);
+                        oleDbCommand.Parameters.AddWithValue("@ExpireLevelDate", row.Id);
+                        oleDbCommand.Parameters.AddWithValue("@QtyAvailable", row.Score);
+                        oleDbCommand.ExecuteNonQuery();
                     }
                 }
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Data.OleDb;
 using ValdaLor.Code;
 using ValdaLor.Classes;
@@ -17,7 +16,7 @@ namespace App.Diagnostics
             Utils.OpenConnection();
             // Customers come back sorted by name, and the list keeps that order.
             OleDbDataReader oleDbDataReader = new OleDbCommand("Select * from Customers order by CustomerName", Connection).ExecuteReader();
-            while (((DbDataReader)oleDbDataReader).Read())
+            while (oleDbDataReader.Read())
             {
                 string str = oleDbDataReader["CustomerName"].ToString();
                 // The phone numbers are appended only when ShowMobile is 2 and the Telephones
@@ -28,8 +27,8 @@ namespace App.Diagnostics
                 // numeric type throws InvalidCastException.
                 list.Add(new SubItem((int)oleDbDataReader["CustomerID"], str));
             }
-            ((DbDataReader)oleDbDataReader).Close();
-            ((DbConnection)Connection).Close();
+            oleDbDataReader.Close();
+            Connection.Close();
             return list;
         }
 
@@ -42,10 +41,10 @@ namespace App.Diagnostics
             List<Subcategory> list = new List<Subcategory>();
             Utils.OpenConnection();
             OleDbDataReader oleDbDataReader = new OleDbCommand("Select * from SuppliersT order by SubName", Connection).ExecuteReader();
-            while (((DbDataReader)oleDbDataReader).Read())
+            while (oleDbDataReader.Read())
                 list.Add(new Subcategory((int)oleDbDataReader["SubID"], oleDbDataReader["SubName"].ToString()));
-            ((DbDataReader)oleDbDataReader).Close();
-            ((DbConnection)Connection).Close();
+            oleDbDataReader.Close();
+            Connection.Close();
             return list;
         }
 
@@ -67,7 +66,7 @@ namespace App.Diagnostics
             // second command on a connection that still has an open data reader.
             List<CustomerCodeEntry> list = new List<CustomerCodeEntry>();
             OleDbDataReader oleDbDataReader = new OleDbCommand("SELECT CustomerID,CustomerType,CustomerCode FROM Customers", Connection).ExecuteReader();
-            while (((DbDataReader)oleDbDataReader).Read())
+            while (oleDbDataReader.Read())
             {
                 CustomerCodeEntry entry = new CustomerCodeEntry();
                 entry.Index = int.Parse(oleDbDataReader["CustomerID"].ToString());
@@ -75,7 +74,7 @@ namespace App.Diagnostics
                 entry.Number = int.Parse(oleDbDataReader["CustomerCode"].ToString());
                 list.Add(entry);
             }
-            ((DbDataReader)oleDbDataReader).Close();
+            oleDbDataReader.Close();
             foreach (CustomerCodeEntry entry in list)
             {
                 // Codes under 100 are taken as two digits: 35 becomes "3.05".

@@ -30,7 +30,7 @@ namespace App.Diagnostics
             }
             finally
             {
-                ((System.Data.Common.DbConnection)Connection).Close();
+                Connection.Close();
             }
         }
 
@@ -69,7 +69,7 @@ namespace App.Diagnostics
             }
             finally
             {
-                ((System.Data.Common.DbConnection)Connection).Close();
+                Connection.Close();
             }
         }
 
@@ -93,7 +93,7 @@ namespace App.Diagnostics
             }
             finally
             {
-                ((System.Data.Common.DbConnection)Connection).Close();
+                Connection.Close();
             }
         }
 
@@ -120,7 +120,7 @@ namespace App.Diagnostics
             }
             finally
             {
-                ((System.Data.Common.DbConnection)Connection).Close();
+                Connection.Close();
             }
         }
 
@@ -147,7 +147,7 @@ namespace App.Diagnostics
             }
             finally
             {
-                ((System.Data.Common.DbConnection)Connection).Close();
+                Connection.Close();
             }
         }
 
@@ -191,7 +191,7 @@ namespace App.Diagnostics
             }
             finally
             {
-                ((System.Data.Common.DbConnection)Connection).Close();
+                Connection.Close();
             }
         }
 
@@ -214,7 +214,7 @@ namespace App.Diagnostics
             }
             finally
             {
-                ((System.Data.Common.DbConnection)Connection).Close();
+                Connection.Close();
             }
         }
 
@@ -241,7 +241,7 @@ namespace App.Diagnostics
             }
             finally
             {
-                ((System.Data.Common.DbConnection)Connection).Close();
+                Connection.Close();
             }
             // This runs after the finally block, so it happens even when the backup or any command
             // failed. It sits outside the try, so an exception from these three calls reaches the
@@ -275,7 +275,7 @@ namespace App.Diagnostics
             }
             finally
             {
-                ((System.Data.Common.DbConnection)Connection).Close();
+                Connection.Close();
             }
         }
 
@@ -297,7 +297,7 @@ namespace App.Diagnostics
             }
             finally
             {
-                ((System.Data.Common.DbConnection)Connection).Close();
+                Connection.Close();
             }
         }
     }
