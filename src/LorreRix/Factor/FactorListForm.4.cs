@@ -135,7 +135,7 @@ public partial class FactorListForm : LocalForm
         smsMessages.Clear();
         string condition = Strings.StringTable.Get(428958990 ^ 428952914);
         // Builds one condition covering every selected row. Each pass appends a three-character
-        // joiner, and line 130 cuts the trailing one, so the selection must not be empty.
+        // joiner, and the Substring below cuts the trailing one, so the selection must not be empty.
         for (int i = 0; i < factorListView.SelectedItems.Count; i++)
         {
             condition = condition + accessTag + Strings.StringTable.Get(unchecked(-120133218 - -2085888751) ^ 1965834095) + factorListView.SelectedItems[i].Tag?.ToString() + Strings.StringTable.Get(-1966815236 ^ -1966777864);
