@@ -56,7 +56,7 @@ namespace Common
         /// <summary>
         /// Set when the program closes without the exit questions.
         /// </summary>
-        public static bool mPNHtEf6WK;
+        public static bool ExitWithoutQuestions;
         private static bool altering;
 
         /// <summary>
@@ -130,7 +130,6 @@ namespace Common
         public static object ExecuteScalar(string query) { return ExecuteScalarQuery(query); }
         public static object GetValue(string query) { return ExecuteScalarQuery(query); }
         public static object GetScalar(string query) { return ExecuteScalarQuery(query); }
-        public static object zvJV3jiD7q(string query) { return ExecuteScalarQuery(query); }
 
         public static bool OpenIfClosed() { return EnsureConnectionOpen(); }
 
@@ -138,8 +137,6 @@ namespace Common
         public static void InsertPartial(List<DBQueryField> fields, string table) { InsertRecord(fields, table); }
         public static int Update(List<DBQueryField> fields, string table) { return UpdateRecord(fields, table); }
         public static void UpdatePartial(List<DBQueryField> fields, string table) { UpdateRecordCore(fields, table); }
-        public static int BnTVK4tP6v(List<DBQueryField> fields, string table) { return InsertRecordWithId(fields, table); }
-        public static int gM0VrV72tW(List<DBQueryField> fields, string table) { return UpdateRecord(fields, table); }
 
         public static bool UkiVdbePrM(string table, string field, string value, string idField, int id)
         {

@@ -496,7 +496,7 @@ namespace LorreRix
                 return;
 
 
-            if (DatabaseHelper.mPNHtEf6WK)
+            if (DatabaseHelper.ExitWithoutQuestions)
                 return;
 
             // Each question is asked on its own, so the user can see both prompts. A "No" on

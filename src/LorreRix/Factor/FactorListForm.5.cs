@@ -60,7 +60,7 @@ namespace LorreRix.Factor
                     // that case.
                     try
                     {
-                        num = (int)DatabaseHelper.zvJV3jiD7q(query);
+                        num = (int)DatabaseHelper.ExecuteScalar(query);
                     }
                     catch
                     {
@@ -110,7 +110,7 @@ namespace LorreRix.Factor
             factorListView.Items.Clear();
             // The search text and every cell go through the same DateFormatter call, so both sides
             // are compared in one normalised form.
-            string str = DateFormatter.Jb2JFPMheZ(SearchBox.Text);
+            string str = DateFormatter.NormalizeText(SearchBox.Text);
             if (string.IsNullOrEmpty(str))
             {
                 // With no filter, every loaded row is shown and the precomputed TotalAmount is
@@ -126,7 +126,7 @@ namespace LorreRix.Factor
                     {
                         // A row is added on its first matching cell and the loop stops, so each
                         // row appears at most once.
-                        if (DateFormatter.Jb2JFPMheZ(item.SubItems[j].Text).Contains(str))
+                        if (DateFormatter.NormalizeText(item.SubItems[j].Text).Contains(str))
                         {
                             factorListView.Items.Add(item);
                             // Only parsable values are summed. For example, matching rows with 3,

@@ -1066,12 +1066,12 @@ namespace ValdaLor.Classes
         /// </summary>
         public static int Insert(Pos item)
         {
-            return DatabaseHelper.BnTVK4tP6v(GetFields(item, false), Strings.StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44394999));
+            return DatabaseHelper.InsertRecordWithId(GetFields(item, false), Strings.StringTable.aoCfdEPgSSX(1435207999 >> 5 ^ 44394999));
         }
 
         public static int Update(Pos item)
         {
-            return DatabaseHelper.gM0VrV72tW(GetFields(item, true), Strings.StringTable.aoCfdEPgSSX(-1260522911 ^ -1261123617));
+            return DatabaseHelper.UpdateRecord(GetFields(item, true), Strings.StringTable.aoCfdEPgSSX(-1260522911 ^ -1261123617));
         }
 
         public static void Delete(int id)
