@@ -33,14 +33,14 @@ namespace LorreRix.Factor
 
             TotalAmount = 0;
             Utils.OpenConnection();
-            string SqlCommandText = "SELECT * FROM Factors AS B " + veeIdDuWkHd() + " WHERE :filter AND A.DocState<>true" + sState + BuildSortExpression();
+            string SqlCommandText = "SELECT * FROM Factors AS B " + JoinTypeHeaders() + " WHERE :filter AND A.DocState<>true" + sState + BuildSortExpression();
             #region FactorState
             // These software kinds read the TaxFactors table with its own join text in place of
             // Factors. The state filter and sort order stay the same.
             if (AppSetup.SelectedSoftware == Constants.Softwares.Factor || AppSetup.SelectedSoftware == Constants.Softwares.Asset ||
                 AppSetup.SelectedSoftware == Constants.Softwares.Taxpayer)
                 SqlCommandText = "SELECT * FROM TaxFactors AS B"
-                    + qtLIdzf9m7p()
+                    + JoinTaxHeaders()
                     + " WHERE :filter AND A.DocState<>true" + sState + BuildSortExpression();
             #endregion
 
@@ -131,7 +131,7 @@ namespace LorreRix.Factor
                         ColumnText = ColumnText.Substring(0, Bracket).Trim();
                     }
 
-                    string DbFieldName = mepIMV3GQqK(ColumnText);
+                    string DbFieldName = HeaderField(ColumnText);
 
                     switch (ColumnText)
                     {

@@ -9,12 +9,12 @@ namespace LorreRix.Factor
         /// <summary>
         /// Joins the invoice headers (B) to the header rows of this list's type (A).
         /// </summary>
-        private string veeIdDuWkHd()
+        private string JoinTypeHeaders()
         {
             return " INNER JOIN Factors AS A ON (A.DocNo = B.DocNo AND A.FactorType = " + ((int)docType).ToString() + ")";
         }
 
-        private string qtLIdzf9m7p()
+        private string JoinTaxHeaders()
         {
             return " INNER JOIN TaxFactors AS A ON (A.DocNo = B.DocNo)";
         }
@@ -22,7 +22,7 @@ namespace LorreRix.Factor
         /// <summary>
         /// The Factors field that a list header shows; "" for a header with no field.
         /// </summary>
-        private string mepIMV3GQqK(string header)
+        private string HeaderField(string header)
         {
             switch (header)
             {
