@@ -21,7 +21,7 @@ namespace LorreRix.Report
             docType = type;
             InitializeComponent();
             ValdaLor.Classes.ControlTools.SetFormFont(this);
-            Text = tg61mRpQCsq();
+            Text = TypeReportTitle();
             // The status and balance columns exist only where BuildItemReport fills them.
             if (Config.AppSetup.SelectedSoftware != ValdaLor.Classes.Constants.Softwares.Factor
                 && Config.AppSetup.SelectedSoftware != ValdaLor.Classes.Constants.Softwares.Taxpayer
@@ -44,7 +44,7 @@ namespace LorreRix.Report
         /// <summary>
         /// The report's title for its invoice type.
         /// </summary>
-        private string tg61mRpQCsq()
+        private string TypeReportTitle()
         {
             if (docType == DocTypes.Factor)
                 return "گزارش فاکتورها";
@@ -54,7 +54,7 @@ namespace LorreRix.Report
         /// <summary>
         /// The account title that an account box names.
         /// </summary>
-        private string L4a1me2ZIpL(string text)
+        private string AccountTitle(string text)
         {
             return text.Trim();
         }
@@ -62,17 +62,17 @@ namespace LorreRix.Report
         /// <summary>
         /// The report of the other report type; only the item report has a builder.
         /// </summary>
-        private void cXY1mYPPr7U()
+        private void BuildOtherReport()
         {
             BuildItemReport();
         }
 
-        private string KB01mFFp4kD()
+        private string FactorsTable()
         {
             return "Factors";
         }
 
-        private string oZM1m0QkXxR()
+        private string TaxFactorsTable()
         {
             return "TaxFactors";
         }
@@ -80,7 +80,7 @@ namespace LorreRix.Report
         /// <summary>
         /// Keeps the invoices of the report's type.
         /// </summary>
-        private string kTO1m1lvThJ()
+        private string TypeFilter()
         {
             return " AND FactorType=" + ((int)docType).ToString();
         }
@@ -88,7 +88,7 @@ namespace LorreRix.Report
         /// <summary>
         /// The state text of an invoice that has no settlement.
         /// </summary>
-        private string CKT1m5sSGal(string value, string factorState)
+        private string StateText(string value, string factorState)
         {
             return value;
         }

@@ -37,8 +37,8 @@ namespace LorreRix.Report
 			{
 				secondAccountText = secondAccountText.Substring(0, separatorIndex - 1);
 			}
-			string firstTitle = L4a1me2ZIpL(firstAccountText);
-			string secondTitle = L4a1me2ZIpL(secondAccountText);
+			string firstTitle = AccountTitle(firstAccountText);
+			string secondTitle = AccountTitle(secondAccountText);
 			if(firstTitle == "" && secondTitle == "")
 			{
 				return "";
@@ -83,7 +83,7 @@ namespace LorreRix.Report
 			// Index 0 of the report-type combo selects the item report. Every other index goes to
 			// the other builder.
 			if(reportTypeCombo.SelectedIndex == 0) BuildItemReport();
-			else cXY1mYPPr7U();
+			else BuildOtherReport();
 		}
 		
 		private void BuildItemReport()
@@ -145,7 +145,7 @@ namespace LorreRix.Report
 				catch{}
 			}
 			// Filter titles are appended in combo order, first to third, after the base title.
-			string reportTitle = tg61mRpQCsq() + firstFilterTitle + secondFilterTitle + thirdFilterTitle;
+			string reportTitle = TypeReportTitle() + firstFilterTitle + secondFilterTitle + thirdFilterTitle;
 			// Each date is added to the title only when it is set. A missing start or end date
 			// just leaves that part out.
 			if(startDate != null)
@@ -169,16 +169,16 @@ namespace LorreRix.Report
 				checkedItemNames.Add(checkedItem.ToString());
 			}
 			ValdaLor.Code.Utils.OpenConnection();
-			string query = Strings.StringTable.aoCfdEPgSSX(-(892098386) ^ -891747740) + KB01mFFp4kD()
+			string query = Strings.StringTable.aoCfdEPgSSX(-(892098386) ^ -891747740) + FactorsTable()
 				+ Strings.StringTable.aoCfdEPgSSX(1707867869 ^ 1707168819)
-				+ firstFilter + secondFilter + thirdFilter + Strings.StringTable.aoCfdEPgSSX(-1636716596 + -36905036 ^ -1674304380) + kTO1m1lvThJ();
+				+ firstFilter + secondFilter + thirdFilter + Strings.StringTable.aoCfdEPgSSX(-1636716596 + -36905036 ^ -1674304380) + TypeFilter();
 			// These three software kinds use a different query shape. The filters and the trailing
 			// part are still appended in the same order.
 			if(Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Factor
 				|| Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Asset
 				|| Config.AppSetup.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Taxpayer)
 			{
-				query = Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 2315617) + oZM1m0QkXxR() + Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -391372042) + firstFilter + secondFilter + thirdFilter + Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929333638) + kTO1m1lvThJ();
+				query = Strings.StringTable.aoCfdEPgSSX(176155370 >> 6 ^ 2315617) + TaxFactorsTable() + Strings.StringTable.aoCfdEPgSSX(unchecked(938169577 - 1329908945) ^ -391372042) + firstFilter + secondFilter + thirdFilter + Strings.StringTable.aoCfdEPgSSX(929966722 ^ 929333638) + TypeFilter();
 			}
 			OleDbDataReader reader = ValdaLor.Code.Utils.GetDateCmd(query,
 				Strings.StringTable.aoCfdEPgSSX(1005874251 << 3 ^ -542521002), startDate, endDate).ExecuteReader();
@@ -240,7 +240,7 @@ namespace LorreRix.Report
 					}
 					else
 					{
-						rowValues[columnIndex++] = CKT1m5sSGal(reader[Strings.StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -814949522)].ToString(), factorState);
+						rowValues[columnIndex++] = StateText(reader[Strings.StringTable.aoCfdEPgSSX(unchecked(1316448684 + -2131816934) ^ -814949522)].ToString(), factorState);
 					}
 					rowValues[columnIndex++] = ValdaLor.Code.Utils.ToNumberString(balance, true);
 				}
