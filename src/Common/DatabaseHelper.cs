@@ -138,11 +138,6 @@ namespace Common
         public static int Update(List<DBQueryField> fields, string table) { return UpdateRecord(fields, table); }
         public static void UpdatePartial(List<DBQueryField> fields, string table) { UpdateRecordCore(fields, table); }
 
-        public static bool UkiVdbePrM(string table, string field, string value, string idField, int id)
-        {
-            return RecordExists(table, field, value, idField, id);
-        }
-
         public static string GenerateNumber(string table, string column, string value, string codeColumn, FactorPatterns factorPattern)
         {
             return GenerateNextDocumentNumber(table, column, value, codeColumn, factorPattern);

@@ -1085,7 +1085,7 @@ namespace ValdaLor.Classes
         {
             // The name is trimmed before comparison, so names that differ only in outer spaces
             // count as duplicates.
-            return DatabaseHelper.UkiVdbePrM(Strings.StringTable.aoCfdEPgSSX(-1465365746 ^ -1465811280), Strings.StringTable.aoCfdEPgSSX(-1400121827 ^ -1400709117), name.Trim(), Strings.StringTable.aoCfdEPgSSX(unchecked(-1284834497 - 135821930) ^ -1420052763), id);
+            return DatabaseHelper.RecordExists(Strings.StringTable.aoCfdEPgSSX(-1465365746 ^ -1465811280), Strings.StringTable.aoCfdEPgSSX(-1400121827 ^ -1400709117), name.Trim(), Strings.StringTable.aoCfdEPgSSX(unchecked(-1284834497 - 135821930) ^ -1420052763), id);
         }
 
         /// <summary>
