@@ -438,7 +438,7 @@ namespace LorreRix.Tests
                 Choose(form, "cmbStore", "انبار مرکزی");
                 var search = (TextBox)form.Controls.Find("txtSearch", true)[0];
                 search.Text = "X-1";
-                form.GetType().GetMethod("YDbr9ePZJQ_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { search, new KeyEventArgs(Keys.Enter) });
+                form.GetType().GetMethod("txtSearch_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { search, new KeyEventArgs(Keys.Enter) });
                 Assert.Equal("شیر کاکائو", form.Controls.Find("cmbProduct", true)[0].Text);
                 Assert.Contains("10", form.Controls.Find("lblStock", true)[0].Text);
                 Set(form, "txtQty", "3");

@@ -66,9 +66,9 @@ namespace LorreRix.Storehouse
                 this.Controls.Add(fields[i]);
             }
             this.cmbStore.SelectedIndexChanged += new System.EventHandler(this.cmbStore_SelectedIndexChanged);
-            this.cmbGroup.SelectedIndexChanged += new System.EventHandler(this.gLSrGmDokN_SelectedIndexChanged);
+            this.cmbGroup.SelectedIndexChanged += new System.EventHandler(this.cmbGroup_SelectedIndexChanged);
             this.cmbProduct.SelectedIndexChanged += new System.EventHandler(this.cmbProduct_SelectedIndexChanged);
-            this.txtSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.YDbr9ePZJQ_KeyDown);
+            this.txtSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearch_KeyDown);
             // 
             // lblStock
             // 

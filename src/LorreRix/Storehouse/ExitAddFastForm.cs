@@ -107,7 +107,7 @@ namespace LorreRix.Storehouse
             LoadItems();
         }
 
-        private void gLSrGmDokN_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbGroup_SelectedIndexChanged(object sender, EventArgs e)
         {
             ShowItems();
         }
@@ -121,7 +121,7 @@ namespace LorreRix.Storehouse
         /// Enter in the search box picks the product whose code, or else whose barcode, is the
         /// text typed.
         /// </summary>
-        private void YDbr9ePZJQ_KeyDown(object sender, KeyEventArgs e)
+        private void txtSearch_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode != Keys.Enter)
                 return;
