@@ -26,21 +26,10 @@ namespace InvoicePrinting
             OleDbDataReader reader = new OleDbCommand(sql, Common.DatabaseHelper.Connection).ExecuteReader();
             while (reader.Read())
             {
-                if (billType == 19)//代收账款
-                {
-                    // For type 19 an "@" is added after each row, so rows stay apart as for the
-                    // other types.
-                    b = b + reader["m_goodsname"].ToString() + "" +
-                        Utils.ToNumberString(Double.Parse(reader["m_color"].ToString()), false) + "" +
-                        reader["m_count"].ToString() + "@";
-                }
-                else
-                {
-                    b = b + reader["m_goodsname"].ToString() + "" +
-                        Utils.ToNumberString(Double.Parse(reader["m_color"].ToString()), false) + "" +
-                        reader["m_count"].ToString() +
-                        "@";
-                }
+                // Every bill type, 19 (代收账款) too, ends each row with "@".
+                b = b + reader["m_goodsname"].ToString() + "" +
+                    Utils.ToNumberString(Double.Parse(reader["m_color"].ToString()), false) + "" +
+                    reader["m_count"].ToString() + "@";
             }
             reader.Close();
             // The trailing "@" of the accumulated text is cut, then "@" is put in front;
