@@ -1076,9 +1076,7 @@ namespace ValdaLor.Code {
             // The closing piece is appended even when items is empty.
             content.Append(Strings.StringTable.Getstr(84233201 ^ 84261401));
 
-            // The cast to object does not change the result. The virtual ToString call still
-            // returns the builder's full text.
-            return ((object)content).ToString();
+            return content.ToString();
         }
 
         /// <summary>
@@ -1107,7 +1105,7 @@ namespace ValdaLor.Code {
 
             // The text ends with the last line's terminator, or with the header's closing piece
             // when lines is empty.
-            return ((object)content).ToString();
+            return content.ToString();
         }
 
     }
