@@ -127,8 +127,8 @@ namespace Barcodes
                 if (y < itemsPerPage && fd)
                 {
                     sb.Append("-\n");
-                    fd = true;
                 }
+                fd = true;
                 sb.Append("{");
                 sb.Append(Strings.StringTable.aoCfdEPgSSX(288942) + BuildFontSpecWithNumbers(fonts[4], numberStyle, numberWidth, numberHeight) + "]\n");
                 for (var i = 0; i < columns.Count; i++)
@@ -255,8 +255,8 @@ namespace Barcodes
                 if (y < itemsPerPage && fd)
                 {
                     sb.Append("-\n");
-                    fd = true;
                 }
+                fd = true;
                 sb.Append("{");
                 sb.Append(Strings.StringTable.aoCfdEPgSSX(288942) + BuildFontSpecWithNumbers(fonts[4], numberStyle, numberWidth, numberHeight) + "]\n");
                 for (var i = 0; i < columns.Count; i++)

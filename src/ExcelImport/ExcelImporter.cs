@@ -73,10 +73,11 @@ namespace ExcelImport
             OleDbCommand cmd;
             OleDbDataReader dr;
             int curNo = 0;
-            // Record numbers go on from the current maximum. If the table is empty, MAX returns
-            // DBNull, the cast throws, and the catch leaves curNo at 0, so the first row gets
-            // number 1.
-            cmd = new OleDbCommand("select max(" + tbName + "No) from " + tbName + " ", DatabaseHelper.Database);
+            // Record numbers go on from the current maximum of the column that the layout below
+            // writes (Number for Harvest, Fund and Wage, No for the others). If the table is
+            // empty, MAX returns DBNull, the cast throws, and the catch leaves curNo at 0, so the
+            // first row gets number 1.
+            cmd = new OleDbCommand("select max(" + tbName + (docType == DocTypes.Harvest || docType == DocTypes.Fund || docType == DocTypes.Wage ? "Number" : "No") + ") from " + tbName + " ", DatabaseHelper.Database);
             try
             {
                 curNo = (int)cmd.ExecuteScalar();
@@ -218,8 +219,8 @@ namespace ExcelImport
                     }
                     else if (docType == DocTypes.Harvest || docType == DocTypes.Fund || docType == DocTypes.Wage)
                     {
-                        // This layout reads its number column as tbNameNumber, but the starting
-                        // maximum was read from tbNameNo.
+                        // This layout writes its number into tbNameNumber, the column whose maximum
+                        // was read at the start.
                         cmd = new OleDbCommand("insert into " + tbName + " (" +
                             tbName + "Number, " + tbName + "IssueDate," +
                             "DocsId," + tbName + "Price," + tbName + "NoDoc," +
@@ -346,8 +347,7 @@ namespace ExcelImport
             return true;
         }
         /// <summary>
-        /// Cheque layout. Column 4 is the cheque number, but a cheque row also uses it as the
-        /// currency symbol in the lookup.
+        /// Cheque layout. Column 4 is the cheque number.
         /// </summary>
         public static void ShowExtendedImportWizard(string _tbName, DocTypes _payType)
         {
@@ -438,26 +438,10 @@ namespace ExcelImport
                         continue;
                     }
 
+                    // Column 4 of this layout is the cheque number: a cheque row writes it as the
+                    // type's name.
                     if (isDoc == 2)
-                    {
-                        cmd = new OleDbCommand("select CurrenciesID,Symbol from Currencies where Symbol=?", DatabaseHelper.Database);
-                        cmd.Parameters.AddWithValue("@CurrenciesID", (string)list[i].Values[4]);
-
-                        dr = cmd.ExecuteReader();
-                        if (dr.HasRows)
-                        {
-                            dr.Read();
-                            payTypeID = (int)dr["CurrenciesID"];
-                            payTypeName = dr["Symbol"].ToString();
-                        }
-                        dr.Close();
-                        if (payTypeID == -1)
-                        {
-                            list[i].AddResult = AddDBResult.Fail;
-                            list[i].Desc = "واحد پول موجود نیست";
-                            continue;
-                        }
-                    }
+                        payTypeName = (string)list[i].Values[4];
 
                     if (isDoc == 3)
                     {

@@ -28,7 +28,7 @@ namespace InvoicePrinting
             {
                 // Every bill type, 19 (代收账款) too, ends each row with "@".
                 b = b + reader["m_goodsname"].ToString() + "" +
-                    Utils.ToNumberString(Double.Parse(reader["m_color"].ToString()), false) + "" +
+                    Utils.ToNumberString(Double.Parse(reader["m_unitprice"].ToString()), false) + "" +
                     reader["m_count"].ToString() + "@";
             }
             reader.Close();

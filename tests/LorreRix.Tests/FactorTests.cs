@@ -746,6 +746,9 @@ namespace LorreRix.Tests
                 Assert.NotEmpty(view.Items);
                 Assert.Contains(Utils.ToNumberStringList(4800, true), text);
                 Assert.Contains(Utils.ToNumberStringList(5500, true), text);
+                // The last offer's buy price is its cost less the discount, not its sell price less it.
+                Assert.Contains(Utils.ToNumberStringList(5050, true), text);
+                Assert.DoesNotContain(Utils.ToNumberStringList(6750, true), text);
             }
             finally
             {

@@ -379,34 +379,44 @@ namespace LorreRix.Tests
             received.Close();
         }
     
-        [Fact]
-        public void ExcelImportReadsAnXlsxAndListsItsRows()
+        /// <summary>
+        /// Writes the cells into a new .xlsx, imports it through the list's Excel button and the
+        /// wizard, and returns the wizard's result rows.
+        /// </summary>
+        private static List<string[]> ImportThroughList(FinancialListForm list, object[][] cells)
         {
-            FinancialListForm received = OpenList(DocTypes.Received);
-            Sql("INSERT INTO Docs (DocsID, Name, NoDoc) VALUES (?, ?, ?)", 5, "حساب فروش", "124");
             string path = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N") + ".xlsx");
             using (ExcelPackage package = new ExcelPackage(new FileInfo(path)))
             {
                 ExcelWorksheet sheet = package.Workbook.Worksheets.Add("Sheet1");
-                object[][] cells =
-                {
-                    new object[] { "شماره رسید", "تاریخ", "مبلغ", "عنوان عملیات/سازنده", "واحد پول", "محمل پرداخت", "نسخه" },
-                    new object[] { "124", "2024/03/10", 1200000d, "عملیات", "", "نقدی", "اول" },
-                    new object[] { "124", "1403/01/15", 800000d, "عملیات", "", "حواله", "دوم" },
-                    new object[] { "999", "2024/03/12", 500000d, "عملیات", "", "نقدی", "" }
-                };
                 for (int r = 0; r < cells.Length; r++)
                     for (int c = 0; c < cells[r].Length; c++)
                         sheet.Cells[r + 1, c + 1].Value = cells[r][c];
                 package.Save();
             }
             List<string[]> listed = null;
-            WhenOpen(f => f is ValdaLor.Forms.ExcelImportWizardForm, () => Call(received, "BtnExcel_Click"), f =>
+            WhenOpen(f => f is ValdaLor.Forms.ExcelImportWizardForm, () => Call(list, "BtnExcel_Click"), f =>
             {
                 Find<TextBox>(f, "txtFile").Text = path;
                 Find<Button>(f, "btnImport").PerformClick();
                 listed = Find<ListView>(f, "lvRows").Items.Cast<ListViewItem>()
                     .Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToList();
+            });
+            File.Delete(path);
+            return listed;
+        }
+
+        [Fact]
+        public void ExcelImportReadsAnXlsxAndListsItsRows()
+        {
+            FinancialListForm received = OpenList(DocTypes.Received);
+            Sql("INSERT INTO Docs (DocsID, Name, NoDoc) VALUES (?, ?, ?)", 5, "حساب فروش", "124");
+            List<string[]> listed = ImportThroughList(received, new[]
+            {
+                new object[] { "شماره رسید", "تاریخ", "مبلغ", "عنوان عملیات/سازنده", "واحد پول", "محمل پرداخت", "نسخه" },
+                new object[] { "124", "2024/03/10", 1200000d, "عملیات", "", "نقدی", "اول" },
+                new object[] { "124", "1403/01/15", 800000d, "عملیات", "", "حواله", "دوم" },
+                new object[] { "999", "2024/03/12", 500000d, "عملیات", "", "نقدی", "" }
             });
             Assert.Equal(3, listed.Count);
             Assert.Equal("ثبت شد", listed[0][8]);
@@ -417,7 +427,30 @@ namespace LorreRix.Tests
             Assert.Equal(1200000d, Convert.ToDouble(Scalar("SELECT Price FROM docRec WHERE docRecNo = 1")));
             Assert.Equal(new DateTime(2024, 4, 3), (DateTime)Scalar("SELECT docRecDate FROM docRec WHERE docRecNo = 2"));
             received.Close();
-            File.Delete(path);
+        }
+
+        [Fact]
+        public void ExcelImportNumbersHarvestsOnAndTakesAnIncomesChequeNumber()
+        {
+            Sql("INSERT INTO Docs (DocsID, Name, NoDoc) VALUES (?, ?, ?)", 6, "برداشت مدیر", "125");
+            FinancialListForm harvests = OpenList(DocTypes.Harvest);
+            object[] titles = { "شماره رسید", "تاریخ", "مبلغ", "عنوان عملیات/سازنده", "واحد پول", "محمل پرداخت", "نسخه" };
+            // A second import goes on from the first one's number.
+            for (int run = 0; run < 2; run++)
+                Assert.Equal("ثبت شد", ImportThroughList(harvests, new[] { titles, new object[] { "125", "2024/03/10", 300000d, "عملیات", "", "نقدی", "" } })[0][8]);
+            Assert.Equal(new[] { 1, 2 }, new[] { (int)Scalar("SELECT MIN(docHarNumber) FROM docHar"), (int)Scalar("SELECT MAX(docHarNumber) FROM docHar") });
+            harvests.Close();
+
+            // The income layout's column 4 is the cheque number of a cheque row.
+            FinancialListForm incomes = OpenList(DocTypes.Income);
+            List<string[]> listed = ImportThroughList(incomes, new[]
+            {
+                new object[] { "شماره رسید", "تاریخ", "مبلغ", "عنوان عملیات/سازنده", "شماره چک", "محمل پرداخت", "نسخه" },
+                new object[] { "125", "2024/03/11", 450000d, "عملیات", "778899", "چک بانکی", "" }
+            });
+            Assert.Equal("ثبت شد", listed[0][8]);
+            Assert.Equal("778899", (string)Scalar("SELECT IncomeTypeName FROM Income WHERE IncomeType = 2"));
+            incomes.Close();
         }
     
         /// <summary>Answers Mono's save dialog with a file name and its Save button.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Barcodes;
 using ChartReport;
 using ValdaLor.Classes;
@@ -47,12 +48,16 @@ namespace LorreRix.Tests
             Assert.DoesNotContain("4006381333932", html);
             Assert.Contains("Pen ۱۲", html);
             Assert.Contains("Cup", html);
+            // One separator between the two labels of the full page, none after it.
+            Assert.Single(html.Split('\n'), l => l == "-");
 
             string fish = BarcodeSheetBuilder.BuildFishBarcodeSheet(columns, new List<string[]> { new[] { "Pen", "AB-12" }, new[] { "Cup", "ab" } }, false, 3, 4, 0, 0, 0, 0);
 
             Assert.Contains("*AB-12*", fish);
             Assert.DoesNotContain("*ab*", fish);
             Assert.Contains("Pen", fish);
+            // One between the labels and one closing the unfinished page.
+            Assert.Equal(2, fish.Split('\n').Count(l => l == "-"));
         }
 
         [Fact]

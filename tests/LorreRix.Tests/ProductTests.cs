@@ -604,6 +604,14 @@ namespace LorreRix.Tests
             Assert.Equal(212d, UnitConverter.Convert(100, temperature[0], temperature[1]), 6);
             var weight = UnitConverter.Units[1];
             Assert.Equal("453.59237", UnitConverter.ConvertString(1, weight.Find(u => u.UnitName == "Pound"), weight[0]));
+            var volume = UnitConverter.Units[3];
+            Assert.Equal(0.24, UnitConverter.Convert(1, volume.Find(u => u.UnitName == "Cup"), volume.Find(u => u.UnitName == "Liter")), 6);
+            var speed = UnitConverter.Units[4];
+            Assert.Equal(25d, UnitConverter.Convert(90, speed.Find(u => u.UnitSymbol == "km/h"), speed[0]), 6);
+            Assert.Equal(1000d, UnitConverter.Convert(1, speed.Find(u => u.UnitSymbol == "km/s"), speed[0]), 6);
+            Assert.Equal(26.8224, UnitConverter.Convert(60, speed.Find(u => u.UnitSymbol == "mph"), speed[0]), 6);
+            Assert.Equal(60d, UnitConverter.Convert(1, speed.Find(u => u.UnitSymbol == "mi/m"), speed.Find(u => u.UnitSymbol == "mph")), 6);
+            Assert.Equal(1609.344, UnitConverter.Convert(1, speed.Find(u => u.UnitSymbol == "mi/s"), speed[0]), 6);
         }
 
         [Fact]

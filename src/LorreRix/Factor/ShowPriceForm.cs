@@ -93,7 +93,7 @@ namespace LorreRix.Factor
 			if (myReader.Read() && myReader["LastOfferCureQuantity"].ToString() != "")
 			{
 				LastOfferCurrentPriceSell = double.Parse(myReader["LastOfferCureQuantity"].ToString());
-				LastOfferCurrentPriceBuy = double.Parse(myReader["LastOfferCureQuantity"].ToString()) - double.Parse(myReader["LastOfferCostDiscount"].ToString());
+				LastOfferCurrentPriceBuy = double.Parse(myReader["LastOfferCost"].ToString()) - double.Parse(myReader["LastOfferCostDiscount"].ToString());
 			}
 			myReader.Close();
 

@@ -380,8 +380,9 @@ namespace LorreRix.Financial
                 // The pay-method and reference columns are skipped exactly where the constructor
                 // removed columns 4 and 5 (Salary/SalaryPlus wage lists, Creditor, Debtor). Keep
                 // these conditions in step with those removals.
-                if (AppSetup.SelectedSoftware != Constants.Softwares.Salary
-                    && AppSetup.SelectedSoftware != Constants.Softwares.SalaryPlus
+                if ((docType != DocTypes.Wage
+                    || AppSetup.SelectedSoftware != Constants.Softwares.Salary
+                    && AppSetup.SelectedSoftware != Constants.Softwares.SalaryPlus)
                     && docType != DocTypes.Creditor
                     && docType != DocTypes.Debtor)
                 {

@@ -860,8 +860,8 @@ namespace ValdaLor.Classes
 
         /// <summary>
         /// LAN defaults to port 8020. In serial mode Com must be a bare port number, since
-        /// int.Parse throws otherwise and the exception message is reported. A status of 0 returns
-        /// without reporting anything.
+        /// int.Parse throws otherwise and the exception message is reported. A status of 0 reports
+        /// "00", the approval code that ConvertResponse gives the other terminals.
         /// </summary>
         private void TejaratBankVirtualPOS(double a)
         {
@@ -907,6 +907,7 @@ namespace ValdaLor.Classes
 
                     if (acceptStatus == 0)
                     {
+                        CallResultReceived("00");
                         return;
                     }
 

@@ -298,7 +298,7 @@ namespace ValdaLor.Classes
             list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Cubic Centimeter", "سانتیمتر مکعب", "cm³", 1E-06));
             list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Gallon", "گالن", "gal", 0.00378541));
             list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Milliliter", "میلی لیتر", "ml", 1E-06));
-            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Cup", "پیمانه", "cup", 1E-06));
+            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Cup", "پیمانه", "cup", 0.00024));
             array5[num4] = list4;
 
             List<UnitConverter>[] array6 = array;
@@ -306,12 +306,12 @@ namespace ValdaLor.Classes
 
             List<UnitConverter> list5 = new List<UnitConverter>();
             list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Meter per second", "متر بر ثانیه", "m/s", 1.0));
-            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Kilometer per hour", "کیلومتر بر ساعت", "km/h", 0.001));
-            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Kilometer per second", "کیلومتر بر ثانیه", "km/s", 1E-06));
-            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Mile per hour", "مایل بر ساعت", "mph", 60.0));
-            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Mile per hour (2)", "مایل بر ساعت", "mPh", 3600.0));
-            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Mile per minute", "مایل بر دقیقه", "mi/m", 86400.0));
-            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Mile per second", "مایل بر ثانیه", "mi/s", 604800.0));
+            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Kilometer per hour", "کیلومتر بر ساعت", "km/h", 1.0 / 3.6));
+            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Kilometer per second", "کیلومتر بر ثانیه", "km/s", 1000.0));
+            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Mile per hour", "مایل بر ساعت", "mph", 0.44704));
+            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Mile per hour (2)", "مایل بر ساعت", "mPh", 0.44704));
+            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Mile per minute", "مایل بر دقیقه", "mi/m", 26.8224));
+            list5.Add(new UnitConverter(UnitGroup.UnitGroups[4], "Mile per second", "مایل بر ثانیه", "mi/s", 1609.344));
             array6[num5] = list5;
 
             List<UnitConverter>[] array7 = array;
